@@ -11,7 +11,7 @@ namespace ZENMETOR.Util
     {
         /// <summary>
         /// Sentinel fields stay null until InitTrack fills them; the getters then supply the
-        /// defaults, but the parse methods read these fields directly.
+        /// defaults, and the parse methods read the getters.
         /// </summary>
         string _track1SS;
         string _track1FS;
@@ -28,8 +28,7 @@ namespace ZENMETOR.Util
             set;
         }
         /// <summary>
-        /// Getter falls back to "%" when unset. The setter only assigns when the field already
-        /// holds one non-blank character, so on a fresh instance it has no effect.
+        /// Getter falls back to "%" when unset. The setter only takes one non-blank character.
         /// </summary>
         public string Track1SS
         {
@@ -43,7 +42,7 @@ namespace ZENMETOR.Util
             }
             set 
             {
-                if (_track1SS != null && _track1SS.Trim().Length == 1)
+                if (value != null && value.Trim().Length == 1)
                 {
                     _track1SS = value;
                 }
@@ -62,7 +61,7 @@ namespace ZENMETOR.Util
             }
             set
             {
-                if (_track1FS != null && _track1FS.Trim().Length == 1)
+                if (value != null && value.Trim().Length == 1)
                 {
                     _track1FS = value;
                 }
@@ -80,7 +79,7 @@ namespace ZENMETOR.Util
             }
             set
             {
-                if (_track1ES != null && _track1ES.Trim().Length == 1)
+                if (value != null && value.Trim().Length == 1)
                 {
                     _track1ES = value;
                 }
@@ -98,7 +97,7 @@ namespace ZENMETOR.Util
             }
             set
             {
-                if (_track2SS != null && _track2SS.Trim().Length == 1)
+                if (value != null && value.Trim().Length == 1)
                 {
                     _track2SS = value;
                 }
@@ -116,7 +115,7 @@ namespace ZENMETOR.Util
             }
             set
             {
-                if (_track2FS != null && _track2FS.Trim().Length == 1)
+                if (value != null && value.Trim().Length == 1)
                 {
                     _track2FS = value;
                 }
@@ -134,7 +133,7 @@ namespace ZENMETOR.Util
             }
             set
             {
-                if (_track2ES != null && _track2ES.Trim().Length == 1)
+                if (value != null && value.Trim().Length == 1)
                 {
                     _track2ES = value;
                 }
@@ -152,7 +151,7 @@ namespace ZENMETOR.Util
             }
             set
             {
-                if (_track3SS != null && _track3SS.Trim().Length == 1)
+                if (value != null && value.Trim().Length == 1)
                 {
                     _track3SS = value;
                 }
@@ -170,7 +169,7 @@ namespace ZENMETOR.Util
             }
             set
             {
-                if (_track3FS != null && _track3FS.Trim().Length == 1)
+                if (value != null && value.Trim().Length == 1)
                 {
                     _track3FS = value;
                 }
@@ -188,7 +187,7 @@ namespace ZENMETOR.Util
             }
             set
             {
-                if (_track3ES != null && _track3ES.Trim().Length == 1)
+                if (value != null && value.Trim().Length == 1)
                 {
                     _track3ES = value;
                 }
@@ -318,9 +317,7 @@ namespace ZENMETOR.Util
         /// </summary>
         public int ParseTrack1(string input)
         {
-            // Builds the pattern from the raw fields, not the properties, so a null sentinel adds
-            // nothing to the pattern and the end sentinel becomes a lone backslash.
-            string fmt = _track1SS + ".[^\\?]+\\" + _track1ES;
+            string fmt = Track1SS + ".[^\\?]+\\" + Track1ES;
             Match match = Regex.Match(input, fmt, RegexOptions.None);
 
             if (match.Success)
@@ -331,7 +328,7 @@ namespace ZENMETOR.Util
                 {
                     // Drops the start and end sentinel characters before splitting on the field
                     // separator.
-                    string[] instr = _Track1.Substring(1, _Track1.Length - 2).Split(_track1FS[0]);
+                    string[] instr = _Track1.Substring(1, _Track1.Length - 2).Split(Track1FS[0]);
 
                     if (instr.Length != 0 && instr[0].Length > 1)
                     {
@@ -389,7 +386,7 @@ namespace ZENMETOR.Util
         /// </summary>
         public int ParseTrack2(string input)
         {
-            string fmt = _track2SS + "[0-9:<=>]+\\" + _track2ES;
+            string fmt = Track2SS + "[0-9:<=>]+\\" + Track2ES;
             Match match = Regex.Match(input.Trim(), fmt, RegexOptions.None);
             if (match.Success)
             {
@@ -451,7 +448,7 @@ namespace ZENMETOR.Util
         public int ParseTrack3(string input)
         {
 
-            string fmt = _track3SS + "[0-9:<=>]+\\" + _track3ES;
+            string fmt = Track3SS + "[0-9:<=>]+\\" + Track3ES;
 
             Match match = Regex.Match(input.Trim(), fmt, RegexOptions.None);
             if (match.Success)
@@ -460,7 +457,7 @@ namespace ZENMETOR.Util
                 if (_Track3.Length > 3)
                 {
                     string instr = _Track3.Substring(1, _Track3.Length - 2).Trim();
-                    string[] ins = instr.Split(_track3FS[0]);
+                    string[] ins = instr.Split(Track3FS[0]);
                 }
                 return 3;
             }
@@ -471,14 +468,14 @@ namespace ZENMETOR.Util
 
         }
         /// <summary>
-        /// Sums the per-track results; with tracks 1 and 2 both found the sum is 1+2+2=5.
+        /// Sums the per-track results; with all three tracks found the sum is 1+2+3=6.
         /// </summary>
         public int ParseAllTracks(string input)
         {
             int parseKind=0;
             parseKind += ParseTrack1(input);
             parseKind += ParseTrack2(input);
-            parseKind += ParseTrack2(input);
+            parseKind += ParseTrack3(input);
 
             // A total above 6 is returned negated.
             if (parseKind > 6)

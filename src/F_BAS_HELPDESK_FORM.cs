@@ -56,7 +56,7 @@ namespace ZENMETOR.Util
                 return;
             }
 
-            F_BAS_WAIT wt = new F_BAS_WAIT();
+            F_BAS_WAIT_PROGRESS wt = new F_BAS_WAIT_PROGRESS();
             try
             {
                 // The wait window is shown before the callback and closed in finally, whether the

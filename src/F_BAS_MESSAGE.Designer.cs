@@ -31,25 +31,25 @@ namespace ZENMETOR.Util
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_BAS_MESSAGE));
             this.timer1 = new System.Windows.Forms.Timer(this.components);
-            this.pnlCenter = new ZENMETOR.POSPanel();
-            this.posPanel10 = new ZENMETOR.POSPanel();
+            this.pnlCenter = new ZENMETOR.Util.POSPanel();
+            this.posPanel10 = new ZENMETOR.Util.POSPanel();
             this.lbMsg = new System.Windows.Forms.Label();
             this.btnMsg04 = new POSBANK.CustomControl.Buttons.PBBImgButton();
             this.label2 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.posPanel9 = new ZENMETOR.POSPanel();
+            this.posPanel9 = new ZENMETOR.Util.POSPanel();
             this.btnMsg03 = new POSBANK.CustomControl.Buttons.PBBImgButton();
-            this.posPanel8 = new ZENMETOR.POSPanel();
+            this.posPanel8 = new ZENMETOR.Util.POSPanel();
             this.btnMsg02 = new POSBANK.CustomControl.Buttons.PBBImgButton();
-            this.posPanel4 = new ZENMETOR.POSPanel();
-            this.posPanel5 = new ZENMETOR.POSPanel();
-            this.posPanel6 = new ZENMETOR.POSPanel();
-            this.posPanel7 = new ZENMETOR.POSPanel();
+            this.posPanel4 = new ZENMETOR.Util.POSPanel();
+            this.posPanel5 = new ZENMETOR.Util.POSPanel();
+            this.posPanel6 = new ZENMETOR.Util.POSPanel();
+            this.posPanel7 = new ZENMETOR.Util.POSPanel();
             this.btnMsg01 = new POSBANK.CustomControl.Buttons.PBBImgButton();
-            this.pnlCenterTop = new ZENMETOR.POSPanel();
-            this.posPanel3 = new ZENMETOR.POSPanel();
-            this.posPanel2 = new ZENMETOR.POSPanel();
-            this.posPanel1 = new ZENMETOR.POSPanel();
+            this.pnlCenterTop = new ZENMETOR.Util.POSPanel();
+            this.posPanel3 = new ZENMETOR.Util.POSPanel();
+            this.posPanel2 = new ZENMETOR.Util.POSPanel();
+            this.posPanel1 = new ZENMETOR.Util.POSPanel();
             this.btnClose = new POSBANK.CustomControl.Buttons.PBIconButton();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.pnlCenter.SuspendLayout();
@@ -113,15 +113,15 @@ namespace ZENMETOR.Util
             // btnMsg04
             // 
             this.btnMsg04.BackColor = System.Drawing.Color.Transparent;
-            this.btnMsg04.BackgroundImage = global::ZENMETOR.R_Resource._07_popup_massege_btn_01_bg_off;
+            this.btnMsg04.BackgroundImage = global::ZENMETOR.Util.R_Resource._07_popup_massege_btn_01_bg_off;
             this.btnMsg04.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnMsg04.DisableImage = global::ZENMETOR.R_Resource._07_popup_massege_btn_01_bg_die;
+            this.btnMsg04.DisableImage = global::ZENMETOR.Util.R_Resource._07_popup_massege_btn_01_bg_die;
             this.btnMsg04.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnMsg04.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(74)))), ((int)(((byte)(92)))), ((int)(((byte)(154)))));
             this.btnMsg04.LanguageID = "";
             this.btnMsg04.Location = new System.Drawing.Point(517, 383);
             this.btnMsg04.MouseDownForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(75)))), ((int)(((byte)(101)))), ((int)(((byte)(186)))));
-            this.btnMsg04.MouseDownImage = global::ZENMETOR.R_Resource._07_popup_massege_btn_01_bg_on;
+            this.btnMsg04.MouseDownImage = global::ZENMETOR.Util.R_Resource._07_popup_massege_btn_01_bg_on;
             this.btnMsg04.Name = "btnMsg04";
             this.btnMsg04.Size = new System.Drawing.Size(149, 69);
             this.btnMsg04.TabIndex = 18;
@@ -162,15 +162,15 @@ namespace ZENMETOR.Util
             // btnMsg03
             // 
             this.btnMsg03.BackColor = System.Drawing.Color.Transparent;
-            this.btnMsg03.BackgroundImage = global::ZENMETOR.R_Resource._07_popup_massege_btn_01_bg_off;
+            this.btnMsg03.BackgroundImage = global::ZENMETOR.Util.R_Resource._07_popup_massege_btn_01_bg_off;
             this.btnMsg03.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnMsg03.DisableImage = global::ZENMETOR.R_Resource._07_popup_massege_btn_01_bg_die;
+            this.btnMsg03.DisableImage = global::ZENMETOR.Util.R_Resource._07_popup_massege_btn_01_bg_die;
             this.btnMsg03.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnMsg03.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(74)))), ((int)(((byte)(92)))), ((int)(((byte)(154)))));
             this.btnMsg03.LanguageID = "";
             this.btnMsg03.Location = new System.Drawing.Point(362, 383);
             this.btnMsg03.MouseDownForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(75)))), ((int)(((byte)(101)))), ((int)(((byte)(186)))));
-            this.btnMsg03.MouseDownImage = global::ZENMETOR.R_Resource._07_popup_massege_btn_01_bg_on;
+            this.btnMsg03.MouseDownImage = global::ZENMETOR.Util.R_Resource._07_popup_massege_btn_01_bg_on;
             this.btnMsg03.Name = "btnMsg03";
             this.btnMsg03.Size = new System.Drawing.Size(149, 69);
             this.btnMsg03.TabIndex = 14;
@@ -194,15 +194,15 @@ namespace ZENMETOR.Util
             // btnMsg02
             // 
             this.btnMsg02.BackColor = System.Drawing.Color.Transparent;
-            this.btnMsg02.BackgroundImage = global::ZENMETOR.R_Resource._07_popup_massege_btn_01_bg_off;
+            this.btnMsg02.BackgroundImage = global::ZENMETOR.Util.R_Resource._07_popup_massege_btn_01_bg_off;
             this.btnMsg02.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnMsg02.DisableImage = global::ZENMETOR.R_Resource._07_popup_massege_btn_01_bg_die;
+            this.btnMsg02.DisableImage = global::ZENMETOR.Util.R_Resource._07_popup_massege_btn_01_bg_die;
             this.btnMsg02.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnMsg02.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(74)))), ((int)(((byte)(92)))), ((int)(((byte)(154)))));
             this.btnMsg02.LanguageID = "";
             this.btnMsg02.Location = new System.Drawing.Point(206, 383);
             this.btnMsg02.MouseDownForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(75)))), ((int)(((byte)(101)))), ((int)(((byte)(186)))));
-            this.btnMsg02.MouseDownImage = global::ZENMETOR.R_Resource._07_popup_massege_btn_01_bg_on;
+            this.btnMsg02.MouseDownImage = global::ZENMETOR.Util.R_Resource._07_popup_massege_btn_01_bg_on;
             this.btnMsg02.Name = "btnMsg02";
             this.btnMsg02.Size = new System.Drawing.Size(149, 69);
             this.btnMsg02.TabIndex = 13;
@@ -268,15 +268,15 @@ namespace ZENMETOR.Util
             // btnMsg01
             // 
             this.btnMsg01.BackColor = System.Drawing.Color.Transparent;
-            this.btnMsg01.BackgroundImage = global::ZENMETOR.R_Resource._07_popup_massege_btn_01_bg_off;
+            this.btnMsg01.BackgroundImage = global::ZENMETOR.Util.R_Resource._07_popup_massege_btn_01_bg_off;
             this.btnMsg01.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnMsg01.DisableImage = global::ZENMETOR.R_Resource._07_popup_massege_btn_01_bg_die;
+            this.btnMsg01.DisableImage = global::ZENMETOR.Util.R_Resource._07_popup_massege_btn_01_bg_die;
             this.btnMsg01.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnMsg01.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(74)))), ((int)(((byte)(92)))), ((int)(((byte)(154)))));
             this.btnMsg01.LanguageID = "";
             this.btnMsg01.Location = new System.Drawing.Point(51, 383);
             this.btnMsg01.MouseDownForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(75)))), ((int)(((byte)(101)))), ((int)(((byte)(186)))));
-            this.btnMsg01.MouseDownImage = global::ZENMETOR.R_Resource._07_popup_massege_btn_01_bg_on;
+            this.btnMsg01.MouseDownImage = global::ZENMETOR.Util.R_Resource._07_popup_massege_btn_01_bg_on;
             this.btnMsg01.Name = "btnMsg01";
             this.btnMsg01.Size = new System.Drawing.Size(149, 69);
             this.btnMsg01.TabIndex = 12;
@@ -357,7 +357,7 @@ namespace ZENMETOR.Util
             // pictureBox1
             // 
             this.pictureBox1.BackColor = System.Drawing.Color.Transparent;
-            this.pictureBox1.BackgroundImage = global::ZENMETOR.R_Resource.Dot;
+            this.pictureBox1.BackgroundImage = global::ZENMETOR.Util.R_Resource.Dot;
             this.pictureBox1.Location = new System.Drawing.Point(4, 2);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(40, 40);
@@ -387,6 +387,7 @@ namespace ZENMETOR.Util
             this.Shown += new System.EventHandler(this.F_BAS_MESSAGE_Shown);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.F_BAS_MESSAGE_KeyDown);
             this.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.F_BAS_MESSAGE_PreviewKeyDown);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.picTitle_Paint);
             this.pnlCenter.ResumeLayout(false);
             this.posPanel10.ResumeLayout(false);
             this.posPanel4.ResumeLayout(false);
@@ -402,23 +403,23 @@ namespace ZENMETOR.Util
         private POSBANK.CustomControl.Buttons.PBBImgButton btnMsg01;
         private POSBANK.CustomControl.Buttons.PBBImgButton btnMsg02;
         private POSBANK.CustomControl.Buttons.PBBImgButton btnMsg03;
-        private ZENMETOR.POSPanel pnlCenter;
-        private ZENMETOR.POSPanel posPanel9;
-        private ZENMETOR.POSPanel posPanel8;
-        private ZENMETOR.POSPanel posPanel4;
-        private ZENMETOR.POSPanel posPanel5;
-        private ZENMETOR.POSPanel posPanel6;
-        private ZENMETOR.POSPanel posPanel7;
-        private ZENMETOR.POSPanel pnlCenterTop;
-        private ZENMETOR.POSPanel posPanel3;
-        private ZENMETOR.POSPanel posPanel2;
-        private ZENMETOR.POSPanel posPanel1;
+        private ZENMETOR.Util.POSPanel pnlCenter;
+        private ZENMETOR.Util.POSPanel posPanel9;
+        private ZENMETOR.Util.POSPanel posPanel8;
+        private ZENMETOR.Util.POSPanel posPanel4;
+        private ZENMETOR.Util.POSPanel posPanel5;
+        private ZENMETOR.Util.POSPanel posPanel6;
+        private ZENMETOR.Util.POSPanel posPanel7;
+        private ZENMETOR.Util.POSPanel pnlCenterTop;
+        private ZENMETOR.Util.POSPanel posPanel3;
+        private ZENMETOR.Util.POSPanel posPanel2;
+        private ZENMETOR.Util.POSPanel posPanel1;
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.Label label1;
         private POSBANK.CustomControl.Buttons.PBIconButton btnClose;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Timer timer1;
         private POSBANK.CustomControl.Buttons.PBBImgButton btnMsg04;
-        private ZENMETOR.POSPanel posPanel10;
+        private ZENMETOR.Util.POSPanel posPanel10;
     }
 }

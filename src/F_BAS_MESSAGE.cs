@@ -470,8 +470,9 @@ namespace ZENMETOR.Util
         private void F_BAS_MESSAGE_Load(object sender, EventArgs e)
         {
             // With no interactive user, setting DialogResult during Load makes a modal ShowDialog
-            // return OK without waiting for input.
-            if (!Environment.UserInteractive)
+            // return OK without waiting for input. Mono reports false in every process, so there
+            // the check would close every message at once; it applies on .NET Framework only.
+            if (!Environment.UserInteractive && Type.GetType("Mono.Runtime") == null)
             {
                 this.DialogResult = DialogResult.OK;
             }
@@ -626,17 +627,19 @@ namespace ZENMETOR.Util
 
         private void picTitle_Paint(object sender, PaintEventArgs e)
         {
-            PictureBox pb = (PictureBox)sender;
+            // Wired to the form's Paint (no title picture box exists), so the title is drawn on
+            // the dark top strip, right of the 40 px icon at x 4.
+            Control pb = (Control)sender;
             Graphics g = e.Graphics;
 
             // drawFormat is a field shared between paint calls, so its alignment is set again on
             // every paint.
             drawFormat.Alignment = StringAlignment.Near;
 
-            // The title is drawn in white with the bold Arial 12 field font, offset 16 px from the
-            // left and 15 px from the top of the picture box.
+            // The title is drawn in white with the bold Arial 12 field font, offset 50 px from the
+            // left and 15 px from the top of the form.
             g.DrawString(G_MsgTitle, font, new SolidBrush(Color.White),
-                        new RectangleF(16, 15, pb.Width, pb.Height), drawFormat);
+                        new RectangleF(50, 15, pb.Width, pb.Height), drawFormat);
         }
 
         /// <summary>
@@ -702,10 +705,6 @@ namespace ZENMETOR.Util
 
         private void F_BAS_MESSAGE_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            if (e.KeyCode == Keys.Return)
-            {
-                MessageBox.Show(e.IsInputKey.ToString());
-            }
         }
 
         private void btnMsg_Enter(object sender, EventArgs e)

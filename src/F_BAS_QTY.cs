@@ -178,6 +178,7 @@ namespace ZENMETOR.Util
 		{
 			clsConfig.init();
 			G_MsgTitle = M_MsgTitle;
+			DefaultQty = Default.ToString();
 			InitializeComponent();
 			QtyType(Qty);
 			lblTitle.Text = M_MsgTitle;
@@ -216,6 +217,7 @@ namespace ZENMETOR.Util
 		{
 			clsConfig.init();
 			G_MsgTitle = M_MsgTitle;
+			DefaultQty = Default;
 			G_MsgIcon = FN_ICON(bi);
 			InitializeComponent();
 			QtyType(Qty);
@@ -256,21 +258,21 @@ namespace ZENMETOR.Util
 				txtQty.Cursor = System.Windows.Forms.Cursors.IBeam;
 				break;
 			case BASQTY.QTY:
-				clsConfig.getformat(bDefault: false, "100", out StrFormat, out G_MaxLen, out G_Flen, out G_UpType);
+				clsConfig.getformat(bpos: false, "100", out StrFormat, out G_MaxLen, out G_Flen, out G_UpType);
 				// Quantity keeps the configured format and decimals but is always limited to 4
 				// digits.
 				G_MaxLen = 4;
 				break;
 			case BASQTY.WEIGHT:
 				flag = true;
-				clsConfig.getformat(bDefault: false, "107", out StrFormat, out G_MaxLen, out G_Flen, out G_UpType);
+				clsConfig.getformat(bpos: false, "107", out StrFormat, out G_MaxLen, out G_Flen, out G_UpType);
 				break;
 			case BASQTY.PRICE:
 				flag = true;
-				clsConfig.getformat(bDefault: false, "101", out StrFormat, out G_MaxLen, out G_Flen, out G_UpType);
+				clsConfig.getformat(bpos: false, "101", out StrFormat, out G_MaxLen, out G_Flen, out G_UpType);
 				break;
 			case BASQTY.ETC:
-				clsConfig.getformat(bDefault: false, "106", out StrFormat, out G_MaxLen, out G_Flen, out G_UpType);
+				clsConfig.getformat(bpos: false, "106", out StrFormat, out G_MaxLen, out G_Flen, out G_UpType);
 				break;
 			case BASQTY.CHECK_NUM:
 				StrFormat = null;
@@ -454,17 +456,17 @@ namespace ZENMETOR.Util
 			{
 				// At full length the only check is the cap. G_Text is read as an integer scaled by
 				// 10^-G_Flen, so "12345" with G_Flen 2 is 123.45. The entry is wiped if that
-				// exceeds MaxQty.
-				if (Convert.ToDouble(G_Text) * Math.Pow(0.1, G_Flen) > MaxQty)
+				// exceeds a given MaxQty; otherwise it is formatted below like a shorter entry.
+				if (MaxQty > 0.0 && Convert.ToDouble(G_Text) * Math.Pow(0.1, G_Flen) > MaxQty)
 				{
 					G_Text = "";
 					txtQty.Text = "";
+					return;
 				}
-				return;
 			}
 			// MaxQty 0 means no cap. Price and weight are compared after decimal scaling, while
-			// other types are compared on the raw digits.
-			if (MaxQty > 0.0)
+			// other types are compared on the raw digits. A full-length entry had its check above.
+			if (MaxQty > 0.0 && G_Text.Length < G_MaxLen)
 			{
 				if (G_basqty == BASQTY.PRICE || G_basqty == BASQTY.WEIGHT)
 				{
@@ -528,6 +530,7 @@ namespace ZENMETOR.Util
 					}
 					else
 					{
+						G_Text = string.Empty;
 						using (F_BAS_MESSAGE f_BAS_MESSAGE = new F_BAS_MESSAGE(clsConfig.getmsg("1309"), clsConfig.getmsg("1744")))
 						{
 							f_BAS_MESSAGE.ShowDialog();

@@ -29,7 +29,7 @@ namespace ZENMETOR.Util
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_BAS_SEL));
-            this.pnlCenter = new POSBANK.CustomControl.POSPanel();
+            this.pnlCenter = new ZENMETOR.Util.POSPanel();
             this.btnDone = new POSBANK.CustomControl.Buttons.PBButton();
             this.btnNext = new POSBANK.CustomControl.Buttons.PBImgButton();
             this.btnPrev = new POSBANK.CustomControl.Buttons.PBImgButton();
@@ -52,16 +52,16 @@ namespace ZENMETOR.Util
             this.btnSel3 = new POSBANK.CustomControl.CheckedButtons.PBImgCheckedButton();
             this.btnSel2 = new POSBANK.CustomControl.CheckedButtons.PBImgCheckedButton();
             this.btnSel1 = new POSBANK.CustomControl.CheckedButtons.PBImgCheckedButton();
-            this.posPanel9 = new POSBANK.CustomControl.POSPanel();
-            this.posPanel8 = new POSBANK.CustomControl.POSPanel();
-            this.posPanel4 = new POSBANK.CustomControl.POSPanel();
-            this.posPanel5 = new POSBANK.CustomControl.POSPanel();
-            this.posPanel6 = new POSBANK.CustomControl.POSPanel();
-            this.posPanel7 = new POSBANK.CustomControl.POSPanel();
-            this.pnlCenterTop = new POSBANK.CustomControl.POSPanel();
-            this.posPanel3 = new POSBANK.CustomControl.POSPanel();
-            this.posPanel2 = new POSBANK.CustomControl.POSPanel();
-            this.posPanel1 = new POSBANK.CustomControl.POSPanel();
+            this.posPanel9 = new ZENMETOR.Util.POSPanel();
+            this.posPanel8 = new ZENMETOR.Util.POSPanel();
+            this.posPanel4 = new ZENMETOR.Util.POSPanel();
+            this.posPanel5 = new ZENMETOR.Util.POSPanel();
+            this.posPanel6 = new ZENMETOR.Util.POSPanel();
+            this.posPanel7 = new ZENMETOR.Util.POSPanel();
+            this.pnlCenterTop = new ZENMETOR.Util.POSPanel();
+            this.posPanel3 = new ZENMETOR.Util.POSPanel();
+            this.posPanel2 = new ZENMETOR.Util.POSPanel();
+            this.posPanel1 = new ZENMETOR.Util.POSPanel();
             this.pnlCenter.SuspendLayout();
             this.tpButtons.SuspendLayout();
             this.posPanel4.SuspendLayout();
@@ -115,6 +115,7 @@ namespace ZENMETOR.Util
             this.btnNext.Size = new System.Drawing.Size(105, 78);
             this.btnNext.TabIndex = 219;
             this.btnNext.TextImageRelation = System.Windows.Forms.TextImageRelation.Overlay;
+            this.btnNext.Click += new System.EventHandler(this.btnSide_Click);
             // 
             // btnPrev
             // 
@@ -130,6 +131,7 @@ namespace ZENMETOR.Util
             this.btnPrev.Size = new System.Drawing.Size(105, 78);
             this.btnPrev.TabIndex = 218;
             this.btnPrev.TextImageRelation = System.Windows.Forms.TextImageRelation.Overlay;
+            this.btnPrev.Click += new System.EventHandler(this.btnSide_Click);
             // 
             // tpButtons
             // 
@@ -652,23 +654,23 @@ namespace ZENMETOR.Util
         #endregion
 
         private POSBANK.CustomControl.CheckedButtons.PBImgCheckedButton btnSel18;
-        private POSBANK.CustomControl.POSPanel posPanel4;
-        private POSBANK.CustomControl.POSPanel posPanel5;
-        private POSBANK.CustomControl.POSPanel posPanel6;
-        private POSBANK.CustomControl.POSPanel posPanel7;
+        private ZENMETOR.Util.POSPanel posPanel4;
+        private ZENMETOR.Util.POSPanel posPanel5;
+        private ZENMETOR.Util.POSPanel posPanel6;
+        private ZENMETOR.Util.POSPanel posPanel7;
         private POSBANK.CustomControl.CheckedButtons.PBImgCheckedButton btnSel17;
-        private POSBANK.CustomControl.POSPanel posPanel8;
-        private POSBANK.CustomControl.POSPanel posPanel3;
+        private ZENMETOR.Util.POSPanel posPanel8;
+        private ZENMETOR.Util.POSPanel posPanel3;
         private POSBANK.CustomControl.CheckedButtons.PBImgCheckedButton btnSel16;
         private POSBANK.CustomControl.CheckedButtons.PBImgCheckedButton btnSel15;
-        private POSBANK.CustomControl.POSPanel posPanel2;
+        private ZENMETOR.Util.POSPanel posPanel2;
         private POSBANK.CustomControl.CheckedButtons.PBImgCheckedButton btnSel14;
         private POSBANK.CustomControl.CheckedButtons.PBImgCheckedButton btnSel13;
         private POSPanel pnlCenterTop;
-        private POSBANK.CustomControl.POSPanel posPanel1;
+        private ZENMETOR.Util.POSPanel posPanel1;
         private POSBANK.CustomControl.CheckedButtons.PBImgCheckedButton btnSel12;
         private POSBANK.CustomControl.CheckedButtons.PBImgCheckedButton btnSel11;
-        private POSBANK.CustomControl.POSPanel posPanel9;
+        private ZENMETOR.Util.POSPanel posPanel9;
         private POSBANK.CustomControl.CheckedButtons.PBImgCheckedButton btnSel10;
         private POSPanel pnlCenter;
         private POSBANK.CustomControl.Buttons.PBButton btnDone;

@@ -75,8 +75,8 @@ namespace ZENMETOR.Util
         private void btnSide_Click(object sender, EventArgs e)
         {
             // Only btnNext and btnPrev change the page; any other sender returns without
-            // redrawing.
-            string btnName = ((POSc1Button)sender).Name;
+            // redrawing. Both are PBImgButtons, so the name is read through Control.
+            string btnName = ((Control)sender).Name;
             if (btnName == "btnNext")
             {
                 page++;

@@ -34,6 +34,10 @@ public class F_BAS_WAIT_PROGRESS : Form
 						progressBar1.Value = value;
 					});
 				}
+				else
+				{
+					progressBar1.Value = value;
+				}
 			}
 		}
 	}

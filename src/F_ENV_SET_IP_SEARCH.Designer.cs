@@ -160,7 +160,7 @@ namespace ZENMETOR.Util
             // pbIconButton1
             // 
             this.pbIconButton1.BackColor = System.Drawing.Color.Transparent;
-            this.pbIconButton1.Icon = global::R_Resource.message_close_off;
+            this.pbIconButton1.Icon = global::ZENMETOR.Util.R_Resource.message_close_off;
             this.pbIconButton1.LanguageID = "";
             this.pbIconButton1.Location = new System.Drawing.Point(414, 3);
             this.pbIconButton1.Name = "pbIconButton1";
@@ -172,7 +172,7 @@ namespace ZENMETOR.Util
             // pbIconButton2
             // 
             this.pbIconButton2.BackColor = System.Drawing.Color.Transparent;
-            this.pbIconButton2.Icon = global::R_Resource.update_software;
+            this.pbIconButton2.Icon = global::ZENMETOR.Util.R_Resource.update_software;
             this.pbIconButton2.LanguageID = "";
             this.pbIconButton2.Location = new System.Drawing.Point(3, 4);
             this.pbIconButton2.Name = "pbIconButton2";

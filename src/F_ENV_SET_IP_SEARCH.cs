@@ -36,7 +36,7 @@ namespace ZENMETOR.Util
         
         private async void FillIPsList()
         {
-            F_BAS_WAIT w = new F_BAS_WAIT();
+            F_BAS_WAIT_PROGRESS w = new F_BAS_WAIT_PROGRESS();
             w.Show();
             string hostName = System.Net.Dns.GetHostName();
 

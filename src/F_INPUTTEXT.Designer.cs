@@ -29,24 +29,24 @@ namespace ZENMETOR.Util
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_INPUTTEXT));
-            this.txtInput = new POSBANK.CustomControl.POSTextBox();
+            this.txtInput = new ZENMETOR.Util.POSTextBox();
             this.lbLength = new System.Windows.Forms.Label();
             this.lbMaxlength = new System.Windows.Forms.Label();
             this.pbRoundPanel1 = new POSBANK.CustomControl.Panels.PBRoundPanel();
             this.pbButton1 = new POSBANK.CustomControl.Buttons.PBBImgButton();
             this.btnAllCancel = new POSBANK.CustomControl.Buttons.PBBImgButton();
             this.btnClose = new POSBANK.CustomControl.Buttons.PBIconButton();
-            this.pnlCenter = new POSBANK.CustomControl.POSPanel();
-            this.posPanel5 = new POSBANK.CustomControl.POSPanel();
-            this.posPanel6 = new POSBANK.CustomControl.POSPanel();
-            this.posPanel7 = new POSBANK.CustomControl.POSPanel();
-            this.posPanel9 = new POSBANK.CustomControl.POSPanel();
-            this.posPanel8 = new POSBANK.CustomControl.POSPanel();
-            this.posPanel4 = new POSBANK.CustomControl.POSPanel();
-            this.pnlCenterTop = new POSBANK.CustomControl.POSPanel();
-            this.posPanel3 = new POSBANK.CustomControl.POSPanel();
-            this.posPanel2 = new POSBANK.CustomControl.POSPanel();
-            this.posPanel10 = new POSBANK.CustomControl.POSPanel();
+            this.pnlCenter = new ZENMETOR.Util.POSPanel();
+            this.posPanel5 = new ZENMETOR.Util.POSPanel();
+            this.posPanel6 = new ZENMETOR.Util.POSPanel();
+            this.posPanel7 = new ZENMETOR.Util.POSPanel();
+            this.posPanel9 = new ZENMETOR.Util.POSPanel();
+            this.posPanel8 = new ZENMETOR.Util.POSPanel();
+            this.posPanel4 = new ZENMETOR.Util.POSPanel();
+            this.pnlCenterTop = new ZENMETOR.Util.POSPanel();
+            this.posPanel3 = new ZENMETOR.Util.POSPanel();
+            this.posPanel2 = new ZENMETOR.Util.POSPanel();
+            this.posPanel10 = new ZENMETOR.Util.POSPanel();
             this.pbVirtualKeyboard1 = new ZENMETOR.Util.BASE.PBVirtualKeyboard();
             this.lblTitle = new System.Windows.Forms.Label();
             this.pbRoundPanel1.SuspendLayout();
@@ -333,25 +333,25 @@ namespace ZENMETOR.Util
 
         #endregion
 
-        private POSBANK.CustomControl.POSTextBox txtInput;
+        private ZENMETOR.Util.POSTextBox txtInput;
         private System.Windows.Forms.Label lbLength;
         private System.Windows.Forms.Label lbMaxlength;
         private POSBANK.CustomControl.Buttons.PBIconButton btnClose;
         private POSBANK.CustomControl.Panels.PBRoundPanel pbRoundPanel1;
-        private POSBANK.CustomControl.POSPanel pnlCenter;
+        private ZENMETOR.Util.POSPanel pnlCenter;
         private BASE.PBVirtualKeyboard pbVirtualKeyboard1;
         private POSBANK.CustomControl.Buttons.PBBImgButton pbButton1;
         private POSBANK.CustomControl.Buttons.PBBImgButton btnAllCancel;
-        private POSBANK.CustomControl.POSPanel pnlCenterTop;
-        private POSBANK.CustomControl.POSPanel posPanel3;
-        private POSBANK.CustomControl.POSPanel posPanel2;
-        private POSBANK.CustomControl.POSPanel posPanel10;
-        private POSBANK.CustomControl.POSPanel posPanel4;
-        private POSBANK.CustomControl.POSPanel posPanel5;
-        private POSBANK.CustomControl.POSPanel posPanel6;
-        private POSBANK.CustomControl.POSPanel posPanel7;
-        private POSBANK.CustomControl.POSPanel posPanel8;
-        private POSBANK.CustomControl.POSPanel posPanel9;
+        private ZENMETOR.Util.POSPanel pnlCenterTop;
+        private ZENMETOR.Util.POSPanel posPanel3;
+        private ZENMETOR.Util.POSPanel posPanel2;
+        private ZENMETOR.Util.POSPanel posPanel10;
+        private ZENMETOR.Util.POSPanel posPanel4;
+        private ZENMETOR.Util.POSPanel posPanel5;
+        private ZENMETOR.Util.POSPanel posPanel6;
+        private ZENMETOR.Util.POSPanel posPanel7;
+        private ZENMETOR.Util.POSPanel posPanel8;
+        private ZENMETOR.Util.POSPanel posPanel9;
         private System.Windows.Forms.Label lblTitle;
     }
 }

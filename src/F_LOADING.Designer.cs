@@ -37,7 +37,7 @@ namespace ZENMETOR.Util
             CheckForIllegalCrossThreadCalls = false;
             this.StartValue = startValue;
             this.MaxValue = maxValue;
-            this.label2.Text = "0%";
+            this.SetValue(this.StartValue);
         }
 
         public void SetValue(double value)
@@ -104,20 +104,20 @@ namespace ZENMETOR.Util
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_LOADING));
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
-            this.pnlCenter = new POSBANK.Utils.Base.BaseClass.POSPanel();
+            this.pnlCenter = new ZENMETOR.Util.POSPanel();
             this.label2 = new System.Windows.Forms.Label();
             this.lblStepTitle = new System.Windows.Forms.Label();
             this.progressBar1 = new System.Windows.Forms.ProgressBar();
-            this.posPanel9 = new POSBANK.Utils.Base.BaseClass.POSPanel();
-            this.posPanel8 = new POSBANK.Utils.Base.BaseClass.POSPanel();
-            this.posPanel4 = new POSBANK.Utils.Base.BaseClass.POSPanel();
-            this.posPanel5 = new POSBANK.Utils.Base.BaseClass.POSPanel();
-            this.posPanel6 = new POSBANK.Utils.Base.BaseClass.POSPanel();
-            this.posPanel7 = new POSBANK.Utils.Base.BaseClass.POSPanel();
-            this.pnlCenterTop = new POSBANK.Utils.Base.BaseClass.POSPanel();
-            this.posPanel3 = new POSBANK.Utils.Base.BaseClass.POSPanel();
-            this.posPanel2 = new POSBANK.Utils.Base.BaseClass.POSPanel();
-            this.posPanel1 = new POSBANK.Utils.Base.BaseClass.POSPanel();
+            this.posPanel9 = new ZENMETOR.Util.POSPanel();
+            this.posPanel8 = new ZENMETOR.Util.POSPanel();
+            this.posPanel4 = new ZENMETOR.Util.POSPanel();
+            this.posPanel5 = new ZENMETOR.Util.POSPanel();
+            this.posPanel6 = new ZENMETOR.Util.POSPanel();
+            this.posPanel7 = new ZENMETOR.Util.POSPanel();
+            this.pnlCenterTop = new ZENMETOR.Util.POSPanel();
+            this.posPanel3 = new ZENMETOR.Util.POSPanel();
+            this.posPanel2 = new ZENMETOR.Util.POSPanel();
+            this.posPanel1 = new ZENMETOR.Util.POSPanel();
             this.btnClose = new POSBANK.CustomControl.Buttons.PBIconButton();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             this.pnlCenter.SuspendLayout();

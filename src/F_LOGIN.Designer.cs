@@ -489,6 +489,7 @@ namespace ZENMETOR.Util
                     else
                     {
                         System.Windows.Forms.MessageBox.Show("Card Read Error!                     ", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                        g_text = string.Empty;
                         this.txtPW.Text = "";
 
                         G_Focus = 0;
@@ -510,6 +511,7 @@ namespace ZENMETOR.Util
                     if (clsUtil.IsUserAdministrator(txtPW.Text))
                     {
                         LogAsAdmin();
+                        return;
                     }
 
                     if (txtPW.Text == clsUtil.getMasterPassword())
@@ -819,7 +821,7 @@ namespace ZENMETOR.Util
 
         private void lblForgotPassword_Click(object sender, EventArgs e)
         {
-            F_BAS_WAIT waitDialog = null;
+            F_BAS_WAIT_PROGRESS waitDialog = null;
 
             try
             {
@@ -873,7 +875,7 @@ namespace ZENMETOR.Util
                     Data = new string[] { storeCode, adminPassword }
                 };
 
-                waitDialog = new F_BAS_WAIT();
+                waitDialog = new F_BAS_WAIT_PROGRESS();
                 waitDialog.FN_Show();
 
                 POPsMiddleEast_Certify.Helper.REST_Helper.SendEmail(emailData);

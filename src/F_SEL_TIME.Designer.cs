@@ -128,13 +128,13 @@ namespace ZENMETOR.Util
             // btn_M_down
             // 
             this.btn_M_down.BackColor = System.Drawing.Color.Transparent;
-            this.btn_M_down.BackgroundImage = global::ZENMETOR.R_Resource.btnDown_on;
+            this.btn_M_down.BackgroundImage = global::ZENMETOR.Util.R_Resource.btnDown_on;
             this.btn_M_down.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btn_M_down.DisableImage = global::ZENMETOR.R_Resource.btnDown_off;
+            this.btn_M_down.DisableImage = global::ZENMETOR.Util.R_Resource.btnDown_off;
             this.btn_M_down.LanguageID = "";
             this.btn_M_down.Location = new System.Drawing.Point(212, 96);
             this.btn_M_down.MouseDownForeColor = System.Drawing.Color.White;
-            this.btn_M_down.MouseDownImage = global::ZENMETOR.R_Resource.btnDown_click;
+            this.btn_M_down.MouseDownImage = global::ZENMETOR.Util.R_Resource.btnDown_click;
             this.btn_M_down.Name = "btn_M_down";
             this.btn_M_down.Size = new System.Drawing.Size(58, 58);
             this.btn_M_down.TabIndex = 416;
@@ -144,13 +144,13 @@ namespace ZENMETOR.Util
             // btn_M_up
             // 
             this.btn_M_up.BackColor = System.Drawing.Color.Transparent;
-            this.btn_M_up.BackgroundImage = global::ZENMETOR.R_Resource.btnUp_on;
+            this.btn_M_up.BackgroundImage = global::ZENMETOR.Util.R_Resource.btnUp_on;
             this.btn_M_up.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btn_M_up.DisableImage = global::ZENMETOR.R_Resource.btnUp_off;
+            this.btn_M_up.DisableImage = global::ZENMETOR.Util.R_Resource.btnUp_off;
             this.btn_M_up.LanguageID = "";
             this.btn_M_up.Location = new System.Drawing.Point(212, 32);
             this.btn_M_up.MouseDownForeColor = System.Drawing.Color.White;
-            this.btn_M_up.MouseDownImage = global::ZENMETOR.R_Resource.btnUp_click;
+            this.btn_M_up.MouseDownImage = global::ZENMETOR.Util.R_Resource.btnUp_click;
             this.btn_M_up.Name = "btn_M_up";
             this.btn_M_up.Size = new System.Drawing.Size(58, 58);
             this.btn_M_up.TabIndex = 415;
@@ -187,13 +187,13 @@ namespace ZENMETOR.Util
             // btn_H_up
             // 
             this.btn_H_up.BackColor = System.Drawing.Color.Transparent;
-            this.btn_H_up.BackgroundImage = global::ZENMETOR.R_Resource.btnUp_on;
+            this.btn_H_up.BackgroundImage = global::ZENMETOR.Util.R_Resource.btnUp_on;
             this.btn_H_up.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btn_H_up.DisableImage = global::ZENMETOR.R_Resource.btnUp_off;
+            this.btn_H_up.DisableImage = global::ZENMETOR.Util.R_Resource.btnUp_off;
             this.btn_H_up.LanguageID = "";
             this.btn_H_up.Location = new System.Drawing.Point(64, 32);
             this.btn_H_up.MouseDownForeColor = System.Drawing.Color.White;
-            this.btn_H_up.MouseDownImage = global::ZENMETOR.R_Resource.btnUp_click;
+            this.btn_H_up.MouseDownImage = global::ZENMETOR.Util.R_Resource.btnUp_click;
             this.btn_H_up.Name = "btn_H_up";
             this.btn_H_up.Size = new System.Drawing.Size(58, 58);
             this.btn_H_up.TabIndex = 407;
@@ -215,13 +215,13 @@ namespace ZENMETOR.Util
             // btn_H_down
             // 
             this.btn_H_down.BackColor = System.Drawing.Color.Transparent;
-            this.btn_H_down.BackgroundImage = global::ZENMETOR.R_Resource.btnDown_on;
+            this.btn_H_down.BackgroundImage = global::ZENMETOR.Util.R_Resource.btnDown_on;
             this.btn_H_down.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btn_H_down.DisableImage = global::ZENMETOR.R_Resource.btnDown_off;
+            this.btn_H_down.DisableImage = global::ZENMETOR.Util.R_Resource.btnDown_off;
             this.btn_H_down.LanguageID = "";
             this.btn_H_down.Location = new System.Drawing.Point(64, 96);
             this.btn_H_down.MouseDownForeColor = System.Drawing.Color.White;
-            this.btn_H_down.MouseDownImage = global::ZENMETOR.R_Resource.btnDown_click;
+            this.btn_H_down.MouseDownImage = global::ZENMETOR.Util.R_Resource.btnDown_click;
             this.btn_H_down.Name = "btn_H_down";
             this.btn_H_down.Size = new System.Drawing.Size(58, 58);
             this.btn_H_down.TabIndex = 408;
@@ -242,16 +242,16 @@ namespace ZENMETOR.Util
             // btnAPM
             // 
             this.btnAPM.BackColor = System.Drawing.Color.Transparent;
-            this.btnAPM.BackgroundImage = global::ZENMETOR.R_Resource.btnOn;
+            this.btnAPM.BackgroundImage = global::ZENMETOR.Util.R_Resource.btnOn;
             this.btnAPM.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnAPM.DisableForeColor = System.Drawing.Color.White;
-            this.btnAPM.DisableImage = global::ZENMETOR.R_Resource.btnOff;
+            this.btnAPM.DisableImage = global::ZENMETOR.Util.R_Resource.btnOff;
             this.btnAPM.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnAPM.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnAPM.LanguageID = "";
             this.btnAPM.Location = new System.Drawing.Point(3, 3);
             this.btnAPM.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnAPM.MouseDownImage = global::ZENMETOR.R_Resource.btnClick;
+            this.btnAPM.MouseDownImage = global::ZENMETOR.Util.R_Resource.btnClick;
             this.btnAPM.Name = "btnAPM";
             this.btnAPM.Size = new System.Drawing.Size(70, 63);
             this.btnAPM.TabIndex = 225;
@@ -303,16 +303,16 @@ namespace ZENMETOR.Util
             // btnOK
             // 
             this.btnOK.BackColor = System.Drawing.Color.Transparent;
-            this.btnOK.BackgroundImage = global::ZENMETOR.R_Resource._1btnON_116x58;
+            this.btnOK.BackgroundImage = global::ZENMETOR.Util.R_Resource._1btnON_116x58;
             this.btnOK.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnOK.DisableForeColor = System.Drawing.Color.White;
-            this.btnOK.DisableImage = global::ZENMETOR.R_Resource._1btnOFF_116x58;
+            this.btnOK.DisableImage = global::ZENMETOR.Util.R_Resource._1btnOFF_116x58;
             this.btnOK.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnOK.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(83)))), ((int)(((byte)(83)))), ((int)(((byte)(83)))));
             this.btnOK.LanguageID = "";
             this.btnOK.Location = new System.Drawing.Point(111, 277);
             this.btnOK.MouseDownForeColor = System.Drawing.Color.White;
-            this.btnOK.MouseDownImage = global::ZENMETOR.R_Resource._1btnCLICK_116x58;
+            this.btnOK.MouseDownImage = global::ZENMETOR.Util.R_Resource._1btnCLICK_116x58;
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(152, 50);
             this.btnOK.TabIndex = 230;

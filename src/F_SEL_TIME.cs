@@ -125,7 +125,7 @@ namespace ZENMETOR.Util
 
         private void btn_H_up_MouseUp(object sender, MouseEventArgs e)
         {
-            this.txtHour.Text = Convert.ToString(Convert.ToInt16(this.txtHour.Text) + 1);
+            this.txtHour.Text = Convert.ToString(Convert.ToInt16("0" + this.txtHour.Text) + 1);
             this.txtHour.Text = this.getTwoDigit(this.txtHour.Text);
 
             this.FN_Refresh();
@@ -133,7 +133,7 @@ namespace ZENMETOR.Util
 
         private void btn_H_down_MouseUp(object sender, MouseEventArgs e)
         {
-            this.txtHour.Text = Convert.ToString(Convert.ToInt16(this.txtHour.Text) - 1);
+            this.txtHour.Text = Convert.ToString(Convert.ToInt16("0" + this.txtHour.Text) - 1);
             this.txtHour.Text = this.getTwoDigit(this.txtHour.Text);
 
             this.FN_Refresh();
@@ -141,7 +141,7 @@ namespace ZENMETOR.Util
 
         private void btn_M_up_MouseUp(object sender, MouseEventArgs e)
         {
-            this.txtMin.Text = Convert.ToString((Convert.ToInt16(this.txtMin.Text) + 5));
+            this.txtMin.Text = Convert.ToString((Convert.ToInt16("0" + this.txtMin.Text) + 5));
             this.txtMin.Text = this.getTwoDigit(this.txtMin.Text);
 
             this.FN_Refresh();
@@ -149,7 +149,7 @@ namespace ZENMETOR.Util
 
         private void btn_M_down_MouseUp(object sender, MouseEventArgs e)
         {
-            this.txtMin.Text = Convert.ToString((Convert.ToInt16(this.txtMin.Text) - 5));
+            this.txtMin.Text = Convert.ToString((Convert.ToInt16("0" + this.txtMin.Text) - 5));
             this.txtMin.Text = this.getTwoDigit(this.txtMin.Text);
 
             this.FN_Refresh();

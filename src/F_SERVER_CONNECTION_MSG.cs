@@ -277,15 +277,15 @@ namespace ZENMETOR.Util
             // btnOK
             // 
             this.btnOK.BackColor = System.Drawing.Color.Transparent;
-            this.btnOK.BackgroundImage = global::BaseUtils.R_Resource._07_popup_massege_btn_01_bg_off;
+            this.btnOK.BackgroundImage = global::ZENMETOR.Util.R_Resource._07_popup_massege_btn_01_bg_off;
             this.btnOK.DisableForeColor = System.Drawing.Color.DimGray;
-            this.btnOK.DisableImage = global::BaseUtils.R_Resource._07_popup_massege_btn_01_bg_die;
+            this.btnOK.DisableImage = global::ZENMETOR.Util.R_Resource._07_popup_massege_btn_01_bg_die;
             this.btnOK.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnOK.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(74)))), ((int)(((byte)(92)))), ((int)(((byte)(154)))));
             this.btnOK.LanguageID = "";
             this.btnOK.Location = new System.Drawing.Point(296, 383);
             this.btnOK.MouseDownForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(75)))), ((int)(((byte)(101)))), ((int)(((byte)(186)))));
-            this.btnOK.MouseDownImage = global::BaseUtils.R_Resource._07_popup_massege_btn_01_bg_on;
+            this.btnOK.MouseDownImage = global::ZENMETOR.Util.R_Resource._07_popup_massege_btn_01_bg_on;
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(149, 69);
             this.btnOK.TabIndex = 12;
@@ -379,7 +379,7 @@ namespace ZENMETOR.Util
             // pictureBox1
             // 
             this.pictureBox1.BackColor = System.Drawing.Color.Transparent;
-            this.pictureBox1.BackgroundImage = global::BaseUtils.R_Resource.Dot;
+            this.pictureBox1.BackgroundImage = global::ZENMETOR.Util.R_Resource.Dot;
             this.pictureBox1.Location = new System.Drawing.Point(4, 2);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(40, 40);

@@ -31,7 +31,7 @@ namespace ZENMETOR.Util
         private void btnClose_Click(object sender, EventArgs e)
         {
             Form mainForm = Application.OpenForms.Cast<Form>().Where(m => m.Name == "F_MAIN_N").SingleOrDefault<Form>();
-            base.RemoveOwnedForm(mainForm);
+            mainForm?.RemoveOwnedForm(this);
             DialogResult = DialogResult.No;
         }
 
@@ -40,8 +40,12 @@ namespace ZENMETOR.Util
             System.Drawing.Rectangle workingArea = Screen.GetWorkingArea(this);
             Location = new System.Drawing.Point(workingArea.Right -  Size.Width, workingArea.Bottom - Size.Height);
             timer.Tick += new EventHandler(Timer_Tick);
-            timer.Interval = (int)timeToHide.TotalMilliseconds;
-            timer.Start();
+            // The parameterless constructor gives no time: the toast then stays until clicked.
+            if (timeToHide > TimeSpan.Zero)
+            {
+                timer.Interval = (int)timeToHide.TotalMilliseconds;
+                timer.Start();
+            }
         }
 
         private void Timer_Tick(object sender, EventArgs e)
@@ -50,7 +54,7 @@ namespace ZENMETOR.Util
             timer.Tick -= new EventHandler(Timer_Tick);
             timer.Dispose();
             Form mainForm = Application.OpenForms.Cast<Form>().Where(m => m.Name == "F_MAIN_N").SingleOrDefault<Form>();
-            base.RemoveOwnedForm(mainForm);
+            mainForm?.RemoveOwnedForm(this);
             Close();
         }
 

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace ZENMETOR.Util
 {
-    public class POSComboBox : ComboBox
+    public partial class POSComboBox : ComboBox
     {
         private string M_BASHCODE = "";
         private string M_SQL = "";

@@ -586,7 +586,7 @@ namespace ZENMETOR.Util
 
             ArrayList arr = new System.Collections.ArrayList();
 
-            clsDBProcess.DBSelect(QueryStr, dt, (int)clsUtil.SELECT_OPT.FULL_COLUMN);
+            clsDBProcess.DBSelect(QueryStr, dt);
 
             this.initCustomStyles();
 
@@ -597,13 +597,9 @@ namespace ZENMETOR.Util
             }
             this.Redraw = false;
            
-            // Every added row is the same array, with only its first cell set to "111"; the
-            // query's values in dt are not copied into the grid.
-            string[] tmpdt = new string[dt.Columns.Count];
-            tmpdt[0] = "111";
             for (int i = 0; i < dt.Rows.Count; i++)
             {
-                object[] _alist = tmpdt as object[];
+                object[] _alist = dt.Rows[i].ItemArray;
                 this.AddItem(_alist);
                 if (this.ChangedRowCount != null)
                 {
@@ -1035,9 +1031,8 @@ namespace ZENMETOR.Util
             var list = new List<CellRange>();
             for (int r = 0; r < Rows.Count; r++)
             {
-                // With onlyFixed, the scan stops after row Rows.Fixed, which is one row past the
-                // last fixed row.
-                if (onlyFixed && r > Rows.Fixed)
+                // With onlyFixed, the scan stops at the first row past the fixed rows.
+                if (onlyFixed && r >= Rows.Fixed)
                     break;
                 if (Rows[r].Visible)
                     for (int c = 0; c < Cols.Count;

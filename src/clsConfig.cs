@@ -173,6 +173,15 @@ namespace ZENMETOR.Util
                 {
                     M_da.Tables[7].TableName = "KioskMedia";
                 }
+                _strlanguage = defaultLang;
+                _strPrintLang = printLanguage;
+                foreach (DataRow dr in M_da.Tables[3].Rows)
+                {
+                    if (dr["PICTURE"] is byte[] picture && picture.Length > 0)
+                    {
+                        menuimages[dr["ITEM_CODE"].ToString()] = Image.FromStream(new System.IO.MemoryStream(picture));
+                    }
+                }
             }
 
             var strres = clsDBProcess.DBSelect("SELECT POSTYPE FROM POS WHERE POS_ID = '" + SqlText(clsUtil.getposid()) + "'");

@@ -1414,9 +1414,8 @@ namespace ZENMETOR.Util
             }
         }
         /// <summary>
-        /// Switches back to the live database name taken from the dat file. It calls init(), which
-        /// rebuilds strcon only if the class is not already initialized. Any exception is
-        /// swallowed.
+        /// Switches back to the live database name taken from the dat file. It clears the init guard
+        /// and calls init(), which rebuilds strcon. Any exception is swallowed.
         /// </summary>
         public static void ChangeDB()
         {
@@ -1424,6 +1423,7 @@ namespace ZENMETOR.Util
             {
                 currentDBSetup = IniDatabaseInfoProvider.DBKeyCode;
                 dbname = EncryptDecrypt.DecryptString(clsUtil.readini(clsUtil.DatPath(), "POPs", "Database"), KeyPassword);
+                FlasAsNotInitallized();
                 init();
             }
             catch { }
@@ -1471,6 +1471,7 @@ namespace ZENMETOR.Util
                 }
                 else
                 {
+                    FlasAsNotInitallized();
                     init();
                 }
             }
@@ -1520,6 +1521,7 @@ namespace ZENMETOR.Util
                 }
                 else
                 {
+                    FlasAsNotInitallized();
                     init();
                 }
 

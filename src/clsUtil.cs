@@ -629,7 +629,7 @@ namespace ZENMETOR.Util
                 {
                     pp = new Ping();
 
-                    pr = pp.Send("168.126.63.1");
+                    pr = pp.Send(readini("NET", "PINGIP") == string.Empty ? "168.126.63.1" : readini("NET", "PINGIP"));
                     if (pr.Status.ToString() == "Success")
                     {
                         pp.Dispose();
@@ -713,7 +713,7 @@ namespace ZENMETOR.Util
         {
             if (_instr == "") return "";
             _instr = _instr.Replace(",", "");
-            return string.Format("{0:#,3}", Convert.ToInt32(_instr));
+            return string.Format("{0:#,##0}", Convert.ToInt32(_instr));
         }
 
         /// <summary>
@@ -1155,7 +1155,7 @@ namespace ZENMETOR.Util
 
         public static string ToSQLDatetime(DateTime dateTime)
         {
-            return dateTime.ToString("yyyy-MM-dd HH:mm:ss.mmm");
+            return dateTime.ToString("yyyy-MM-dd HH:mm:ss.fff");
         }
 
         /// <summary>

@@ -1,0 +1,120 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ZENMETOR.Util;
+
+namespace ZENMETOR.Util.Example
+{
+    /// <summary>
+    /// Does the calling POS program's part: reads the settings beside it, connects, loads the config cache,
+    /// opens the dialog (or a form holding the control) named on the command line, and prints what it gets back.
+    /// Usage: Example.exe [F_LOGIN | dialog or control name] [constructor arguments...]
+    /// </summary>
+    internal static class Program
+    {
+        [STAThread]
+        private static int Main(string[] args)
+        {
+            Application.EnableVisualStyles();
+            string name = args.Length > 0 ? args[0] : "F_LOGIN";
+            string[] values = args.Skip(1).ToArray();
+
+            clsDBProcess.init();
+            clsConfig.init();
+
+            Assembly library = typeof(clsUtil).Assembly;
+            Type type = library.GetTypes().FirstOrDefault(t => t.Name == name && typeof(Control).IsAssignableFrom(t));
+            if (type == null)
+            {
+                Console.WriteLine("Unknown dialog or control: " + name);
+                return 2;
+            }
+
+            object opened = Create(type, values);
+            Form form = opened as Form;
+            if (form == null)
+            {
+                form = new Form { Text = name, Width = 640, Height = 480 };
+                ((Control)opened).Dock = DockStyle.Fill;
+                form.Controls.Add((Control)opened);
+            }
+
+            DialogResult result = form.ShowDialog();
+            Console.WriteLine("DialogResult: " + result);
+            Print(opened);
+            return 0;
+        }
+
+        private static object Create(Type type, string[] values)
+        {
+            foreach (ConstructorInfo ctor in type.GetConstructors().Where(c => c.GetParameters().Length == values.Length))
+            {
+                try
+                {
+                    ParameterInfo[] parameters = ctor.GetParameters();
+                    object[] arguments = new object[values.Length];
+                    for (int i = 0; i < values.Length; i++)
+                    {
+                        arguments[i] = Convert(values[i], parameters[i].ParameterType);
+                    }
+                    return ctor.Invoke(arguments);
+                }
+                catch (FormatException)
+                {
+                }
+                catch (ArgumentException)
+                {
+                }
+                catch (InvalidCastException)
+                {
+                }
+            }
+            throw new ArgumentException("No constructor of " + type.Name + " takes these " + values.Length + " arguments");
+        }
+
+        private static object Convert(string value, Type type)
+        {
+            if (type == typeof(string))
+            {
+                return value;
+            }
+            if (type.IsEnum)
+            {
+                return Enum.Parse(type, value, true);
+            }
+            if (type == typeof(string[]))
+            {
+                return value.Split(',');
+            }
+            return System.Convert.ChangeType(value, type, System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        // The caller's view of the result: the public members the dialog or control declares itself.
+        private static void Print(object opened)
+        {
+            const BindingFlags declared = BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly;
+            foreach (PropertyInfo property in opened.GetType().GetProperties(declared).Where(p => p.CanRead && p.GetIndexParameters().Length == 0))
+            {
+                Console.WriteLine(property.Name + ": " + Describe(() => property.GetValue(opened, null)));
+            }
+            foreach (MethodInfo method in opened.GetType().GetMethods(declared).Where(m => m.Name.StartsWith("Get") && m.GetParameters().Length == 0 && m.ReturnType != typeof(void) && !m.IsSpecialName))
+            {
+                Console.WriteLine(method.Name + "(): " + Describe(() => method.Invoke(opened, null)));
+            }
+        }
+
+        private static string Describe(Func<object> read)
+        {
+            try
+            {
+                object value = read();
+                return value == null ? "(null)" : value.ToString();
+            }
+            catch (Exception ex)
+            {
+                return "(" + (ex.InnerException ?? ex).GetType().Name + ")";
+            }
+        }
+    }
+}

@@ -1,0 +1,235 @@
+// Stand-in for POSBANK.CustomControl.Buttons (maker's POSBANK control library): PBButton, PBImgButton,
+// PBBImgButton and PBIconButton, with only the members ZENMETOR.Util's designers and code set.
+// Own code. Each derives from Button, so Click, MouseUp, PerformClick, Image, ImageAlign, TextAlign and
+// TextImageRelation are the standard ones.
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+
+namespace POSBANK.CustomControl.Buttons
+{
+    /// <summary>Flat rounded button filled with BaseColor, darker while pressed.</summary>
+    public class PBButton : Button
+    {
+        private Color m_baseColor = SystemColors.Control;
+        private int m_radius;
+        private bool m_down;
+
+        public PBButton()
+        {
+            SetStyle(PBDraw.Styles, true);
+        }
+
+        public Color BaseColor
+        {
+            get { return m_baseColor; }
+            set { m_baseColor = value; Invalidate(); }
+        }
+
+        public int Radius
+        {
+            get { return m_radius; }
+            set { m_radius = value; Invalidate(); }
+        }
+
+        public string LanguageID { get; set; }
+
+        protected override void OnPaintBackground(PaintEventArgs e)
+        {
+            PBDraw.Back(this, e, null);
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            Graphics g = e.Graphics;
+            g.SmoothingMode = SmoothingMode.AntiAlias;
+            Color face = m_baseColor;
+            if (m_down)
+                face = Color.FromArgb(face.A, face.R * 4 / 5, face.G * 4 / 5, face.B * 4 / 5);
+            using (GraphicsPath path = PBDraw.RoundRect(new RectangleF(0, 0, Width - 1, Height - 1), m_radius))
+            using (SolidBrush brush = new SolidBrush(face))
+                g.FillPath(brush, path);
+            // Image and text are placed independently, as TextImageRelation.Overlay (the callers' setting).
+            PBDraw.Image(g, Image, ClientRectangle, ImageAlign, Enabled, face);
+            PBDraw.Caption(g, this, TextAlign, Enabled ? ForeColor : SystemColors.GrayText);
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            m_down = e.Button == MouseButtons.Left;
+            Invalidate();
+            base.OnMouseDown(e);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            m_down = false;
+            Invalidate();
+            base.OnMouseUp(e);
+        }
+
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            m_down = false;
+            Invalidate();
+            base.OnMouseLeave(e);
+        }
+    }
+
+    /// <summary>PBButton showing its Image (ImageAlign, TextImageRelation from ButtonBase).</summary>
+    public class PBImgButton : PBButton
+    {
+    }
+
+    /// <summary>
+    /// Button drawn from images: BackgroundImage normally, MouseDownImage while pressed, DisableImage when
+    /// disabled (each stretched over the button, falling back to BackgroundImage), with Text in TextAlign
+    /// in the state's fore colour.
+    /// </summary>
+    public class PBBImgButton : Button
+    {
+        private Color m_disableForeColor = SystemColors.GrayText;
+        private Color m_mouseDownForeColor = Color.Empty;
+        private Image m_disableImage;
+        private Image m_mouseDownImage;
+        private bool m_down;
+
+        public PBBImgButton()
+        {
+            SetStyle(PBDraw.Styles, true);
+        }
+
+        public Color DisableForeColor
+        {
+            get { return m_disableForeColor; }
+            set { m_disableForeColor = value; Invalidate(); }
+        }
+
+        public Color MouseDownForeColor
+        {
+            get { return m_mouseDownForeColor; }
+            set { m_mouseDownForeColor = value; Invalidate(); }
+        }
+
+        public Image DisableImage
+        {
+            get { return m_disableImage; }
+            set { m_disableImage = value; Invalidate(); }
+        }
+
+        public Image MouseDownImage
+        {
+            get { return m_mouseDownImage; }
+            set { m_mouseDownImage = value; Invalidate(); }
+        }
+
+        public string LanguageID { get; set; }
+
+        protected override void OnPaintBackground(PaintEventArgs e)
+        {
+            PBDraw.Back(this, e, null);
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            Image img = BackgroundImage;
+            Color fore = ForeColor;
+            if (!Enabled)
+            {
+                img = m_disableImage ?? img;
+                fore = PBDraw.Pick(m_disableForeColor, fore);
+            }
+            else if (m_down)
+            {
+                img = m_mouseDownImage ?? img;
+                fore = PBDraw.Pick(m_mouseDownForeColor, fore);
+            }
+            PBDraw.Stretch(e.Graphics, img, ClientRectangle);
+            PBDraw.Caption(e.Graphics, this, TextAlign, fore);
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            m_down = e.Button == MouseButtons.Left;
+            Invalidate();
+            base.OnMouseDown(e);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            m_down = false;
+            Invalidate();
+            base.OnMouseUp(e);
+        }
+
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            m_down = false;
+            Invalidate();
+            base.OnMouseLeave(e);
+        }
+    }
+
+    /// <summary>Button that shows only its Icon, centred (scaled down to fit), shifted while pressed.</summary>
+    public class PBIconButton : Button
+    {
+        private Image m_icon;
+        private bool m_down;
+
+        public PBIconButton()
+        {
+            SetStyle(PBDraw.Styles, true);
+        }
+
+        public Image Icon
+        {
+            get { return m_icon; }
+            set { m_icon = value; Invalidate(); }
+        }
+
+        public string LanguageID { get; set; }
+
+        protected override void OnPaintBackground(PaintEventArgs e)
+        {
+            PBDraw.Back(this, e, null);
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (m_icon == null || Width <= 0 || Height <= 0)
+                return;
+            float scale = Math.Min(1f, Math.Min((float)Width / m_icon.Width, (float)Height / m_icon.Height));
+            Size size = new Size((int)(m_icon.Width * scale), (int)(m_icon.Height * scale));
+            Rectangle r = PBDraw.Align(ClientRectangle, size, ContentAlignment.MiddleCenter);
+            if (m_down)
+                r.Offset(1, 1);
+            if (Enabled)
+                e.Graphics.DrawImage(m_icon, r);
+            else
+                using (Bitmap small = new Bitmap(m_icon, size))
+                    ControlPaint.DrawImageDisabled(e.Graphics, small, r.X, r.Y, BackColor);
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            m_down = e.Button == MouseButtons.Left;
+            Invalidate();
+            base.OnMouseDown(e);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            m_down = false;
+            Invalidate();
+            base.OnMouseUp(e);
+        }
+
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            m_down = false;
+            Invalidate();
+            base.OnMouseLeave(e);
+        }
+    }
+}

@@ -1,0 +1,64 @@
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+using ZENMETOR.Util;
+
+namespace ZENMETOR.Util.Tests
+{
+    public class SettingsTests
+    {
+        [Fact]
+        public void DatValueDecryptsAsTheDatabaseLayerReadsIt()
+        {
+            string stored = clsUtil.getPOPsDatValue("POPs", "Database");
+            Assert.NotEqual("POPs", stored);
+            Assert.Equal("POPs", EncryptDecrypt.DecryptString(stored, "<KEY_PASSWORD>"));
+            Assert.Equal(stored, EncryptDecrypt.EncryptString("POPs", "<KEY_PASSWORD>"));
+        }
+
+        [Fact]
+        public void IniValueWrittenIsReadBackAndMissingKeyIsEmpty()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "zen-settings-test.ini");
+            File.WriteAllText(path, "; kept\n[Other]\nA=1\n[sec]\n Key = \"old value\" \n");
+            Assert.Equal("old value", clsUtil.readini(path, "SEC", "key"));
+            Assert.Equal(0, clsUtil.writeini(path, "Sec", "KEY", "new"));
+            Assert.Equal(0, clsUtil.writeini(path, "New", "Made", "x"));
+            Assert.Equal("new", clsUtil.readini(path, "sec", "Key"));
+            Assert.Equal("x", clsUtil.readini(path, "New", "Made"));
+            Assert.Equal("1", clsUtil.readini(path, "Other", "A"));
+            Assert.Equal("", clsUtil.readini(path, "sec", "Missing"));
+            Assert.Equal("", clsUtil.readini(Path.Combine(Path.GetTempPath(), "no-such.ini"), "sec", "Key"));
+            Assert.StartsWith("; kept", File.ReadAllText(path));
+        }
+
+        [Fact]
+        public void PosIdAndServerComeFromPosGlobal()
+        {
+            Assert.Equal("01", clsUtil.getIniPosID());
+            clsUtil.setposid("77");
+            Assert.Equal("77", clsUtil.getposid());
+            clsUtil.resetPosIDfromINI();
+            Assert.Equal("01", clsUtil.getposid());
+            Assert.Equal("127.0.0.1", clsUtil.getServerIPFromPOSGLOBAL());
+            Assert.Equal("", clsUtil.getSqlInstanceFromPOSGLOBAL());
+        }
+
+        [Fact]
+        public void MiddleEastDatValueRoundTripsThroughTheRegistrationHelper()
+        {
+            string dat = clsUtil.DatPath();
+            string before = File.ReadAllText(dat);
+            try
+            {
+                Assert.Equal(0, clsUtil.WriteDatFileValue("Test", "Secret", "open sesame", true));
+                Assert.NotEqual("open sesame", clsUtil.ReadDatFileValueNoEncryption("Test", "Secret"));
+                Assert.Equal("open sesame", clsUtil.ReadDatFileValue("Test", "Secret", true));
+            }
+            finally
+            {
+                File.WriteAllText(dat, before);
+            }
+        }
+    }
+}
