@@ -14,7 +14,9 @@ namespace ZENMETOR.Util
             // The keyboard closes and disposes itself when the form it was opened for closes.
             f.FormClosed += new FormClosedEventHandler(OpenedForm_Closed);
 
-			pbVirtualKeyboard1.StartHook(this);
+			// The keys type into the focused control of the form the keyboard serves, not into
+			// the keyboard window itself.
+			pbVirtualKeyboard1.StartHook(f);
 		}
 
         protected override CreateParams CreateParams
@@ -33,7 +35,7 @@ namespace ZENMETOR.Util
 
         private void OpenedForm_Closed(object sender, FormClosedEventArgs e)
         {
-			pbVirtualKeyboard1.StopHook(this);
+			pbVirtualKeyboard1.StopHook(f);
 			this.Close();
             this.Dispose();
         }

@@ -220,9 +220,9 @@ namespace ZENMETOR.Util
 			Rectangle topRectangle = new Rectangle();
 			Rectangle bottomRectangle = new Rectangle();
 
-			// When BottomHeight is taller than the usable area, both rectangles stay empty, so
-			// nothing is filled and no text is drawn.
-			if(this.bottomHeight <= targetRectangle.Height)
+			// When BottomHeight fills the usable area or is taller, nothing is filled and no text
+			// is drawn.
+			if(this.bottomHeight < targetRectangle.Height)
 			{
 				topRectangle.X = targetRectangle.X;
 				topRectangle.Y = targetRectangle.Y;
@@ -236,6 +236,8 @@ namespace ZENMETOR.Util
 				bottomRectangle.Width = targetRectangle.Width;
 				bottomRectangle.Height = bottomHeight;
 			}
+			else
+				return;
 
 			StringFormat sf = new StringFormat();
 			sf.Alignment = StringAlignment.Center;

@@ -278,7 +278,7 @@ namespace ZENMETOR.Util
 			Rectangle topRectangle = new Rectangle();
 			Rectangle bottomRectangle = new Rectangle();
 
-			if(this.bottomHeight <= targetRectangle.Height)
+			if(this.bottomHeight < targetRectangle.Height)
 			{
 				topRectangle.X = targetRectangle.X;
 				topRectangle.Y = targetRectangle.Y;
@@ -290,6 +290,8 @@ namespace ZENMETOR.Util
 				bottomRectangle.Width = targetRectangle.Width;
 				bottomRectangle.Height = bottomHeight;
 			}
+			else
+				return;
 
 			StringFormat sf = new StringFormat();
 			sf.Alignment = StringAlignment.Center;

@@ -221,9 +221,8 @@ namespace ZENMETOR.Util
             Rectangle topRectangle = new Rectangle();
             Rectangle bottomRectangle = new Rectangle();
 
-            // If BottomHeight exceeds the usable height, both rectangles stay empty and the button
-            // shows only its border.
-            if (this.bottomHeight <= targetRectangle.Height)
+            // If BottomHeight fills or exceeds the usable height, the button shows only its border.
+            if (this.bottomHeight < targetRectangle.Height)
             {
                 topRectangle.X = targetRectangle.X;
                 topRectangle.Y = targetRectangle.Y;
@@ -235,6 +234,8 @@ namespace ZENMETOR.Util
                 bottomRectangle.Width = targetRectangle.Width;
                 bottomRectangle.Height = bottomHeight;
             }
+            else
+                return;
 
             StringFormat sf = new StringFormat();
             sf.Alignment = StringAlignment.Center;

@@ -61,6 +61,7 @@ namespace ZENMETOR.Util
             set
             {
                 M_ViewHelp = value;
+                button1.Visible = value;
             }
         }
 

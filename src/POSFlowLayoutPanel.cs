@@ -100,12 +100,12 @@ namespace ZENMETOR.Util
                 var val = searchControl.Text.ToLower().Trim();
                 if (!string.IsNullOrWhiteSpace(val))
                 {
-                    // Only buttons that are still visible are tested, so typing more letters can
-                    // only hide more; deleting letters shows nothing again until the box is empty.
-                    foreach (var control in this.Controls.Cast<Control>().Where(m => { return (m is PBButton || m is POSButton || m is PMenuCheckedButton || m is POSc1Button) && m.Visible; }))
+                    // Every button is tested, so deleting letters widens the filter again; a button
+                    // recorded hidden in the snapshot stays hidden.
+                    foreach (var control in this.Controls.Cast<Control>().Where(m => { return (m is PBButton || m is POSButton || m is PMenuCheckedButton || m is POSc1Button); }))
                     {
                         if (control != null)
-                            control.Visible = control.Text.ToLower().Contains(val);
+                            control.Visible = control.Text.ToLower().Contains(val) && (controlsVisibility == null || !controlsVisibility.ContainsKey(control.Name) || controlsVisibility[control.Name]);
                     }
                 }
                 else

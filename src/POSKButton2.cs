@@ -603,6 +603,7 @@ namespace ZENMETOR.Util
 		/// </summary>
 		protected void OnMouseUp()
 		{
+			this.OnMouseClick();
 			if(this.MouseUp != null)
 				this.MouseUp(this, null);
 		}

@@ -79,7 +79,7 @@ namespace ZENMETOR.Util
 
 				// If the text overflows even at the first step, two step-backs can leave the size
 				// at zero or below, and the font is then left unchanged.
-				if (size >= 0)
+				if (size > 0)
 				{
 					this.Font = new Font(Font.Name, size, Font.Style);
 				}

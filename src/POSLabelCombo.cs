@@ -196,6 +196,8 @@ namespace ZENMETOR.Util
 
         private void DropDown_Click(object sender, EventArgs e)
         {
+            if (_listBox.SelectedItem == null)
+                return;
             //assign
             this.Text = _listBox.SelectedItem.ToString();
 

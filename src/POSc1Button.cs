@@ -68,8 +68,7 @@ namespace ZENMETOR.Util
 		}
 
 		/// <summary>
-		/// These handlers swap in CImage while pressed, but InitializeComponent never attaches them
-		/// to MouseDown or MouseUp, so they only run if wired up elsewhere.
+		/// These handlers swap in CImage while pressed when IMGLOCK is off.
 		/// </summary>
 		private void POSButton_MouseDown(object sender, MouseEventArgs e)
 		{
@@ -106,6 +105,8 @@ namespace ZENMETOR.Util
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.POSButton_MouseDown);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.POSButton_MouseUp);
         }
         #endregion
     }

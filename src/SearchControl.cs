@@ -10,18 +10,24 @@ namespace ZENMETOR.Util
         public event SearchButtonClicked SearchButton_Clicked;
 
         public string SearchText { get { return this.txtSearch.Text; } }
-        public bool IncludeButton { get; set; }
+        private bool m_IncludeButton;
+        // A caller sets it after the constructor, so each change lays out the button again.
+        public bool IncludeButton { get { return m_IncludeButton; } set { m_IncludeButton = value; SetIncludeButton(); } }
 
         public Control ParentControl;
 
         public SearchControl()
         {
             InitializeComponent();
+            SetIncludeButton();
+        }
 
-            // IncludeButton is read while the constructor runs. Only its value at that moment
-            // decides both the layout and which event is wired.
+        private void SetIncludeButton()
+        {
             if (IncludeButton)
             {
+                this.posTableLayoutPanel1.ColumnCount = 3;
+                this.posTableLayoutPanel1.Controls.Add(this.btnSearch, 2, 0);
                 btnSearch.Visible = true;
             }
             else
@@ -37,6 +43,8 @@ namespace ZENMETOR.Util
 
         private void InitEvents()
         {
+            this.btnSearch.MouseClick -= new MouseEventHandler(btnSearch_MouseClick);
+            this.txtSearch.TextChanged -= new EventHandler(txtSearch_TextChanged);
             if (IncludeButton)
                 this.btnSearch.MouseClick += new MouseEventHandler(btnSearch_MouseClick);
             else

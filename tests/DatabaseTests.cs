@@ -121,10 +121,10 @@ namespace ZENMETOR.Util.Tests
         {
             Assert.Equal("ST001", clsConfig.codevals("CF100", 3));
             Assert.Equal(2, clsConfig.getPairvals("CB").Count);
-            Assert.Equal(0, clsConfig.getformat(true, "101", out string format, out int length, out int flen, out string type));
+            Assert.Equal(0, clsConfig.getformat(false, "101", out string format, out int length, out int flen, out string type));
             Assert.Equal("#,##0.00", format);
             Assert.Equal(2, flen);
-            Assert.Equal(12.35, clsConfig.clacformatapply("FM101", 12.345), 3);
+            Assert.Equal(12.346, clsConfig.clacformatapply("101", 12.3456), 4);
             var taxes = clsConfig.getTaxinfo();
             Assert.Equal("VAT", taxes.tax1.taxname);
             Assert.Equal(0.1, taxes.tax1.taxrate, 5);

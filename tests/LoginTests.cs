@@ -17,7 +17,7 @@ namespace ZENMETOR.Util.Tests
     [Collection("Library")]
     public class LoginTests
     {
-        // Text of each dialog opened over the login, in order; each is closed unless reply handles it.
+        // Text of each dialog opened over the login, in order; each is closed after reply (which returns true if it closed it).
         private readonly List<string> popups = new List<string>();
         private Func<Form, bool> reply = f => false;
 
@@ -39,7 +39,12 @@ namespace ZENMETOR.Util.Tests
                     }
                 };
                 timer.Start();
-                return Ui.ShowDialog(login, f => steps(login));
+                // Once the steps are done the login is closed unless the code already set its result.
+                return Ui.ShowDialog(login, f =>
+                {
+                    steps(login);
+                    f.BeginInvoke(new Action(() => { if (f.DialogResult == DialogResult.None) f.Close(); }));
+                });
             }
         }
 
@@ -174,7 +179,6 @@ namespace ZENMETOR.Util.Tests
                     Assert.False(Directory.Exists(outbox));
                     address = "owner@store.com";
                     Ui.Click(Ui.Find<Label>(f, "lblForgotPassword"));
-                    f.Close();
                 });
             }
             Assert.Equal(new[] { "F_BAS_EMAIL", clsConfig.getmsg(7648), "F_BAS_EMAIL", clsConfig.getmsg(7649) }, popups);
@@ -209,11 +213,7 @@ namespace ZENMETOR.Util.Tests
             {
                 using (var login = new F_LOGIN("P", true))
                 {
-                    Show(login, f =>
-                    {
-                        Ui.Invoke(Ui.Find<Control>(f, "btnHelp"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-                        f.Close();
-                    });
+                    Show(login, f => Ui.Invoke(Ui.Find<Control>(f, "btnHelp"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
                 }
             }
             finally
@@ -242,7 +242,6 @@ namespace ZENMETOR.Util.Tests
                     var logo = Ui.Find<PictureBox>(f, "pctLogo");
                     Assert.Equal(new Size(64, 32), logo.Image.Size);
                     Assert.Equal(new Rectangle(10, 10, 200, 80), logo.Bounds);
-                    f.Close();
                 });
             }
         }
@@ -272,7 +271,7 @@ namespace ZENMETOR.Util.Tests
         {
             using (var login = new F_LOGIN("P", true))
             {
-                Show(login, f => f.Close());
+                Show(login, f => { });
             }
             Assert.Equal(new[] { "https://127.0.0.1:9443/EncKey;https://127.0.0.1:9443/Tran", "VP3300", "COM1", "", "SecureDeviceInit", "Setup", "TOKEN01", "01", "EMV_VP3300", "MERCHANT01", "" }, PayPlus.ProcessDatacap.LastInitialize.Take(11));
         }

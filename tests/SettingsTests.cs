@@ -60,5 +60,23 @@ namespace ZENMETOR.Util.Tests
                 File.WriteAllText(dat, before);
             }
         }
+
+        [Fact]
+        public void ErrorLogReachesTheFileAndTheCallerHook()
+        {
+            string heard = null;
+            CallBacks.OnErrorLog = line => heard = line;
+            try
+            {
+                clsUtil.writeerrlog("disk nearly full");
+            }
+            finally
+            {
+                CallBacks.OnErrorLog = null;
+            }
+            Assert.Contains("disk nearly full", heard);
+            string[] logs = Directory.GetFiles(Path.Combine(Application.StartupPath, "log"), "*_errlog.log");
+            Assert.Contains(logs, f => File.ReadAllText(f).Contains("disk nearly full"));
+        }
     }
 }

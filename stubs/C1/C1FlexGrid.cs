@@ -31,6 +31,7 @@ namespace C1.Win.C1FlexGrid
         private bool m_extendLastCol;
         private ScrollBars m_scrollBars = ScrollBars.Both;
         private SelectionModeEnum m_selectionMode;
+        private AllowMergingEnum m_allowMerging;
         private string m_columnInfo;
         private object m_dataSource;
         private DataView m_view;
@@ -377,13 +378,56 @@ namespace C1.Win.C1FlexGrid
             return new CellRange(this, r1, c1, r2, c2);
         }
 
+        /// <summary>Which cells merge with neighbours of the same text: none, any (Free) or fixed ones only.</summary>
+        public AllowMergingEnum AllowMerging
+        {
+            get { return m_allowMerging; }
+            set { m_allowMerging = value; Repaint(); }
+        }
+
         /// <summary>
-        /// Cell merging (AllowMerging) is not part of this stand-in, as the library never turns it
-        /// on, so a cell's merged range is the cell itself.
+        /// The block of cells merged with this one: along the row when the row allows merging,
+        /// else down the column when the column does, over neighbours showing the same text.
         /// </summary>
         public CellRange GetMergedRange(int row, int col, bool clip)
         {
-            return GetCellRange(row, col, row, col);
+            int c1 = col, c2 = col, r1 = row, r2 = row;
+            if (Merges(row, col, row, col) && Rows[row].AllowMerging)
+            {
+                while (Merges(row, c1 - 1, row, col))
+                {
+                    c1--;
+                }
+                while (Merges(row, c2 + 1, row, col))
+                {
+                    c2++;
+                }
+            }
+            if (c1 == c2 && Merges(row, col, row, col) && Cols[col].AllowMerging)
+            {
+                while (Merges(r1 - 1, col, row, col))
+                {
+                    r1--;
+                }
+                while (Merges(r2 + 1, col, row, col))
+                {
+                    r2++;
+                }
+            }
+            return GetCellRange(r1, c1, r2, c2);
+        }
+
+        /// <summary>Whether cell (r, c) may merge with cell (row, col): same text, same fixed part.</summary>
+        private bool Merges(int r, int c, int row, int col)
+        {
+            if (r < 0 || c < 0 || r >= Rows.Count || c >= Cols.Count || (r < Rows.Fixed) != (row < Rows.Fixed) || (c < Cols.Fixed) != (col < Cols.Fixed))
+            {
+                return false;
+            }
+            bool isFixed = r < Rows.Fixed || c < Cols.Fixed;
+            string text = GetDisplayText(r, c);
+            return (m_allowMerging == AllowMergingEnum.Free || (m_allowMerging == AllowMergingEnum.FixedOnly && isFixed))
+                && text.Length > 0 && text == GetDisplayText(row, col);
         }
 
         internal CellStyle GetCellStyle(int row, int col)
@@ -423,7 +467,8 @@ namespace C1.Win.C1FlexGrid
         /// <summary>
         /// The cell's look, layered bottom to top: Normal, Fixed (fixed cells), the column's style
         /// (not on fixed rows), the row's style (not on fixed columns), the cell's style, then
-        /// Focus on the cursor cell or Highlight on the other selected cells.
+        /// Highlight on the selected cells and Focus on the cursor cell (instead of Highlight when
+        /// Focus has a back colour of its own, so that its text keeps a readable colour).
         /// </summary>
         private CellStyle Look(int row, int col)
         {
@@ -436,13 +481,14 @@ namespace C1.Win.C1FlexGrid
             layers.Add(row < Rows.Fixed ? null : Cols[col].m_style);
             layers.Add(col < Cols.Fixed ? null : Rows[row].m_style);
             layers.Add(GetCellStyle(row, col));
-            if (!isFixed && row == m_row && col == m_col)
-            {
-                layers.Add(Styles.Focus);
-            }
-            else if (!isFixed && IsSelected(row, col))
+            bool cursor = !isFixed && row == m_row && col == m_col;
+            if (!isFixed && IsSelected(row, col) && !(cursor && Styles.Focus.Back.HasValue))
             {
                 layers.Add(Styles.Highlight);
+            }
+            if (cursor)
+            {
+                layers.Add(Styles.Focus);
             }
             layers.RemoveAll(s => s == null);
             layers.Reverse();
@@ -772,6 +818,7 @@ namespace C1.Win.C1FlexGrid
             Graphics g = e.Graphics;
             g.Clear(BackColor);
             Rectangle area = DataArea;
+            HashSet<CellRange> merged = new HashSet<CellRange>();
             using (Pen line = new Pen(Color.FromArgb(208, 215, 229)))
             using (StringFormat sf = new StringFormat())
             {
@@ -781,6 +828,23 @@ namespace C1.Win.C1FlexGrid
                     foreach (var c in Arrange(Cols, FirstCol, area.Width, m_extendLastCol))
                     {
                         Rectangle rc = new Rectangle(c.pos, r.pos, c.size, r.size);
+                        CellRange range = GetMergedRange(r.index, c.index, false);
+                        if (!range.IsSingleCell)
+                        {
+                            // A merged block is painted once, over the shown part of its cells.
+                            if (!merged.Add(range))
+                            {
+                                continue;
+                            }
+                            for (int mr = range.r1; mr <= range.r2; mr++)
+                            {
+                                for (int mc = range.c1; mc <= range.c2; mc++)
+                                {
+                                    Rectangle part = GetCellRect(mr, mc);
+                                    rc = part.IsEmpty ? rc : Rectangle.Union(rc, part);
+                                }
+                            }
+                        }
                         CellStyle look = Look(r.index, c.index);
                         using (SolidBrush back = new SolidBrush(look.BackColor))
                         {

@@ -11,6 +11,7 @@ namespace C1.Win.C1FlexGrid
     public enum SelectionModeEnum { Cell, Row, RowRange }
     public enum TextAlignEnum { LeftCenter, CenterCenter, RightCenter, RightTop }
     public enum AllowDraggingEnum { None, Both }
+    public enum AllowMergingEnum { None, Free, FixedOnly }
     public enum AllowResizingEnum { None, Both }
     public enum AllowSortingEnum { None, SingleColumn }
     public enum FocusRectEnum { None }
@@ -135,6 +136,7 @@ namespace C1.Win.C1FlexGrid
         private bool m_visible = true;
 
         public int Index => m_index;
+        public bool AllowMerging { get; set; }
 
         public bool Visible
         {
