@@ -9,7 +9,7 @@ namespace ZENMETOR.Util.Example
     /// <summary>
     /// Does the calling POS program's part: reads the settings beside it, connects, loads the config cache,
     /// opens the dialog (or a form holding the control) named on the command line, and prints what it gets back.
-    /// Usage: Example.exe [F_LOGIN | dialog or control name] [constructor arguments...]
+    /// Usage: Example.exe [dialog or control name] [constructor arguments...] (default: F_LOGIN P false)
     /// </summary>
     internal static class Program
     {
@@ -17,7 +17,12 @@ namespace ZENMETOR.Util.Example
         private static int Main(string[] args)
         {
             Application.EnableVisualStyles();
-            string name = args.Length > 0 ? args[0] : "F_LOGIN";
+            // Without arguments it opens the login screen as the POS program does at its start.
+            if (args.Length == 0)
+            {
+                args = new[] { "F_LOGIN", "P", "false" };
+            }
+            string name = args[0];
             string[] values = args.Skip(1).ToArray();
 
             clsDBProcess.init();

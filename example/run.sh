@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Starts the example: builds it, starts the SQL Server stand-in on 127.0.0.1:1433 if none runs, opens the dialog.
-# Usage: bash example/run.sh [F_LOGIN | dialog or control name] [constructor arguments...]
+# Usage: bash example/run.sh [dialog or control name] [constructor arguments...]   (default: F_LOGIN P false)
 set -euo pipefail
 cd "$(dirname "$0")/.."
 dotnet build stubs/SqlServer/SqlServer.csproj -nologo -v q -o out/SqlServer >/dev/null

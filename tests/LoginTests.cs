@@ -17,7 +17,7 @@ namespace ZENMETOR.Util.Tests
     [Collection("Library")]
     public class LoginTests
     {
-        // Text of each dialog opened over the login, in order; each is closed after reply (which returns true if it closed it).
+        // Text of each dialog opened over the login, in order; reply may answer it (true: it closed it), else it is closed.
         private readonly List<string> popups = new List<string>();
         private Func<Form, bool> reply = f => false;
 

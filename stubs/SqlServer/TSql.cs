@@ -374,6 +374,18 @@ namespace SqlServerStandIn
                 throw new SqlError(141, "A SELECT statement that assigns a value to a variable must not be combined with data-retrieval operations.");
             if (Accept("FROM")) sb.Append(" FROM ").Append(From());
             if (Accept("WHERE")) sb.Append(" WHERE ").Append(Expr().S);
+            if (Accept("ORDER"))
+            {
+                Expect("BY");
+                sb.Append(" ORDER BY ");
+                do
+                {
+                    if (!sb.ToString().EndsWith("ORDER BY ")) sb.Append(", ");
+                    sb.Append(Expr().S);
+                    if (Accept("DESC")) sb.Append(" DESC");
+                    else Accept("ASC");
+                } while (Accept(","));
+            }
             return sb.ToString();
         }
 
