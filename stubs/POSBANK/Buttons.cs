@@ -9,28 +9,14 @@ using System.Windows.Forms;
 
 namespace POSBANK.CustomControl.Buttons
 {
-    /// <summary>Flat rounded button filled with BaseColor, darker while pressed.</summary>
-    public class PBButton : Button
+    /// <summary>The buttons' shared part: drawn by themselves over the parent, pressed while the left button is down.</summary>
+    public abstract class PBPressButton : Button
     {
-        private Color m_baseColor = SystemColors.Control;
-        private int m_radius;
-        private bool m_down;
+        protected bool m_down;
 
-        public PBButton()
+        protected PBPressButton()
         {
             SetStyle(PBDraw.Styles, true);
-        }
-
-        public Color BaseColor
-        {
-            get { return m_baseColor; }
-            set { m_baseColor = value; Invalidate(); }
-        }
-
-        public int Radius
-        {
-            get { return m_radius; }
-            set { m_radius = value; Invalidate(); }
         }
 
         public string LanguageID { get; set; }
@@ -38,21 +24,6 @@ namespace POSBANK.CustomControl.Buttons
         protected override void OnPaintBackground(PaintEventArgs e)
         {
             PBDraw.Back(this, e, null);
-        }
-
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            Graphics g = e.Graphics;
-            g.SmoothingMode = SmoothingMode.AntiAlias;
-            Color face = m_baseColor;
-            if (m_down)
-                face = Color.FromArgb(face.A, face.R * 4 / 5, face.G * 4 / 5, face.B * 4 / 5);
-            using (GraphicsPath path = PBDraw.RoundRect(new RectangleF(0, 0, Width - 1, Height - 1), m_radius))
-            using (SolidBrush brush = new SolidBrush(face))
-                g.FillPath(brush, path);
-            // Image and text are placed independently, as TextImageRelation.Overlay (the callers' setting).
-            PBDraw.Image(g, Image, ClientRectangle, ImageAlign, Enabled, face);
-            PBDraw.Caption(g, this, TextAlign, Enabled ? ForeColor : SystemColors.GrayText);
         }
 
         protected override void OnMouseDown(MouseEventArgs e)
@@ -77,6 +48,41 @@ namespace POSBANK.CustomControl.Buttons
         }
     }
 
+    /// <summary>Flat rounded button filled with BaseColor, darker while pressed.</summary>
+    public class PBButton : PBPressButton
+    {
+        private Color m_baseColor = SystemColors.Control;
+        private int m_radius;
+
+        public Color BaseColor
+        {
+            get { return m_baseColor; }
+            set { m_baseColor = value; Invalidate(); }
+        }
+
+        public int Radius
+        {
+            get { return m_radius; }
+            set { m_radius = value; Invalidate(); }
+        }
+
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            Graphics g = e.Graphics;
+            g.SmoothingMode = SmoothingMode.AntiAlias;
+            Color face = m_baseColor;
+            if (m_down)
+                face = Color.FromArgb(face.A, face.R * 4 / 5, face.G * 4 / 5, face.B * 4 / 5);
+            using (GraphicsPath path = PBDraw.RoundRect(new RectangleF(0, 0, Width - 1, Height - 1), m_radius))
+            using (SolidBrush brush = new SolidBrush(face))
+                g.FillPath(brush, path);
+            // Image and text are placed independently, as TextImageRelation.Overlay (the callers' setting).
+            PBDraw.Image(g, Image, ClientRectangle, ImageAlign, Enabled, face);
+            PBDraw.Caption(g, this, TextAlign, Enabled ? ForeColor : SystemColors.GrayText);
+        }
+    }
+
     /// <summary>PBButton showing its Image (ImageAlign, TextImageRelation from ButtonBase).</summary>
     public class PBImgButton : PBButton
     {
@@ -87,18 +93,12 @@ namespace POSBANK.CustomControl.Buttons
     /// disabled (each stretched over the button, falling back to BackgroundImage), with Text in TextAlign
     /// in the state's fore colour.
     /// </summary>
-    public class PBBImgButton : Button
+    public class PBBImgButton : PBPressButton
     {
         private Color m_disableForeColor = SystemColors.GrayText;
         private Color m_mouseDownForeColor = Color.Empty;
         private Image m_disableImage;
         private Image m_mouseDownImage;
-        private bool m_down;
-
-        public PBBImgButton()
-        {
-            SetStyle(PBDraw.Styles, true);
-        }
 
         public Color DisableForeColor
         {
@@ -124,12 +124,6 @@ namespace POSBANK.CustomControl.Buttons
             set { m_mouseDownImage = value; Invalidate(); }
         }
 
-        public string LanguageID { get; set; }
-
-        protected override void OnPaintBackground(PaintEventArgs e)
-        {
-            PBDraw.Back(this, e, null);
-        }
 
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -148,39 +142,12 @@ namespace POSBANK.CustomControl.Buttons
             PBDraw.Stretch(e.Graphics, img, ClientRectangle);
             PBDraw.Caption(e.Graphics, this, TextAlign, fore);
         }
-
-        protected override void OnMouseDown(MouseEventArgs e)
-        {
-            m_down = e.Button == MouseButtons.Left;
-            Invalidate();
-            base.OnMouseDown(e);
-        }
-
-        protected override void OnMouseUp(MouseEventArgs e)
-        {
-            m_down = false;
-            Invalidate();
-            base.OnMouseUp(e);
-        }
-
-        protected override void OnMouseLeave(EventArgs e)
-        {
-            m_down = false;
-            Invalidate();
-            base.OnMouseLeave(e);
-        }
     }
 
     /// <summary>Button that shows only its Icon, centred (scaled down to fit), shifted while pressed.</summary>
-    public class PBIconButton : Button
+    public class PBIconButton : PBPressButton
     {
         private Image m_icon;
-        private bool m_down;
-
-        public PBIconButton()
-        {
-            SetStyle(PBDraw.Styles, true);
-        }
 
         public Image Icon
         {
@@ -188,12 +155,6 @@ namespace POSBANK.CustomControl.Buttons
             set { m_icon = value; Invalidate(); }
         }
 
-        public string LanguageID { get; set; }
-
-        protected override void OnPaintBackground(PaintEventArgs e)
-        {
-            PBDraw.Back(this, e, null);
-        }
 
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -209,27 +170,6 @@ namespace POSBANK.CustomControl.Buttons
             else
                 using (Bitmap small = new Bitmap(m_icon, size))
                     ControlPaint.DrawImageDisabled(e.Graphics, small, r.X, r.Y, BackColor);
-        }
-
-        protected override void OnMouseDown(MouseEventArgs e)
-        {
-            m_down = e.Button == MouseButtons.Left;
-            Invalidate();
-            base.OnMouseDown(e);
-        }
-
-        protected override void OnMouseUp(MouseEventArgs e)
-        {
-            m_down = false;
-            Invalidate();
-            base.OnMouseUp(e);
-        }
-
-        protected override void OnMouseLeave(EventArgs e)
-        {
-            m_down = false;
-            Invalidate();
-            base.OnMouseLeave(e);
         }
     }
 }
