@@ -88,9 +88,35 @@ namespace ZENMETOR.Util.Example
             {
                 return Enum.Parse(type, value, true);
             }
-            if (type == typeof(string[]))
+            if (value == "null" && !type.IsValueType)
             {
-                return value.Split(',');
+                return null;
+            }
+            if (type == typeof(TimeSpan))
+            {
+                return TimeSpan.Parse(value, System.Globalization.CultureInfo.InvariantCulture);
+            }
+            if (type.IsArray)
+            {
+                // A comma-separated list, one element an item.
+                string[] items = value.Split(',');
+                Array array = Array.CreateInstance(type.GetElementType(), items.Length);
+                for (int i = 0; i < items.Length; i++)
+                {
+                    array.SetValue(Convert(items[i], type.GetElementType()), i);
+                }
+                return array;
+            }
+            FieldInfo[] fields = type.GetFields(BindingFlags.Public | BindingFlags.Instance);
+            if (type.IsValueType && fields.Length > 0)
+            {
+                // A plain struct such as F_BAS_SEL.BAS_SEL: its text fields all take the value.
+                object item = Activator.CreateInstance(type);
+                foreach (FieldInfo field in fields.Where(f => f.FieldType == typeof(string) || f.FieldType == typeof(object)))
+                {
+                    field.SetValue(item, value);
+                }
+                return item;
             }
             return System.Convert.ChangeType(value, type, System.Globalization.CultureInfo.InvariantCulture);
         }
