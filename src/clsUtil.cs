@@ -871,7 +871,7 @@ namespace ZENMETOR.Util
             {
                 roundNumber = roundNumber.Substring((n + 1), (roundNumber.Length - (n + 1)));
                 roundNumber = "";
-                roundNumber = result.ToString();
+                roundNumber = result.ToString("f" + decimalPlace);
                 n = 0;
 
                 n = roundNumber.Length;

@@ -74,6 +74,8 @@ namespace ZENMETOR.Util.Tests
             Assert.Equal(12.5, clsUtil.HalfRoundProcess(12.34, 1));
             Assert.Equal(13.0, clsUtil.HalfRoundProcess(12.76, 1));
             Assert.Equal(-12.0, clsUtil.HalfRoundProcess(-12.11, 1));
+            Assert.Equal(12.0, clsUtil.HalfRoundProcess(12.0, 2));
+            Assert.Equal(12.3, clsUtil.HalfRoundProcess(12.30, 2));
 
             double amt = 0, vat = 0;
             clsUtil.Gs_Tax_Cal(10, 0.1, "1", ref amt, ref vat);
