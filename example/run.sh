@@ -9,7 +9,7 @@ server=
 if ! (exec 3<>/dev/tcp/127.0.0.1/1433) 2>/dev/null; then
   mkdir -p out/data
   dotnet out/SqlServer/SqlServer.dll --port 1433 --data out/data --schema src/Database \
-    --login posuser:PosUser#1:POPs --login sa:Sa#Pass1:master > out/sqlserver.log 2>&1 &
+    --login posuser:PosUser#1:POPS --login sa:Sa#Pass1:master > out/sqlserver.log 2>&1 &
   server=$!
   trap 'kill $server' EXIT
   for i in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/1433) 2>/dev/null && break; sleep 0.2; done

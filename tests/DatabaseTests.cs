@@ -163,9 +163,9 @@ namespace ZENMETOR.Util.Tests
         {
             var server = new SQLServerInfo(clsDBProcess.dpIP, LibraryFixture.Dat("userid"), LibraryFixture.Dat("userpassword"));
             string file = Path.Combine(Path.GetTempPath(), "zen-backup-" + Guid.NewGuid().ToString("N") + ".bak");
-            new SQLBackup().BackupDatabase(server, file, "POPs");
+            new SQLBackup().BackupDatabase(server, file, "POPS");
             clsDBProcess.DBExec("UPDATE TAB SET NAME = 'Changed' WHERE TAB_CODE = 'T02'");
-            new SQLBackup().RestoreDatabase(server, file, "POPs");
+            new SQLBackup().RestoreDatabase(server, file, "POPS");
             Assert.NotEqual("Changed", clsDBProcess.DBSelect("SELECT NAME FROM TAB WHERE TAB_CODE = 'T02'"));
         }
     }

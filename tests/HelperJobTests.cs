@@ -135,6 +135,7 @@ namespace ZENMETOR.Util.Tests
             try
             {
                 Assert.True(clsDBProcess.bChangeDB("POPs_TRAINING"));
+                Assert.Equal(ZENMETOR.Util.Security.IniDatabaseInfoProvider.TrainingDBKeyCode, clsDBProcess.CurrentDBSetup);
                 Assert.Equal(0, clsDBProcess.DBExec("INSERT INTO TAB_GROUP (TABG_CODE, NAME) VALUES ('GTR', 'Training')"));
                 Assert.Equal("1", clsDBProcess.DBSelect(count));
                 clsDBProcess.ChangeDB();

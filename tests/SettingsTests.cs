@@ -11,9 +11,9 @@ namespace ZENMETOR.Util.Tests
         public void DatValueDecryptsAsTheDatabaseLayerReadsIt()
         {
             string stored = clsUtil.getPOPsDatValue("POPs", "Database");
-            Assert.NotEqual("POPs", stored);
-            Assert.Equal("POPs", EncryptDecrypt.DecryptString(stored, "<KEY_PASSWORD>"));
-            Assert.Equal(stored, EncryptDecrypt.EncryptString("POPs", "<KEY_PASSWORD>"));
+            Assert.NotEqual("POPS", stored);
+            Assert.Equal("POPS", EncryptDecrypt.DecryptString(stored, "<KEY_PASSWORD>"));
+            Assert.Equal(stored, EncryptDecrypt.EncryptString("POPS", "<KEY_PASSWORD>"));
         }
 
         [Fact]
