@@ -17,8 +17,6 @@ namespace ZENMETOR.Util
     {
         public enum LogType
         {
-            Info,
-            Warn,
             Error
         }
 
@@ -38,18 +36,7 @@ namespace ZENMETOR.Util
 
         public void AppendLog(string message, LogType type, Exception ex)
         {
-            switch (type)
-            {
-                case LogType.Info:
-                    m_log.Info(message, ex);
-                    break;
-                case LogType.Warn:
-                    m_log.Warn(message, ex);
-                    break;
-                default:
-                    m_log.Error(message, ex);
-                    break;
-            }
+            m_log.Error(message, ex);
         }
 
         private static ILog CreateLogger()

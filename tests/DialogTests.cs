@@ -458,20 +458,11 @@ namespace ZENMETOR.Util.Tests
         private static string AnswerMessage(Action step)
         {
             string text = null;
-            var timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            Ui.OnDialog<F_BAS_MESSAGE>(step, m =>
             {
-                F_BAS_MESSAGE m = Application.OpenForms.OfType<F_BAS_MESSAGE>().FirstOrDefault(x => x.Visible);
-                if (m != null)
-                {
-                    timer.Stop();
-                    text = Ui.Find<Label>(m, "lbMsg").Text;
-                    Ui.Click(Ui.Find<Control>(m, "btnMsg01"));
-                }
-            };
-            timer.Start();
-            step();
-            timer.Dispose();
+                text = Ui.Find<Label>(m, "lbMsg").Text;
+                Ui.Click(Ui.Find<Control>(m, "btnMsg01"));
+            });
             return text;
         }
 

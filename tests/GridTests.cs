@@ -33,25 +33,6 @@ namespace ZENMETOR.Util.Tests
             return Enumerable.Range(1, grid.Rows.Count - 1).Select(r => grid[r, col]).ToArray();
         }
 
-        /// <summary>Runs a step that opens a nested dialog of type T, and the steps on it once it shows.</summary>
-        private static void OnDialog<T>(Action step, Action<T> steps) where T : Form
-        {
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-                    if (f != null)
-                    {
-                        timer.Stop();
-                        steps(f);
-                    }
-                };
-                timer.Start();
-                step();
-            }
-        }
-
         [Fact]
         public void FillGridDTHoldsTheQueryRowsAndTurnsFormatMarkersIntoFormats()
         {
@@ -207,7 +188,7 @@ namespace ZENMETOR.Util.Tests
                 {
                     Rectangle cell = grid.GetCellRect(find.Item1, 1);
                     grid.BRightSearch = find.Item2 != "zzz";
-                    OnDialog<F_HELP_GRID>(() => Ui.Invoke(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, cell.X + 3, cell.Y + 3, 0)), f =>
+                    Ui.OnDialog<F_HELP_GRID>(() => Ui.Invoke(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, cell.X + 3, cell.Y + 3, 0)), f =>
                     {
                         places.Add(f.Location - (Size)grid.PointToScreen(new Point(cell.Left, cell.Bottom)));
                         f.Controls.OfType<TextBox>().Single().Text = find.Item2;
@@ -233,7 +214,7 @@ namespace ZENMETOR.Util.Tests
             File.WriteAllText(file, "old");
 
             // Opening the file needs a desktop; without one the library says so in a message.
-            OnDialog<F_BAS_MESSAGE>(() => clsUtil.gridtoExcel(grid, "Items"), f => f.Close());
+            Ui.OnDialog<F_BAS_MESSAGE>(() => clsUtil.gridtoExcel(grid, "Items"), f => f.Close());
             Assert.Equal(new[] { "NAME1\tPRICE", "Burger\t10.00", "Coffee\t3.00" }, File.ReadAllLines(file));
         }
 
