@@ -1,5 +1,5 @@
 // Stands in for Microsoft SQL Server: runs translated statements on SQLite per connection, types the
-// result columns as SQL Server would, and provides GETDATE/DATEADD/LEN, + and the dbo.F_* functions.
+// result columns as SQL Server would, and provides GETDATE/DATEADD/LEN, + and the user-defined functions.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -190,13 +190,6 @@ namespace SqlServerStandIn
         static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
         static readonly string[] DtFormats = { "yyyyMMdd", "yyyyMMdd HH:mm:ss", "yyyyMMdd HH:mm:ss.fff", "yyyyMMdd HH:mm" };
 
-        const string SecuritySql =
-            "SELECT E.EMPLOYEE_CODE FROM EMPLOYEE E " +
-            "JOIN EMPLOYEE_SECURITY S ON S.EMPLOYEE_CODE = E.EMPLOYEE_CODE " +
-            "JOIN EMPLOYEE_GRADE G ON G.EMPLOYEE_CODE = E.EMPLOYEE_CODE AND G.BAS_SU = ?2 " +
-            "LEFT JOIN EMPLOYEE_POS P ON P.EMPLOYEE_CODE = E.EMPLOYEE_CODE AND P.POS_ID = ?3 " +
-            "WHERE E.HIDE = 0 AND ";
-
         /// <summary>SQL Server datetime as stored text: rounded to 1/300 s, "yyyy-MM-dd HH:mm:ss.fff".</summary>
         public static string Canon(DateTime d) => Round300(d).ToString("yyyy-MM-dd HH:mm:ss.fff", Inv);
 
@@ -269,7 +262,7 @@ namespace SqlServerStandIn
             return Canon(t);
         }
 
-        /// <summary>One value from a query on the same connection (used inside functions).</summary>
+        /// <summary>One value from a query on the same connection.</summary>
         public static object Scalar(sqlite3 db, string sql, params object[] args)
         {
             int rc = raw.sqlite3_prepare_v2(db, sql, out sqlite3_stmt st);
@@ -294,17 +287,8 @@ namespace SqlServerStandIn
             return new Exception("[" + e.Number + "] " + e.Message);
         }
 
-        static object HDateHNo(sqlite3 db, object tb, object chg)
-        {
-            var now = DateTime.Now;
-            TimeSpan.TryParse(Text(chg ?? ""), Inv, out TimeSpan ch);
-            string day = (now.TimeOfDay >= ch ? now.Date : now.Date.AddDays(-1)).ToString("yyyyMMdd", Inv);
-            object max = Scalar(db, "SELECT MAX(HNO) FROM HDATE_HNO WHERE TB_NAME = ?1 AND HDATE = ?2", tb, day);
-            return day + ((max == null ? 0 : Convert.ToInt64(max, Inv)) + 1).ToString("D4", Inv);
-        }
-
         /// <summary>Runs a function body; SQL Server errors travel through SQLite as "[number] text".</summary>
-        static object G(Func<object> f)
+        public static object G(Func<object> f)
         {
             try
             {
@@ -318,19 +302,12 @@ namespace SqlServerStandIn
 
         public static void Register(SqliteConnection c)
         {
-            sqlite3 db = c.Handle;
             c.CreateCollation("NOCASE", (a, b) => string.Compare(a.TrimEnd(' '), b.TrimEnd(' '), StringComparison.OrdinalIgnoreCase));
             c.CreateFunction("tsql_getdate", () => Canon(DateTime.Now));
             c.CreateFunction<string, object, object, object>("tsql_dateadd", (part, n, d) => G(() => DateAdd(part, n, d)));
             c.CreateFunction<object, object>("tsql_len", v => v == null ? null : (object)(long)Text(v).TrimEnd(' ').Length);
             c.CreateFunction<object, object, object>("tsql_add", Add);
             c.CreateFunction<object, object>("tsql_dt", v => G(() => v == null ? null : Canon(ParseDt(v))));
-            c.CreateFunction<object, object>("F_GETEMPNAME", code => Scalar(db, "SELECT NAME FROM EMPLOYEE WHERE EMPLOYEE_CODE = ?1", code) ?? "");
-            c.CreateFunction<object, object, object>("F_HDATEHNO", (tb, chg) => HDateHNo(db, tb, chg));
-            c.CreateFunction<object, object, object, object>("F_SECURITY", (pwd, su, pos) =>
-                Scalar(db, SecuritySql + "COALESCE(P.Password, S.LOGINPW) = ?1 COLLATE NOCASE ORDER BY E.EMPLOYEE_CODE", pwd, su, pos) ?? "X");
-            c.CreateFunction<object, object, object, object>("F_SECURITY_EMPCARD", (card, su, pos) =>
-                Scalar(db, SecuritySql + "E.EMPLOYEE_CARD = ?1 ORDER BY E.EMPLOYEE_CODE", card, su, pos) ?? "X");
         }
 
         public static object Read(sqlite3_stmt st, int i)
@@ -381,6 +358,8 @@ namespace SqlServerStandIn
         public bool NoCount, FmtOnly, Browse, Loading;
         Dictionary<string, Var> vars = new Dictionary<string, Var>();
         ISink sink;
+        string batch;
+        object[] returned;
 
         public Session(Server server)
         {
@@ -434,6 +413,8 @@ namespace SqlServerStandIn
         public bool Execute(string sql, Dictionary<string, string> types, Dictionary<string, object> values, ISink output)
         {
             sink = output;
+            batch = sql;
+            returned = null;
             vars = new Dictionary<string, Var>();
             var declared = new Dictionary<string, string>(types ?? new Dictionary<string, string>());
             foreach (var kv in declared)
@@ -446,6 +427,7 @@ namespace SqlServerStandIn
             try
             {
                 var stmts = new Parser(sql, declared, Db).Batch();
+                if (stmts.Count > 1 && stmts.Any(s => s.Kind == K.Function)) throw new SqlError(111, "'CREATE FUNCTION' must be the first statement in a query batch.");
                 foreach (var s in stmts) Run(s, ref err);
             }
             catch (SqlError e)
@@ -462,8 +444,31 @@ namespace SqlServerStandIn
             return err;
         }
 
+        /// <summary>tsql_udf(name, args...): runs the body of the function that CREATE FUNCTION stored in
+        /// tsql_modules, with the arguments as its parameters; the value of its RETURN.</summary>
+        public static object Udf(SqliteConnection conn, string db, object[] a) => Native.G(() =>
+        {
+            string name = (string)a[0];
+            var def = Native.Scalar(conn.Handle, "SELECT definition FROM tsql_modules WHERE name = ?1", name) as string
+                      ?? throw new SqlError(4121, "Cannot find either column \"dbo\" or the user-defined function or aggregate \"dbo." + name + "\", or the name is ambiguous.");
+            var f = new Parser(def, new Dictionary<string, string>(), db).Batch()[0];
+            if (a.Length - 1 != f.Vars.Count) throw new SqlError(313, "An insufficient number of arguments were supplied for the procedure or function dbo." + f.Name + ".");
+            var ses = new Session(null) { Conn = conn, Db = db };
+            for (int i = 0; i < f.Vars.Count; i++)
+            {
+                Types.Map(f.Types[i], out Col c);
+                ses.vars[f.Vars[i]] = new Var { Type = f.Types[i], Val = Types.To(a[i + 1], c) };
+            }
+            bool err = false;
+            ses.Run(f.Body[0], ref err);
+            Types.Map(f.Value, out Col r);
+            object v = Types.To(ses.returned?[0], r);
+            return v is DateTime d ? Native.Canon(d) : v;
+        });
+
         void Run(Stmt s, ref bool err)
         {
+            if (returned != null) return;
             switch (s.Kind)
             {
                 case K.Block:
@@ -487,6 +492,9 @@ namespace SqlServerStandIn
                     string old = Db;
                     Open(s.Name);
                     sink.Database(Db, old);
+                    return;
+                case K.Return:
+                    returned = Query(s.Sql, null, false).Rows[0];
                     return;
                 case K.Backup:
                     Backup(s.Name, s.Value);
@@ -527,6 +535,11 @@ namespace SqlServerStandIn
                         if (FmtOnly) break;
                         Run(s.Sql);
                         foreach (var x in s.Extra) Run(x);
+                        sink.Done(0, 0, 0);
+                        break;
+                    case K.Function:
+                        if (FmtOnly) break;
+                        Native.Scalar(Conn.Handle, "INSERT INTO tsql_modules VALUES (?1, ?2)", s.Name, batch);
                         sink.Done(0, 0, 0);
                         break;
                 }

@@ -58,13 +58,15 @@ namespace SqlServerStandIn
         {
             var c = OpenFile(path ?? (name == "master" ? ":memory:" : PathOf(name)));
             Native.Register(c);
+            c.CreateFunction("tsql_udf", (object[] a) => Session.Udf(c, name, a));
             using (var cmd = c.CreateCommand())
             {
                 cmd.CommandText =
+                    "CREATE TABLE IF NOT EXISTS tsql_modules (name nvarchar(128) PRIMARY KEY COLLATE NOCASE, definition ntext);" +
                     "CREATE TEMP TABLE syslogins (name nvarchar(128) COLLATE NOCASE, dbname nvarchar(128) COLLATE NOCASE, loginname nvarchar(128) COLLATE NOCASE);" +
                     "CREATE TEMP VIEW INFORMATION_SCHEMA_TABLES AS SELECT $db AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, name COLLATE NOCASE AS TABLE_NAME, " +
                     "CASE type WHEN 'view' THEN 'VIEW' ELSE 'BASE TABLE' END AS TABLE_TYPE FROM main.sqlite_master " +
-                    "WHERE type IN ('table', 'view') AND name NOT LIKE 'sqlite!_%' ESCAPE '!';";
+                    "WHERE type IN ('table', 'view') AND name NOT LIKE 'sqlite!_%' ESCAPE '!' AND name NOT LIKE 'tsql!_%' ESCAPE '!';";
                 cmd.CommandText = cmd.CommandText.Replace("$db", "'" + name.Replace("'", "''") + "'");
                 cmd.ExecuteNonQuery();
                 cmd.CommandText = "INSERT INTO syslogins VALUES ($n, $d, $n)";
@@ -90,8 +92,7 @@ namespace SqlServerStandIn
             public void Error(SqlError e) => throw new Exception(Where + ": Msg " + e.Number + ": " + e.Message);
         }
 
-        /// <summary>Makes DATA/name.db from the T-SQL of Schema.sql then Seed.sql (batches split at GO lines;
-        /// CREATE FUNCTION batches are skipped: those functions are native here).</summary>
+        /// <summary>Makes DATA/name.db from the T-SQL of Schema.sql then Seed.sql (batches split at GO lines).</summary>
         void Create(string name)
         {
             string final = PathOf(name), tmp = final + ".tmp";
@@ -117,7 +118,6 @@ namespace SqlServerStandIn
                         var batches = Regex.Split(File.ReadAllText(path), @"^\s*GO\s*;?\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase);
                         for (int i = 0; i < batches.Length; i++)
                         {
-                            if (Regex.IsMatch(batches[i], @"^\s*((--[^\n]*\n|/\*.*?\*/)\s*)*CREATE\s+(OR\s+ALTER\s+)?FUNCTION\b", RegexOptions.IgnoreCase | RegexOptions.Singleline)) continue;
                             if (batches[i].Trim().Length == 0) continue;
                             ses.Execute(batches[i], null, null, new Strict { Where = file + " batch " + (i + 1) });
                         }

@@ -30,7 +30,7 @@ namespace SqlServerStandIn
         public string Up;
     }
 
-    enum K { Query, Dml, Ddl, Assign, Set, Declare, If, Block, Use, Backup, Restore, Noop }
+    enum K { Query, Dml, Ddl, Assign, Set, Declare, If, Block, Use, Backup, Restore, Noop, Function, Return }
 
     /// <summary>One parsed statement; SQL-bearing kinds hold their SQLite text.</summary>
     sealed class Stmt
@@ -160,8 +160,6 @@ namespace SqlServerStandIn
             ["minute"] = "minute", ["mi"] = "minute", ["n"] = "minute", ["second"] = "second", ["ss"] = "second",
             ["s"] = "second", ["millisecond"] = "millisecond", ["ms"] = "millisecond",
         };
-
-        static readonly HashSet<string> Udfs = new HashSet<string> { "F_GETEMPNAME", "F_HDATEHNO", "F_SECURITY", "F_SECURITY_EMPCARD" };
 
         static readonly HashSet<string> SetOnOff = new HashSet<string>(
             ("NOCOUNT FMTONLY NO_BROWSETABLE ARITHABORT ARITHIGNORE ANSI_NULLS ANSI_WARNINGS ANSI_PADDING ANSI_DEFAULTS " +
@@ -329,7 +327,10 @@ namespace SqlServerStandIn
                 case "BACKUP": return Backup(false);
                 case "RESTORE": return Backup(true);
                 case "ALTER": return AlterDatabase();
-                case "CREATE": return CreateTable();
+                case "CREATE": return IsAt(p + 1, "FUNCTION") ? CreateFunction() : CreateTable();
+                case "RETURN":
+                    p++;
+                    return new Stmt { Kind = K.Return, Sql = "SELECT " + Expr().S };
             }
             throw Syntax();
         }
@@ -341,6 +342,7 @@ namespace SqlServerStandIn
             var sb = new StringBuilder("SELECT ");
             if (Accept("DISTINCT")) sb.Append("DISTINCT ");
             else Accept("ALL");
+            string limit = Accept("TOP") ? Primary().S : null;
             int items = 0, assigns = 0;
             do
             {
@@ -386,6 +388,7 @@ namespace SqlServerStandIn
                     else Accept("ASC");
                 } while (Accept(","));
             }
+            if (limit != null) sb.Append(" LIMIT ").Append(limit);
             return sb.ToString();
         }
 
@@ -611,6 +614,30 @@ namespace SqlServerStandIn
                 Expect("IMMEDIATE");
             }
             return new Stmt { Kind = K.Noop, Name = name };
+        }
+
+        /// <summary>CREATE FUNCTION name (@params) RETURNS type AS BEGIN ... END: Name, parameters in
+        /// Vars/Types, return type in Value, the body in Body[0].</summary>
+        Stmt CreateFunction()
+        {
+            p += 2;
+            var st = new Stmt { Kind = K.Function, Name = ColName() };
+            Expect("(");
+            while (t[p].Kind == T.Var)
+            {
+                string v = t[p++].Text.ToLowerInvariant();
+                Accept("AS");
+                st.Vars.Add(v);
+                st.Types.Add(vars[v] = TypeName());
+                if (!Is(")")) Expect(",");
+            }
+            Expect(")");
+            Expect("RETURNS");
+            st.Value = TypeName();
+            Accept("AS");
+            if (!Is("BEGIN")) throw Syntax();
+            st.Body.Add(Block());
+            return st;
         }
 
         /// <summary>CREATE TABLE with SQL Server types; text columns get the case-insensitive collation,
@@ -840,7 +867,7 @@ namespace SqlServerStandIn
                     {
                         if (Accept("NULL")) return new Ex { S = "NULL" };
                         if (Is("CASE")) return Case();
-                        if (Reserved.Contains(k.Up) && !(k.Up == "CONVERT" && IsAt(p + 1, "("))) break;
+                        if (Reserved.Contains(k.Up) && !((k.Up == "CONVERT" || k.Up == "RIGHT") && IsAt(p + 1, "("))) break;
                     }
                     var parts = new List<string> { t[p++].Text };
                     while (Is(".") && (t[p + 1].Kind == T.Ident || t[p + 1].Kind == T.QIdent))
@@ -894,11 +921,11 @@ namespace SqlServerStandIn
             p++; // (
             if (parts.Count > 1)
             {
-                if (parts[parts.Count - 2].Equals("dbo", StringComparison.OrdinalIgnoreCase) && Udfs.Contains(name))
+                if (parts[parts.Count - 2].Equals("dbo", StringComparison.OrdinalIgnoreCase))
                 {
-                    string a = Is(")") ? "" : ExprList();
+                    string a = Is(")") ? "" : ", " + ExprList();
                     Expect(")");
-                    return new Ex { S = name + "(" + a + ")", H = "nvarchar" };
+                    return new Ex { S = "tsql_udf('" + name.Replace("'", "''") + "'" + a + ")", H = "nvarchar" };
                 }
                 throw new SqlError(4121, "Cannot find either column \"" + parts[parts.Count - 2] + "\" or the user-defined function or aggregate \"" +
                                          string.Join(".", parts) + "\", or the name is ambiguous.");
@@ -932,9 +959,19 @@ namespace SqlServerStandIn
                     string ty = TypeName();
                     Expect(",");
                     e = Expr();
-                    if (Accept(",")) Expr();
+                    string style = Accept(",") ? Expr().S : null;
                     Expect(")");
-                    return Conv(e, ty);
+                    return Conv(e, ty, style);
+                case "RIGHT":
+                    e = Expr();
+                    Expect(",");
+                    string len = Expr().S;
+                    Expect(")");
+                    return new Ex { S = "substr(" + e.S + ", -(" + len + "))", H = e.H };
+                case "MAX":
+                    e = Expr();
+                    Expect(")");
+                    return new Ex { S = "max(" + e.S + ")", H = e.H };
                 case "COUNT":
                     string inner = Accept("*") ? "*" : Expr().S;
                     Expect(")");
@@ -943,13 +980,15 @@ namespace SqlServerStandIn
             throw new SqlError(195, "'" + parts[0] + "' is not a recognized built-in function name.");
         }
 
-        static Ex Conv(Ex e, string ty)
+        /// <summary>CONVERT; of the date styles, 108 (hh:mi:ss) and 112 (yyyymmdd).</summary>
+        static Ex Conv(Ex e, string ty, string style)
         {
             switch (Types.Class(ty))
             {
                 case 's':
                     Types.Args(ty, out int len, out _);
                     string s = "CAST(" + e.S + " AS TEXT)";
+                    if (Types.Class(e.H) == 't' && (style == "108" || style == "112")) s = "strftime('" + (style == "108" ? "%H:%M:%S" : "%Y%m%d") + "', " + e.S + ")";
                     if (len == 0) len = 30;
                     if (len > 0) s = "substr(" + s + ", 1, " + len + ")";
                     return new Ex { S = s, H = ty };
