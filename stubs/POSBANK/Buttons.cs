@@ -17,6 +17,8 @@ namespace POSBANK.CustomControl.Buttons
         protected PBPressButton()
         {
             SetStyle(PBDraw.Styles, true);
+            // Touch keys: they take no keyboard focus, so Enter (a card reader's last key) reaches the form.
+            SetStyle(ControlStyles.Selectable, false);
         }
 
         public string LanguageID { get; set; }
