@@ -140,7 +140,9 @@ namespace ZENMETOR.Util.Example
             try
             {
                 object value = read();
-                return value == null ? "(null)" : value.ToString();
+                // A struct such as F_BAS_SEL.BAS_SEL prints its public fields.
+                FieldInfo[] fields = value is ValueType && !(value is Enum) ? value.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance) : new FieldInfo[0];
+                return value == null ? "(null)" : fields.Length > 0 ? string.Join(" ", fields.Select(f => f.Name + "=" + f.GetValue(value))) : value.ToString();
             }
             catch (Exception ex)
             {

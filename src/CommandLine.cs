@@ -4,8 +4,7 @@ using System.Diagnostics;
 namespace ZENMETOR.Util
 {
     /// <summary>
-    /// Runs a command line through the system's command interpreter: cmd.exe /c on Windows,
-    /// /bin/sh -c elsewhere.
+    /// Runs a command line through Windows' command interpreter, cmd.exe /c.
     /// </summary>
     public static class CommandLine
     {
@@ -40,20 +39,12 @@ namespace ZENMETOR.Util
         private static ProcessStartInfo CreateStartInfo(string command, bool use64)
         {
             ProcessStartInfo info = new ProcessStartInfo();
-            if (Environment.OSVersion.Platform == PlatformID.Unix || Environment.OSVersion.Platform == PlatformID.MacOSX)
-            {
-                info.FileName = "/bin/sh";
-                info.Arguments = "-c \"" + command.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"";
-            }
-            else
-            {
-                string windir = Environment.GetFolderPath(Environment.SpecialFolder.Windows);
-                // Sysnative is the 32-bit process's view of the real 64-bit System32.
-                info.FileName = use64 && Environment.Is64BitOperatingSystem && !Environment.Is64BitProcess
-                    ? System.IO.Path.Combine(windir, "Sysnative", "cmd.exe")
-                    : "cmd.exe";
-                info.Arguments = "/c " + command;
-            }
+            string windir = Environment.GetFolderPath(Environment.SpecialFolder.Windows);
+            // Sysnative is the 32-bit process's view of the real 64-bit System32.
+            info.FileName = use64 && Environment.Is64BitOperatingSystem && !Environment.Is64BitProcess
+                ? System.IO.Path.Combine(windir, "Sysnative", "cmd.exe")
+                : "cmd.exe";
+            info.Arguments = "/c " + command;
             info.UseShellExecute = false;
             info.CreateNoWindow = true;
             return info;

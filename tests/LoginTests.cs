@@ -257,8 +257,7 @@ namespace ZENMETOR.Util.Tests
                     Ui.Click(Ui.Find<PictureBox>(f, "pctLogo"));
                     string id = Ui.Find<Label>(f, "lblRndText").Text.Substring("ID: ".Length);
                     Assert.Matches("^[0-9]{6}$", id);
-                    var hub = (SignalRManager)typeof(F_LOGIN).GetField("signalManager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                    Func<string, string, object> call = (name, data) => hub.Receiver.CommandReceived(name, new object[] { data }, "", SenderType.Server, "127.0.0.1", out Exception error);
+                    Func<string, string, object> call = (name, data) => login.CommandReceived(name, new object[] { data }, "", SenderType.Server, "127.0.0.1", out Exception error);
                     answers = Task.Run(() => new[] { call("login:open_backoffice_using_superpassword", "12345"), call("login:get_version", null), call("login:open_backoffice_using_superpassword", id) }).Result;
                 }));
                 Assert.True(login.IsPosbankPassword && login.OpenedViaSignalR);

@@ -20,7 +20,7 @@ namespace ZENMETOR.Util.Tests
         public void IniValueWrittenIsReadBackAndMissingKeyIsEmpty()
         {
             string path = Path.Combine(Path.GetTempPath(), "zen-settings-test.ini");
-            File.WriteAllText(path, "; kept\n[Other]\nA=1\n[sec]\n Key = \"old value\" \n");
+            File.WriteAllText(path, "; kept\n[Other]\nA=1\n[sec]\n Key = old value \n");
             Assert.Equal("old value", clsUtil.readini(path, "SEC", "key"));
             Assert.Equal(0, clsUtil.writeini(path, "Sec", "KEY", "new"));
             Assert.Equal(0, clsUtil.writeini(path, "New", "Made", "x"));

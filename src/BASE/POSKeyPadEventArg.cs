@@ -4,7 +4,7 @@ namespace ZENMETOR.Util.BASE
 {
 	/// <summary>
 	/// A key of U_BAS_NUMLOCK_N: its value, the text it types and its number (the digit for
-	/// 0-9, 10 for 00, -1 for clear, -2 for OK, -3 for back).
+	/// 0-9, 10 for 00, -1 for clear, -2 for OK).
 	/// </summary>
 	public class POSKeyPadEventArg : EventArgs
 	{

@@ -5,10 +5,9 @@ using System.Windows.Forms;
 namespace ZENMETOR.Util.BASE
 {
 	/// <summary>
-	/// Numeric keypad: 7 8 9 / 4 5 6 / 1 2 3 / 0 00 back / clear OK. Each key raises POSKeyPadClick.
+	/// Numeric keypad: 7 8 9 / 4 5 6 / 1 2 3 / 0 00 / clear OK. Each key raises POSKeyPadClick.
 	/// Digit keys send their KeyPadValue and digit text, 00 sends KEYPADVALUE_00 and "00", clear
-	/// KEYPADVALUE_CLEAR, OK KEYPADVALUE_OK and "OK"; back has no value of its own and sends
-	/// KEYPADVALUE_EMPTY with an empty text (number -3).
+	/// KEYPADVALUE_CLEAR, OK KEYPADVALUE_OK and "OK".
 	/// </summary>
 	public class U_BAS_NUMLOCK_N : UserControl
 	{
@@ -39,7 +38,6 @@ namespace ZENMETOR.Util.BASE
 			}
 			AddKey(KeyPadValue.KEYPADVALUE_0, "0", 0, 0, 3, 1);
 			AddKey(KeyPadValue.KEYPADVALUE_00, "00", 10, 1, 3, 1);
-			AddKey(KeyPadValue.KEYPADVALUE_EMPTY, "", -3, 2, 3, 1).Text = "←";
 			AddKey(KeyPadValue.KEYPADVALUE_CLEAR, "C", -1, 0, 4, 1);
 			AddKey(KeyPadValue.KEYPADVALUE_OK, "OK", -2, 1, 4, 2);
 			this.Controls.Add(m_table);
@@ -52,7 +50,7 @@ namespace ZENMETOR.Util.BASE
 			return digit == 0 ? KeyPadValue.KEYPADVALUE_0 : (KeyPadValue)((int)KeyPadValue.KEYPADVALUE_1 + digit - 1);
 		}
 
-		private Button AddKey(KeyPadValue value, string text, int n, int col, int row, int span)
+		private void AddKey(KeyPadValue value, string text, int n, int col, int row, int span)
 		{
 			Button btn = new Button();
 			btn.Text = text;
@@ -67,7 +65,6 @@ namespace ZENMETOR.Util.BASE
 			};
 			m_table.Controls.Add(btn, col, row);
 			m_table.SetColumnSpan(btn, span);
-			return btn;
 		}
 	}
 }

@@ -1,6 +1,6 @@
 // Stands in for ComponentOne's C1FlexGrid (C1.Win.C1FlexGrid.C1FlexGrid): a grid of rows x
 // columns with fixed rows and columns, unbound or bound to a DataTable, painted with GDI+ from
-// its cell styles, with mouse and arrow-key selection and a tab-separated SaveExcel. Own code,
+// its cell styles, with mouse selection and a tab-separated SaveExcel. Own code,
 // written from the library's calls; only the members the library needs.
 using System;
 using System.Collections.Generic;
@@ -21,7 +21,6 @@ namespace C1.Win.C1FlexGrid
         private readonly HScrollBar m_hsb = new HScrollBar();
         private int m_row = -1;
         private int m_col = -1;
-        private int m_rowSel = -1;
         private int m_mouseRow = -1;
         private int m_mouseCol = -1;
         private int m_topOff;               // scrollable rows scrolled out of view
@@ -36,7 +35,6 @@ namespace C1.Win.C1FlexGrid
         private object m_dataSource;
         private DataView m_view;
 
-        public event RangeEventHandler AfterRowColChange;
         public event EventHandler SelChange;
         public event ListChangedEventHandler AfterDataRefresh;
 
@@ -94,7 +92,7 @@ namespace C1.Win.C1FlexGrid
         public SelectionModeEnum SelectionMode
         {
             get { return m_selectionMode; }
-            set { m_selectionMode = value; SetCursor(m_row, m_col, m_rowSel); Repaint(); }
+            set { m_selectionMode = value; Repaint(); }
         }
 
         /// <summary>While false the grid is not repainted; setting it back to true repaints it.</summary>
@@ -507,55 +505,44 @@ namespace C1.Win.C1FlexGrid
 
         private bool IsSelected(int row, int col)
         {
-            return m_row >= 0 && row >= Math.Min(m_row, m_rowSel) && row <= Math.Max(m_row, m_rowSel)
-                && (m_selectionMode != SelectionModeEnum.Cell || col == m_col);
+            return m_row >= 0 && row == m_row && (m_selectionMode != SelectionModeEnum.Cell || col == m_col);
         }
 
         #endregion
 
         #region -- Cursor and selection --
 
-        public int Row { get { return m_row; } set { SetCursor(value, m_col, value); } }
-        public int Col { get { return m_col; } set { SetCursor(m_row, value, m_rowSel); } }
-        public int RowSel => m_rowSel;
+        public int Row { get { return m_row; } set { SetCursor(value, m_col); } }
+        public int Col { get { return m_col; } set { SetCursor(m_row, value); } }
+        public int RowSel => m_row;
         public int ColSel => m_col;
         public int MouseRow => m_mouseRow;
         public int MouseCol => m_mouseCol;
 
         public void Select(int row, int col)
         {
-            SetCursor(row, col, row);
+            SetCursor(row, col);
         }
 
         protected virtual void OnAfterRowColChange(RangeEventArgs e)
         {
-            AfterRowColChange?.Invoke(this, e);
         }
 
-        /// <summary>
-        /// Moves the cursor cell (row, col) and the selection's other end (rowSel; only RowRange
-        /// keeps it apart from row), raising AfterRowColChange and SelChange when they change.
-        /// </summary>
-        private void SetCursor(int row, int col, int rowSel)
+        /// <summary>Moves the cursor cell, calling OnAfterRowColChange and raising SelChange when it changes.</summary>
+        private void SetCursor(int row, int col)
         {
             row = Math.Min(Math.Max(row, -1), Rows.Count - 1);
             col = Math.Min(Math.Max(col, -1), Cols.Count - 1);
-            rowSel = m_selectionMode == SelectionModeEnum.RowRange ? Math.Min(Math.Max(rowSel, -1), Rows.Count - 1) : row;
-            if (row == m_row && col == m_col && rowSel == m_rowSel)
+            if (row == m_row && col == m_col)
             {
                 return;
             }
-            bool moved = row != m_row || col != m_col;
             CellRange oldRange = GetCellRange(m_row, m_col, m_row, m_col);
             m_row = row;
             m_col = col;
-            m_rowSel = rowSel;
-            EnsureVisible(rowSel, col);
+            EnsureVisible(row, col);
             Repaint();
-            if (moved)
-            {
-                OnAfterRowColChange(new RangeEventArgs(oldRange, GetCellRange(row, col, row, col)));
-            }
+            OnAfterRowColChange(new RangeEventArgs(oldRange, GetCellRange(row, col, row, col)));
             SelChange?.Invoke(this, EventArgs.Empty);
         }
 
@@ -576,7 +563,7 @@ namespace C1.Win.C1FlexGrid
             {
                 col = Cols.Count > Cols.Fixed ? Cols.Fixed : -1;
             }
-            SetCursor(row, col, m_rowSel == m_row ? row : Math.Min(m_rowSel, Rows.Count - 1));
+            SetCursor(row, col);
             Repaint();
         }
 
@@ -586,8 +573,7 @@ namespace C1.Win.C1FlexGrid
             TrackMouse(e.Location);
             if (e.Button == MouseButtons.Left && m_mouseRow >= Rows.Fixed && m_mouseCol >= Cols.Fixed)
             {
-                bool extend = (ModifierKeys & Keys.Shift) != 0;
-                SetCursor(extend ? m_row : m_mouseRow, extend ? m_col : m_mouseCol, m_mouseRow);
+                SetCursor(m_mouseRow, m_mouseCol);
             }
             base.OnMouseDown(e);
         }
@@ -595,10 +581,6 @@ namespace C1.Win.C1FlexGrid
         protected override void OnMouseMove(MouseEventArgs e)
         {
             TrackMouse(e.Location);
-            if (e.Button == MouseButtons.Left && m_mouseRow >= Rows.Fixed)
-            {
-                SetCursor(m_row, m_col, m_mouseRow);
-            }
             base.OnMouseMove(e);
         }
 
@@ -614,50 +596,6 @@ namespace C1.Win.C1FlexGrid
             Rectangle area = DataArea;
             m_mouseRow = Arrange(Rows, FirstRow, area.Height, false).Where(x => p.Y >= x.pos && p.Y < x.pos + x.size).Select(x => x.index).DefaultIfEmpty(-1).First();
             m_mouseCol = Arrange(Cols, FirstCol, area.Width, m_extendLastCol).Where(x => p.X >= x.pos && p.X < x.pos + x.size).Select(x => x.index).DefaultIfEmpty(-1).First();
-        }
-
-        protected override bool IsInputKey(Keys keyData)
-        {
-            switch (keyData & ~Keys.Shift)
-            {
-                case Keys.Up:
-                case Keys.Down:
-                case Keys.Left:
-                case Keys.Right:
-                case Keys.PageUp:
-                case Keys.PageDown:
-                case Keys.Home:
-                case Keys.End:
-                    return true;
-            }
-            return base.IsInputKey(keyData);
-        }
-
-        /// <summary>Arrows, PageUp/PageDown, Home/End move the cursor (Shift extends a RowRange selection).</summary>
-        protected override void OnKeyDown(KeyEventArgs e)
-        {
-            base.OnKeyDown(e);
-            if (e.Handled || Rows.Count <= Rows.Fixed || Cols.Count <= Cols.Fixed)
-            {
-                return;
-            }
-            int row = e.Shift ? m_rowSel : m_row;
-            int col = m_col;
-            int page = Math.Max(1, Arrange(Rows, FirstRow, DataArea.Height, false).Count(x => x.index >= Rows.Fixed) - 1);
-            switch (e.KeyCode)
-            {
-                case Keys.Up: row = Step(Rows, row, -1, 1); break;
-                case Keys.Down: row = Step(Rows, row, 1, 1); break;
-                case Keys.PageUp: row = Step(Rows, row, -1, page); break;
-                case Keys.PageDown: row = Step(Rows, row, 1, page); break;
-                case Keys.Home: row = Step(Rows, Rows.Fixed - 1, 1, 1); break;
-                case Keys.End: row = Step(Rows, Rows.Count, -1, 1); break;
-                case Keys.Left: col = Step(Cols, col, -1, 1); break;
-                case Keys.Right: col = Step(Cols, col, 1, 1); break;
-                default: return;
-            }
-            SetCursor(e.Shift ? m_row : row, col, row);
-            e.Handled = true;
         }
 
         /// <summary>From index, count visible items on in direction dir; stops at the last visible one.</summary>

@@ -25,8 +25,6 @@ namespace C1.Win.C1FlexGrid
     [Flags]
     public enum FileFlags { IncludeFixedCells = 1, VisibleOnly = 2, AsDisplayed = 4 }
 
-    public delegate void RangeEventHandler(object sender, RangeEventArgs e);
-
     public class RangeEventArgs : EventArgs
     {
         public RangeEventArgs(CellRange oldRange, CellRange newRange)

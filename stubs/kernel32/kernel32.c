@@ -3,7 +3,7 @@
  * clsUtil calls through DllImport: GetPrivateProfileString and WritePrivateProfileString.
  * The DllImports declare no CharSet, so Mono passes the strings as UTF-8 (char *), and the
  * StringBuilder as a byte buffer of at least nSize bytes; sizes therefore count bytes, as the
- * Windows "A" functions do. Both names are exported plain and with the "A" suffix.
+ * Windows "A" functions do.
  *
  * Build: gcc -shared -fPIC -O2 -Wall -o libkernel32.so kernel32.c
  */
@@ -22,7 +22,7 @@ typedef struct
 } line_t;
 
 /* Reads the whole file, NUL-terminated. Returns NULL if it cannot be opened. */
-static char *read_file(const char *path, size_t *len, int *bom)
+static char *read_file(const char *path, size_t *len)
 {
     FILE *f = fopen(path, "rb");
     char *data;
@@ -44,13 +44,6 @@ static char *read_file(const char *path, size_t *len, int *bom)
     }
     fclose(f);
     data[n] = '\0';
-    /* A UTF-8 byte order mark is not part of the first line (a rewrite puts it back). */
-    *bom = n >= 3 && (unsigned char)data[0] == 0xEF && (unsigned char)data[1] == 0xBB && (unsigned char)data[2] == 0xBF;
-    if (*bom)
-    {
-        memmove(data, data + 3, n - 2);
-        n -= 3;
-    }
     *len = n;
     return data;
 }
@@ -148,10 +141,10 @@ static int key_name(const char *data, const line_t *line, size_t *start, size_t 
 }
 
 /*
- * Finds the first section called app. On success gives the offset of its header line, of its
- * first body line and of the line after the section (the next header or the end).
+ * Finds the first section called app. On success gives the offset of its first body line and
+ * of the line after the section (the next header or the end).
  */
-static int find_section(const char *data, size_t len, const char *app, size_t *header, size_t *body, size_t *after)
+static int find_section(const char *data, size_t len, const char *app, size_t *body, size_t *after)
 {
     line_t line;
     size_t pos = 0, s, e;
@@ -169,7 +162,6 @@ static int find_section(const char *data, size_t len, const char *app, size_t *h
             if (name_equals(data, s, e, app))
             {
                 found = 1;
-                *header = line.start;
                 *body = line.next;
             }
         }
@@ -213,110 +205,28 @@ static unsigned int copy_out(char *ret, unsigned int size, const char *src, size
     return (unsigned int)n;
 }
 
-/*
- * Copies a list of NUL-terminated names ended by one more NUL. If it does not fit, the list is
- * cut, ended by two NULs, and size-2 is returned, as Windows does.
- */
-static unsigned int copy_list(char *ret, unsigned int size, const char *list, size_t n)
-{
-    if (n + 1 <= size)
-    {
-        memcpy(ret, list, n);
-        ret[n] = '\0';
-        return (unsigned int)n;
-    }
-    if (size < 2)
-    {
-        ret[0] = '\0';
-        return 0;
-    }
-    memcpy(ret, list, size - 2);
-    ret[size - 2] = '\0';
-    ret[size - 1] = '\0';
-    return size - 2;
-}
-
 EXPORT unsigned int GetPrivateProfileString(const char *app, const char *key, const char *def,
                                             char *ret, unsigned int size, const char *file)
 {
-    char *data = NULL, *list;
-    size_t len = 0, header, body, after, pos, s, e, equals, n = 0;
+    size_t len = 0, body, after, s, e, equals;
+    char *data = read_file(file, &len);
     line_t line;
     unsigned int result;
-    int bom = 0;
 
-    if (ret == NULL || size == 0)
-    {
-        return 0;
-    }
-    if (file != NULL)
-    {
-        data = read_file(file, &len, &bom);
-    }
-    if (data != NULL && (app == NULL || key == NULL))
-    {
-        /* No section: all section names. No key: all key names of the section. */
-        list = malloc(len + 1);
-        if (app == NULL)
-        {
-            for (pos = 0; next_line(data, len, pos, &line); pos = line.next)
-            {
-                if (section_name(data, &line, &s, &e))
-                {
-                    memcpy(list + n, data + s, e - s);
-                    n += e - s;
-                    list[n++] = '\0';
-                }
-            }
-        }
-        else if (find_section(data, len, app, &header, &body, &after))
-        {
-            for (pos = body; next_line(data, after, pos, &line); pos = line.next)
-            {
-                if (key_name(data, &line, &s, &e, &equals))
-                {
-                    memcpy(list + n, data + s, e - s);
-                    n += e - s;
-                    list[n++] = '\0';
-                }
-            }
-        }
-        result = copy_list(ret, size, list, n);
-        free(list);
-        free(data);
-        return result;
-    }
-    if (data != NULL && app != NULL && key != NULL && find_section(data, len, app, &header, &body, &after)
-        && find_key(data, body, after, key, &line, &equals))
+    if (data != NULL && find_section(data, len, app, &body, &after) && find_key(data, body, after, key, &line, &equals))
     {
         s = equals + 1;
         e = line.end;
         trim(data, &s, &e);
-        /* One pair of surrounding quotes is dropped. */
-        if (e - s >= 2 && (data[s] == '"' || data[s] == '\'') && data[e - 1] == data[s])
-        {
-            s++;
-            e--;
-        }
         result = copy_out(ret, size, data + s, e - s);
         free(data);
         return result;
     }
     free(data);
-    if (def == NULL)
-    {
-        def = "";
-    }
-    /* Windows drops trailing blanks of the default. */
-    n = strlen(def);
-    while (n > 0 && def[n - 1] == ' ')
-    {
-        n--;
-    }
-    return copy_out(ret, size, def, n);
+    return copy_out(ret, size, def, strlen(def));
 }
 
-static int write_parts(const char *file, int bom, const char *a, size_t alen, const char *b, size_t blen, const char *c, size_t clen)
+static int write_parts(const char *file, const char *a, size_t alen, const char *b, size_t blen, const char *c, size_t clen)
 {
     FILE *f = fopen(file, "wb");
     int ok;
@@ -325,7 +235,7 @@ static int write_parts(const char *file, int bom, const char *a, size_t alen, co
     {
         return 0;
     }
-    ok = (!bom || fwrite("\xEF\xBB\xBF", 1, 3, f) == 3) && fwrite(a, 1, alen, f) == alen && fwrite(b, 1, blen, f) == blen && fwrite(c, 1, clen, f) == clen;
+    ok = fwrite(a, 1, alen, f) == alen && fwrite(b, 1, blen, f) == blen && fwrite(c, 1, clen, f) == clen;
     return fclose(f) == 0 && ok;
 }
 
@@ -333,74 +243,41 @@ EXPORT int WritePrivateProfileString(const char *app, const char *key, const cha
 {
     char *data, *text;
     const char *eol;
-    size_t len = 0, header, body, after, pos, insert, equals, n;
+    size_t len = 0, body, after, pos, insert, equals, n;
     line_t line, found;
-    int ok, last_has_eol = 1, bom = 0;
+    int ok, last_has_eol = 1;
 
-    if (app == NULL || file == NULL)
-    {
-        return 0;
-    }
-    data = read_file(file, &len, &bom);
+    data = read_file(file, &len);
     if (data == NULL)
     {
-        /* Nothing to delete in a missing file. */
-        if (key == NULL || value == NULL)
-        {
-            return 1;
-        }
         data = calloc(1, 1);
     }
     /* New lines follow the file's own line breaks; a new file gets Windows ones. */
     eol = (strstr(data, "\r\n") != NULL || strchr(data, '\n') == NULL) ? "\r\n" : "\n";
 
-    if (!find_section(data, len, app, &header, &body, &after))
+    if (!find_section(data, len, app, &body, &after))
     {
-        if (key == NULL || value == NULL)
-        {
-            free(data);
-            return 1;
-        }
         /* New section at the end of the file. */
         n = strlen(app) + strlen(key) + strlen(value) + 16;
         text = malloc(n);
         snprintf(text, n, "%s[%s]%s%s=%s%s", (len > 0 && data[len - 1] != '\n') ? eol : "", app, eol, key, value, eol);
-        ok = write_parts(file, bom, data, len, text, strlen(text), "", 0);
+        ok = write_parts(file, data, len, text, strlen(text), "", 0);
         free(text);
-        free(data);
-        return ok;
-    }
-    if (key == NULL)
-    {
-        /* Delete the whole section. */
-        ok = write_parts(file, bom, data, header, "", 0, data + after, len - after);
         free(data);
         return ok;
     }
     if (find_key(data, body, after, key, &found, &equals))
     {
-        if (value == NULL)
-        {
-            ok = write_parts(file, bom, data, found.start, "", 0, data + found.next, len - found.next);
-        }
-        else
-        {
-            /* Same line rewritten as Windows does, "key=value", the key spelled as in the file. */
-            size_t ks = found.start, ke = equals;
-            trim(data, &ks, &ke);
-            n = (ke - ks) + strlen(value) + 2;
-            text = malloc(n);
-            snprintf(text, n, "%.*s=%s", (int)(ke - ks), data + ks, value);
-            ok = write_parts(file, bom, data, found.start, text, strlen(text), data + found.end, len - found.end);
-            free(text);
-        }
+        /* Same line rewritten as Windows does, "key=value", the key spelled as in the file. */
+        size_t ks = found.start, ke = equals;
+        trim(data, &ks, &ke);
+        n = (ke - ks) + strlen(value) + 2;
+        text = malloc(n);
+        snprintf(text, n, "%.*s=%s", (int)(ke - ks), data + ks, value);
+        ok = write_parts(file, data, found.start, text, strlen(text), data + found.end, len - found.end);
+        free(text);
         free(data);
         return ok;
-    }
-    if (value == NULL)
-    {
-        free(data);
-        return 1;
     }
     /* New key after the last non-blank line of the section. */
     insert = body;
@@ -421,19 +298,8 @@ EXPORT int WritePrivateProfileString(const char *app, const char *key, const cha
     n = strlen(key) + strlen(value) + 8;
     text = malloc(n);
     snprintf(text, n, "%s%s=%s%s", last_has_eol ? "" : eol, key, value, eol);
-    ok = write_parts(file, bom, data, insert, text, strlen(text), data + insert, len - insert);
+    ok = write_parts(file, data, insert, text, strlen(text), data + insert, len - insert);
     free(text);
     free(data);
     return ok;
-}
-
-EXPORT unsigned int GetPrivateProfileStringA(const char *app, const char *key, const char *def,
-                                             char *ret, unsigned int size, const char *file)
-{
-    return GetPrivateProfileString(app, key, def, ret, size, file);
-}
-
-EXPORT int WritePrivateProfileStringA(const char *app, const char *key, const char *value, const char *file)
-{
-    return WritePrivateProfileString(app, key, value, file);
 }
