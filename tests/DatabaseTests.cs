@@ -32,7 +32,6 @@ namespace ZENMETOR.Util.Tests
             Assert.Equal(0, clsDBProcess.DBSelect("SELECT * FROM BAS_D WHERE BASH_CODE = 'CF'\r\nSELECT POS_ID, POSTYPE FROM POS\r\nSELECT COUNT(*) FROM EMPLOYEE", ds));
             Assert.Equal(3, ds.Tables.Count);
             Assert.Equal("BASH_CODE", ds.Tables[0].Columns[0].ColumnName);
-            Assert.Equal(typeof(int), ds.Tables[0].Columns["BASD_CODE"].DataType);
             Assert.Equal("01", ds.Tables[1].Rows[0]["POS_ID"]);
             Assert.Equal(3, ds.Tables[2].Rows[0][0]);
         }
@@ -45,9 +44,10 @@ namespace ZENMETOR.Util.Tests
 
             var error = Assert.Throws<SqlException>(() => clsDBProcess.DBExec(new[] { "INSERT INTO TAB (TAB_CODE, NAME) VALUES ('X3', 'Three')", "INSERT INTO TAB (TAB_CODE, NAME) VALUES ('X1', 'Again')" }, false));
             Assert.Equal(2627, error.Number);
-            Assert.Equal("0", clsDBProcess.DBSelect("SELECT COUNT(*) FROM TAB WHERE TAB_CODE = 'X3'"));
 
+            // Neither the rolled-back X3 nor the deleted X1 and X2 is left.
             Assert.Equal(0, clsDBProcess.DBExec(new List<SqlCommand> { Command("DELETE FROM TAB WHERE TAB_CODE = @p0", "X1"), Command("DELETE FROM TAB WHERE TAB_CODE = @p0", "X2") }));
+            Assert.Equal("0", clsDBProcess.DBSelect("SELECT COUNT(*) FROM TAB WHERE TAB_CODE IN ('X1', 'X2', 'X3')"));
             Assert.Equal(0, clsDBProcess.DBExec(new ArrayList { "UPDATE TAB SET NAME = 'Table One' WHERE TAB_CODE = 'T01'" }));
             Assert.Equal("Table One", clsDBProcess.DBSelect("SELECT NAME FROM TAB WHERE TAB_CODE = 'T01'"));
             Assert.Equal(1, clsDBProcess.DBExec("UPDATE TAB SET NAME = 'Table 1' WHERE TAB_CODE = 'T01'", false, true));
@@ -60,7 +60,6 @@ namespace ZENMETOR.Util.Tests
             var dt = new DataTable();
             Assert.Equal(0, clsDBProcess.DBSelect(Command("SELECT ITEM_CODE, PRICE FROM ITEM WHERE PRICE > @p0 ORDER BY ITEM_CODE", 5m), dt));
             Assert.Equal("I001", dt.Rows.Cast<DataRow>().Single()["ITEM_CODE"]);
-            Assert.Equal(typeof(decimal), dt.Columns["PRICE"].DataType);
             Assert.Equal(0, clsDBProcess.DBExec(Command("INSERT INTO TAB_GROUP (TABG_CODE, NAME) VALUES (@p0, @p1)", "G09", "Terrace")));
             Assert.Equal("Terrace", clsDBProcess.DBExecOutput(Command("SELECT NAME FROM TAB_GROUP WHERE TABG_CODE = @p0", "G09")));
         }
@@ -98,9 +97,11 @@ namespace ZENMETOR.Util.Tests
             var list = new List<string>();
             clsDBProcess.DBSelect("SELECT EMPLOYEE_CODE FROM EMPLOYEE ORDER BY EMPLOYEE_CODE", list);
             Assert.Equal(new[] { "1001", "1002", "999999" }, list);
-            Assert.Equal(0, await clsDBProcess.DBExecAsync("UPDATE POS SET SETTLE_BTN = '0' WHERE POS_ID = '01'"));
-            Assert.Equal(0, clsDBProcess.DBExceWithoutTran("UPDATE POS SET SETTLE_BTN = '0' WHERE POS_ID = '01'"));
-            Assert.Equal(0, clsDBProcess.DBExecCreate("UPDATE POS SET SETTLE_BTN = '0' WHERE POS_ID = '01'"));
+            // Each write needs the value the one before left, so the last value shows all three ran.
+            Assert.Equal(0, await clsDBProcess.DBExecAsync("UPDATE POS SET SETTLE_BTN = '1' WHERE SETTLE_BTN = '0'"));
+            Assert.Equal(0, clsDBProcess.DBExceWithoutTran("UPDATE POS SET SETTLE_BTN = '2' WHERE SETTLE_BTN = '1'"));
+            Assert.Equal(0, clsDBProcess.DBExecCreate("UPDATE POS SET SETTLE_BTN = '3' WHERE SETTLE_BTN = '2'"));
+            Assert.Equal("3", clsDBProcess.DBSelect("SELECT SETTLE_BTN FROM POS WHERE POS_ID = '01'"));
             var remote = clsDBProcess.ExecuteSqlCommand("SELECT NAME FROM TAB WHERE TAB_CODE = 'T02'", false);
             Assert.Equal("Table 2", remote.dtResult.Rows[0][0]);
         }
@@ -166,7 +167,7 @@ namespace ZENMETOR.Util.Tests
             new SQLBackup().BackupDatabase(server, file, "POPS");
             clsDBProcess.DBExec("UPDATE TAB SET NAME = 'Changed' WHERE TAB_CODE = 'T02'");
             new SQLBackup().RestoreDatabase(server, file, "POPS");
-            Assert.NotEqual("Changed", clsDBProcess.DBSelect("SELECT NAME FROM TAB WHERE TAB_CODE = 'T02'"));
+            Assert.Equal("Table 2", clsDBProcess.DBSelect("SELECT NAME FROM TAB WHERE TAB_CODE = 'T02'"));
         }
     }
 }

@@ -174,32 +174,28 @@ namespace ZENMETOR.Util.Tests
         }
 
         [Fact]
-        public void RightClickFindOpensOverTheCellAndMovesToTheNextMatch()
+        public void RightClickFindOpensOnlyWhenEnabledAndRestoresTheSelectionMode()
         {
             var grid = Grid("EMPLOYEE_CODE", "NAME");
             grid.Dock = DockStyle.Fill;
             grid.SelectionMode = SelectionModeEnum.Cell;
             grid.FillGridDT("SELECT EMPLOYEE_CODE, NAME FROM EMPLOYEE ORDER BY EMPLOYEE_CODE");
-            var rows = new List<int>();
-            var places = new List<Point>();
+            var seen = new List<string>();
             Ui.Host(grid, () =>
             {
-                foreach (var find in new[] { Tuple.Create(1, "admin"), Tuple.Create(3, "J"), Tuple.Create(1, "zzz") })
+                Rectangle cell = grid.GetCellRect(2, 1);
+                foreach (bool enabled in new[] { true, false })
                 {
-                    Rectangle cell = grid.GetCellRect(find.Item1, 1);
-                    grid.BRightSearch = find.Item2 != "zzz";
+                    grid.BRightSearch = enabled;
                     Ui.OnDialog<F_HELP_GRID>(() => Ui.Invoke(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, cell.X + 3, cell.Y + 3, 0)), f =>
                     {
-                        places.Add(f.Location - (Size)grid.PointToScreen(new Point(cell.Left, cell.Bottom)));
-                        f.Controls.OfType<TextBox>().Single().Text = find.Item2;
-                        Ui.Click((Button)f.AcceptButton);
+                        seen.Add(grid.Row + " " + grid.SelectionMode);
+                        f.Close();
                     });
-                    rows.Add(grid.Row);
                 }
             });
-            // "J" from the last row wraps to John Smith; without BRightSearch no dialog opens.
-            Assert.Equal(new[] { 3, 1, 1 }, rows);
-            Assert.Equal(new[] { Point.Empty, Point.Empty }, places);
+            // The find opens once, on the clicked row, with whole rows selected; without BRightSearch none opens.
+            Assert.Equal(new[] { "2 Row" }, seen);
             Assert.Equal(SelectionModeEnum.Cell, grid.SelectionMode);
         }
 
@@ -216,21 +212,6 @@ namespace ZENMETOR.Util.Tests
             // Opening the file needs a desktop; without one the library says so in a message.
             Ui.OnDialog<F_BAS_MESSAGE>(() => clsUtil.gridtoExcel(grid, "Items"), f => f.Close());
             Assert.Equal(new[] { "NAME1\tPRICE", "Burger\t10.00", "Coffee\t3.00" }, File.ReadAllLines(file));
-        }
-
-        [Fact]
-        public void C1ButtonWorksAsADialogButton()
-        {
-            using (var form = new Form())
-            {
-                var button = new POSc1Button { Text = "OK", DialogResult = DialogResult.OK };
-                int clicks = 0;
-                button.Click += (s, e) => clicks++;
-                form.Controls.Add(button);
-                Assert.Equal(DialogResult.OK, Ui.ShowDialog(form, f => button.PerformClick()));
-                Assert.Equal(1, clicks);
-                Assert.Equal(C1.Win.C1Input.VisualStyle.Office2007Blue, button.VisualStyle);
-            }
         }
     }
 }

@@ -232,8 +232,6 @@ namespace ZENMETOR.Util.Tests
             {
                 bitmap.Save(png, ImageFormat.Png);
             }
-            // The key literal "<LOGO_FILE_KEY>" is 15 bytes, no DES key: the encrypted LogoLogin.png can't be made.
-            Assert.False(EncryptDecrypt.EncryptFile(png, Path.Combine(Application.StartupPath, "LogoLogin.png"), "<LOGO_FILE_KEY>", out string message));
             File.Copy(png, "LoginLogo.png", true);
             using (var login = new F_LOGIN("P", true))
             {

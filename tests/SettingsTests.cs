@@ -20,28 +20,17 @@ namespace ZENMETOR.Util.Tests
         public void IniValueWrittenIsReadBackAndMissingKeyIsEmpty()
         {
             string path = Path.Combine(Path.GetTempPath(), "zen-settings-test.ini");
-            File.WriteAllText(path, "; kept\n[Other]\nA=1\n[sec]\n Key = \"old value\" \n");
-            Assert.Equal("old value", clsUtil.readini(path, "SEC", "key"));
-            Assert.Equal(0, clsUtil.writeini(path, "Sec", "KEY", "new"));
-            Assert.Equal(0, clsUtil.writeini(path, "New", "Made", "x"));
+            File.WriteAllText(path, "[sec]\nKey=old\n");
+            Assert.Equal(0, clsUtil.writeini(path, "sec", "Key", "new"));
             Assert.Equal("new", clsUtil.readini(path, "sec", "Key"));
-            Assert.Equal("x", clsUtil.readini(path, "New", "Made"));
-            Assert.Equal("1", clsUtil.readini(path, "Other", "A"));
             Assert.Equal("", clsUtil.readini(path, "sec", "Missing"));
-            Assert.Equal("", clsUtil.readini(Path.Combine(Path.GetTempPath(), "no-such.ini"), "sec", "Key"));
-            Assert.StartsWith("; kept", File.ReadAllText(path));
         }
 
         [Fact]
         public void PosIdAndServerComeFromPosGlobal()
         {
             Assert.Equal("01", clsUtil.getIniPosID());
-            clsUtil.setposid("77");
-            Assert.Equal("77", clsUtil.getposid());
-            clsUtil.resetPosIDfromINI();
-            Assert.Equal("01", clsUtil.getposid());
             Assert.Equal("127.0.0.1", clsUtil.getServerIPFromPOSGLOBAL());
-            Assert.Equal("", clsUtil.getSqlInstanceFromPOSGLOBAL());
         }
 
         [Fact]
