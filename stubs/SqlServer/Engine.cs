@@ -146,6 +146,13 @@ namespace SqlServerStandIn
             return new SqlError(245, "Conversion failed when converting the " + (v is string ? "nvarchar" : "numeric") + " value '" + v + "' to data type " + Name(c) + ".");
         }
 
+        /// <summary>Converts a value to the .NET type of a declared SQL Server type ("varchar(10)").</summary>
+        public static object To(object v, string ty)
+        {
+            Map(ty, out Col c);
+            return To(v, c);
+        }
+
         /// <summary>Converts a SQLite value (long, double, string, byte[]) or a parameter value to the column's .NET type.</summary>
         public static object To(object v, Col c)
         {
@@ -454,15 +461,10 @@ namespace SqlServerStandIn
             var f = new Parser(def, new Dictionary<string, string>(), db).Batch()[0];
             if (a.Length - 1 != f.Vars.Count) throw new SqlError(313, "An insufficient number of arguments were supplied for the procedure or function dbo." + f.Name + ".");
             var ses = new Session(null) { Conn = conn, Db = db };
-            for (int i = 0; i < f.Vars.Count; i++)
-            {
-                Types.Map(f.Types[i], out Col c);
-                ses.vars[f.Vars[i]] = new Var { Type = f.Types[i], Val = Types.To(a[i + 1], c) };
-            }
+            for (int i = 0; i < f.Vars.Count; i++) ses.vars[f.Vars[i]] = new Var { Type = f.Types[i], Val = Types.To(a[i + 1], f.Types[i]) };
             bool err = false;
             ses.Run(f.Body[0], ref err);
-            Types.Map(f.Value, out Col r);
-            object v = Types.To(ses.returned?[0], r);
+            object v = Types.To(ses.returned?[0], f.Value);
             return v is DateTime d ? Native.Canon(d) : v;
         });
 
@@ -522,8 +524,7 @@ namespace SqlServerStandIn
                         for (int i = 0; i < s.Vars.Count; i++)
                         {
                             var v = vars[s.Vars[i]];
-                            Types.Map(v.Type, out Col c);
-                            v.Val = Types.To(last[i], c);
+                            v.Val = Types.To(last[i], v.Type);
                         }
                         break;
                     case K.Dml:

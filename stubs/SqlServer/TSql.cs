@@ -185,15 +185,22 @@ namespace SqlServerStandIn
             var d = new Dictionary<string, string>();
             if (string.IsNullOrWhiteSpace(decl)) return d;
             var ps = new Parser(decl, d, "");
-            do
-            {
-                if (ps.t[ps.p].Kind != T.Var) throw ps.Syntax();
-                string v = ps.t[ps.p++].Text.ToLowerInvariant();
-                d[v] = ps.TypeName();
-                if (!ps.Accept("OUTPUT")) ps.Accept("OUT");
-            } while (ps.Accept(","));
+            ps.Params(new Stmt());
             if (ps.t[ps.p].Kind != T.End) throw ps.Syntax();
             return d;
+        }
+
+        /// <summary>"@p1 type, @p2 type": each declared, and listed in order in st.Vars and st.Types.</summary>
+        void Params(Stmt st)
+        {
+            do
+            {
+                if (t[p].Kind != T.Var) throw Syntax();
+                string v = t[p++].Text.ToLowerInvariant();
+                st.Vars.Add(v);
+                st.Types.Add(vars[v] = TypeName());
+                if (!Accept("OUTPUT")) Accept("OUT");
+            } while (Accept(","));
         }
 
         public List<Stmt> Batch()
@@ -623,14 +630,7 @@ namespace SqlServerStandIn
             p += 2;
             var st = new Stmt { Kind = K.Function, Name = ColName() };
             Expect("(");
-            while (t[p].Kind == T.Var)
-            {
-                string v = t[p++].Text.ToLowerInvariant();
-                Accept("AS");
-                st.Vars.Add(v);
-                st.Types.Add(vars[v] = TypeName());
-                if (!Is(")")) Expect(",");
-            }
+            if (!Is(")")) Params(st);
             Expect(")");
             Expect("RETURNS");
             st.Value = TypeName();
