@@ -107,12 +107,14 @@ namespace ZENMETOR.Util
 		}
 
         /// <summary>
-        /// clsDBProcess is switched first and outside the try, so a failure there propagates to the
-        /// caller instead of returning false.
+        /// clsDBProcess is switched first; if that fails, nothing here changes and false is returned.
         /// </summary>
         public bool ChangeDB(string _strCatalog)
         {
-            clsDBProcess.ChangeDB(_strCatalog);
+            if (!clsDBProcess.bChangeDB(_strCatalog))
+            {
+                return false;
+            }
 
             try
             {
@@ -125,7 +127,7 @@ namespace ZENMETOR.Util
             }
             catch(Exception e)
             {
-                clsUtil.writeerrlog(string.Format("[DBManager] {0} /r/n {1}", e.Message, e.StackTrace), true);
+                clsUtil.writeerrlog(string.Format("[DBManager] {0} \r\n {1}", e.Message, e.StackTrace), true);
                 clsUtil.L4NLogger.AppendLog(" DB Error ", Log4NetLogger.LogType.Error, e);
                 return false;
             }

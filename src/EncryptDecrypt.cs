@@ -75,6 +75,7 @@ namespace ZENMETOR.Util
 
                 //Read file content into the input stream array (contains the original unencrypted image bytes).
                 fsInput.Read(ms.GetBuffer(), 0, (int)fsInput.Length);       
+                fsInput.Close();
                 byte[] header = new byte[54];
                 byte[] headerContent = new byte[ms.Length - 54]; 
                 //First 54 bytes is a header which we don't need to encrypt in case of a bitmap image.
@@ -91,7 +92,6 @@ namespace ZENMETOR.Util
 
                 sMsg = "Encryption succedded !!!";
 
-                fsInput.Close();
                 ms.Close();
             }
             catch
@@ -243,9 +243,9 @@ namespace ZENMETOR.Util
 
                 decrypted = Encoding.Unicode.GetString(PlainText, 0, DecryptedCount);
             }
-            catch (Exception e)
+            catch
             {
-                decrypted = e.Message;
+                decrypted = "";
             }
             return decrypted;
         }

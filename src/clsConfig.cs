@@ -424,7 +424,7 @@ namespace ZENMETOR.Util
                         rows = M_da.Tables[0].Select("BASH_CODE = '" + _bashcode + "' and BASD_CODE = '" + _basdcode + "'");
                     }
 
-                    return (string)rows[0].ItemArray[rows[0].Table.Columns.IndexOf("NAME")];
+                    return rows.Length == 0 ? "" : (string)rows[0].ItemArray[rows[0].Table.Columns.IndexOf("NAME")];
                 }
                 return "";
             }
@@ -687,7 +687,7 @@ namespace ZENMETOR.Util
             {
                 string strtype = "";   // 포멧 타입
                 int lenght = -1;       // 전체 문자열을 리턴하는 길들
-                int decimals = -1;        // 소숫점 자리수
+                int decimals = 0;         // 소숫점 자리수
                 string strformat = "";
 
                 getformat(_name, ref strformat, ref lenght, ref decimals, ref strtype);
@@ -761,7 +761,7 @@ namespace ZENMETOR.Util
                 lock (lock_obj)
                 {
                     //POS 설정값에 저장된 보고서 출력사용언어값(USER LANG) USER LANG이 영문이 아닌 경우 POS 명령에서 언어 다른 language가 출력되는 문제 수정 임포트/익스포트
-                    string financiallang = clsUtil.readini("LOCALE", "LANG");
+                    string financiallang = string.IsNullOrWhiteSpace(clsUtil.readini("LOCALE", "LANG")) ? _strlanguage : clsUtil.readini("LOCALE", "LANG");
 
                     string strres = "";
                     var langID = Models.CSharp.EnumExtensions.GetAttribute<Models.CSharp.LanguageAttribute>(enumValue)?.LanguageID;

@@ -174,7 +174,7 @@ namespace ZENMETOR.Util
             strdbserver = clsUtil.readini("DB", "DBIP") + strInstance;
             string userid = EncryptDecrypt.DecryptString(clsUtil.readini(clsUtil.DatPath(), "POPs", "userid"), KeyPassword);
             string userpassword = EncryptDecrypt.DecryptString(clsUtil.readini(clsUtil.DatPath(), "POPs", "userpassword"), KeyPassword);
-            strcon = "Integrated security=false;" + "Data Source=" + strdbserver + ";" + "User ID=" + userid + ";" + "Initial Catalog=" + dbname + ";" + "Connect Timeout=30;" + "Password =" + userpassword;
+            strcon = "Integrated security=false;" + "Data Source=" + strdbserver + ";" + "User ID=" + userid + ";" + "Initial Catalog=" + dbname + ";" + "Connect Timeout=30;" + "Password =" + userpassword + (useEncryption ? ";Encrypt=True" : "");
 
         }
 
@@ -639,7 +639,7 @@ namespace ZENMETOR.Util
             {
                 // The inner call shows its own message on failure whatever showMessage says here.
                 // That call returns -1 instead of throwing, so the list is then left empty and
-                // this method still reaches return 0.
+                // this method returns -1 as well.
                 if (DBSelect(_strsql, outdt, true, true) == 0)
                 {
                     foreach (DataRow dr in outdt.Rows)
@@ -659,6 +659,10 @@ namespace ZENMETOR.Util
                             _al.Add(newRow);
                         }
                     }
+                }
+                else
+                {
+                    return -1;
                 }
                 return 0;
             }
@@ -718,6 +722,10 @@ namespace ZENMETOR.Util
                             _al.Add(newRow);
                         }
                     }
+                }
+                else
+                {
+                    return -1;
                 }
                 return 0;
             }
@@ -1430,6 +1438,7 @@ namespace ZENMETOR.Util
         }
         public static void ChangeDB(string _dbname)
         {
+            string lastdbname = dbname, lastDBSetup = currentDBSetup;
             dbname = EncryptDecrypt.DecryptString(clsUtil.readini(clsUtil.DatPath(), "POPs", "Database"), KeyPassword);
             try
             {
@@ -1475,17 +1484,21 @@ namespace ZENMETOR.Util
                     init();
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                // strcon was not rebuilt, so the name and setup stay those it was built with.
+                dbname = lastdbname;
+                currentDBSetup = lastDBSetup;
+                clsUtil.writeerrlog("[DB]\t" + ex.Message, true);
             }
         }
         /// <summary>
         /// Same steps as ChangeDB(string), but it reports the result: true when the lookup and init
-        /// ran, false when anything threw.
+        /// ran, false when anything threw (then dbname and the setup stay as they were).
         /// </summary>
         public static bool bChangeDB(string _dbname1)
         {
+            string lastdbname = dbname, lastDBSetup = currentDBSetup;
             dbname = EncryptDecrypt.DecryptString(clsUtil.readini(clsUtil.DatPath(), "POPs", "Database"), KeyPassword);
             try
             {
@@ -1529,6 +1542,8 @@ namespace ZENMETOR.Util
             }
             catch
             {
+                dbname = lastdbname;
+                currentDBSetup = lastDBSetup;
                 return false;
             }
         }
@@ -1902,6 +1917,10 @@ namespace ZENMETOR.Util
                         }
                     }
                 }
+                else
+                {
+                    return -1;
+                }
                 return 0;
             }
             catch (Exception ex)
@@ -1926,7 +1945,7 @@ namespace ZENMETOR.Util
         /// </summary>
         public static int DBExecWithoutTranOnMaster(string sql, bool showMessage = true)
         {
-            string strcon = "Integrated security=false;" + "Data Source=" + dpIP + ";" + "User ID=" + username + ";" + "Initial Catalog=master;" + "Connect Timeout=10;" + "Password =" + password;
+            string strcon = "Integrated security=false;" + "Data Source=" + dpIP + ";" + "User ID=" + username + ";" + "Initial Catalog=master;" + "Connect Timeout=10;" + "Password =" + password + (useEncryption ? ";Encrypt=True" : "");
             Cursor.Show();
             Cursor.Current = Cursors.WaitCursor;
             string errCmd = "";
@@ -2067,8 +2086,7 @@ namespace ZENMETOR.Util
 
         /// <summary>
         /// Like DBExec(SqlCommand) but returns the first column of the first row from ExecuteScalar
-        /// as text. A command that returns no rows gives null here, so ToString throws a
-        /// NullReferenceException, which this SqlException catch does not handle.
+        /// as text, or "" when the command returns no rows.
         /// </summary>
         public static string DBExecOutput(SqlCommand sqlcmd)
         {
@@ -2098,7 +2116,7 @@ namespace ZENMETOR.Util
                     var rowAffected = sqlcmd.ExecuteScalar();
                     if (!TryCommitTransaction(ref trans, ref tranCountTry, ldbcon)) { gotoOccurred = true; continue; }
                     deadLockCount = 0;
-                    return rowAffected.ToString();
+                    return Convert.ToString(rowAffected);
                 }
                 catch (SqlException sqlEx)
                 {
@@ -2280,7 +2298,7 @@ namespace ZENMETOR.Util
             clsDBProcess.dbName = dbName;
             clsDBProcess.username = username;
             clsDBProcess.password = password;
-            strcon = "Integrated security=false;" + "Data Source=" + dpIP + ";" + "User ID=" + username + ";" + "Initial Catalog=" + dbName + ";" + "Connect Timeout=" + timeout + ";" + "Password =" + password;
+            strcon = "Integrated security=false;" + "Data Source=" + dpIP + ";" + "User ID=" + username + ";" + "Initial Catalog=" + dbName + ";" + "Connect Timeout=" + timeout + ";" + "Password =" + password + (useEncryption ? ";Encrypt=True" : "");
         }
         /// <summary>
         /// Rebuilds strcon with the stored parts. After init_sa these parts may not match the

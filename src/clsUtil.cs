@@ -1350,12 +1350,12 @@ namespace ZENMETOR.Util
             if (_lang == "CHI")
             {
                 byteAPI = System.Text.Encoding.GetEncoding(936).GetBytes(_str);
-                byteResult = System.Text.Encoding.GetEncoding(936).GetString(byteAPI, 0, Length + 1);
+                byteResult = System.Text.Encoding.GetEncoding(936).GetString(byteAPI, 0, Length);
             }
             else if (_lang == "JAP")
             {
                 byteAPI = System.Text.Encoding.GetEncoding(932).GetBytes(_str);
-                byteResult = System.Text.Encoding.GetEncoding(932).GetString(byteAPI, 0, Length + 1);
+                byteResult = System.Text.Encoding.GetEncoding(932).GetString(byteAPI, 0, Length);
             }
             else
             {
@@ -1659,7 +1659,7 @@ namespace ZENMETOR.Util
             }
             else
             {
-                return orgItemPrice * taxRate;
+                return orgItemPrice;
             }
         }
 
@@ -1793,12 +1793,12 @@ namespace ZENMETOR.Util
                 }
                 else
                 {
-                    password = "admin";
+                    password = null;
                 }
             }
             catch
             {
-                password = "admin";
+                password = null;
             }
 
             return password;
@@ -2139,7 +2139,7 @@ namespace ZENMETOR.Util
             {
                 using (var gzip = new GZipStream(stream, CompressionMode.Decompress))
                 {
-                    using (var outputStream = new FileStream(writeTo, FileMode.OpenOrCreate, FileAccess.Write))
+                    using (var outputStream = new FileStream(writeTo, FileMode.Create, FileAccess.Write))
                     {
                         gzip.CopyTo(outputStream);
                     }

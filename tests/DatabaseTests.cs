@@ -62,6 +62,7 @@ namespace ZENMETOR.Util.Tests
             Assert.Equal("I001", dt.Rows.Cast<DataRow>().Single()["ITEM_CODE"]);
             Assert.Equal(0, clsDBProcess.DBExec(Command("INSERT INTO TAB_GROUP (TABG_CODE, NAME) VALUES (@p0, @p1)", "G09", "Terrace")));
             Assert.Equal("Terrace", clsDBProcess.DBExecOutput(Command("SELECT NAME FROM TAB_GROUP WHERE TABG_CODE = @p0", "G09")));
+            Assert.Equal("", clsDBProcess.DBExecOutput(Command("UPDATE TAB_GROUP SET NAME = @p0 WHERE TABG_CODE = @p1", "Patio", "G09")));
         }
 
         [Fact]
@@ -71,6 +72,7 @@ namespace ZENMETOR.Util.Tests
 
             string log = Path.Combine(System.Windows.Forms.Application.StartupPath, "log");
             Assert.Equal(-1, clsDBProcess.DBSelect("SELECT * FROM NO_SUCH_TABLE", new DataTable(), false));
+            Assert.Equal(-1, clsDBProcess.DBSelect(new[] { "SELECT * FROM TAB", "SELECT * FROM NO_SUCH_TABLE" }, new ArrayList()));
             Assert.Contains(Directory.GetFiles(log, "*_errlog.log"), f => File.ReadAllText(f).Contains("Invalid object name 'NO_SUCH_TABLE'"));
         }
 
@@ -126,6 +128,8 @@ namespace ZENMETOR.Util.Tests
             Assert.Equal("#,##0.00", format);
             Assert.Equal(2, flen);
             Assert.Equal(12.346, clsConfig.clacformatapply("101", 12.3456), 4);
+            Assert.Equal(13.0, clsConfig.clacformatapply_price("999", 12.5));
+            Assert.Equal("", clsConfig.codeval("ZZ999"));
             var taxes = clsConfig.getTaxinfo();
             Assert.Equal("VAT", taxes.tax1.taxname);
             Assert.Equal(0.1, taxes.tax1.taxrate, 5);

@@ -1,5 +1,7 @@
 using System;
 using System.Drawing;
+using System.IO;
+using System.Text;
 using Xunit;
 using ZENMETOR.Util;
 
@@ -8,6 +10,8 @@ namespace ZENMETOR.Util.Tests
     [Collection("Library")]
     public class HelperJobTests
     {
+        private enum Caption { Save }
+
         private const string Swipe = "%B4111111111111111^DOE/JOHN^2512101123?;4111111111111111=25121015678?";
 
         [Fact]
@@ -77,6 +81,7 @@ namespace ZENMETOR.Util.Tests
             Assert.Equal((9.09, 0.91), (Math.Round(amt, 2), vat));
             clsUtil.Gs_Tax_Cal(10, 0.1, "0", ref amt, ref vat);
             Assert.Equal((10.0, 0.0), (amt, vat));
+            Assert.Equal(10.0, clsUtil.GetItemPriceFromTax(false, 10, 0.1, 2));
         }
 
         [Fact]
@@ -91,6 +96,26 @@ namespace ZENMETOR.Util.Tests
             Assert.Equal(0, clsUtil.GetByteLen(null));
             Assert.Equal(6, clsUtil.GetByteLen("POS 01"));
             Assert.Equal("POS", clsUtil.GetByteLen("POS 01", 3));
+            string lang = clsConfig.CFLang;
+            clsConfig.CFLang = "CHI";
+            try
+            {
+                Assert.Equal("POS", clsUtil.GetByteLen("POS 01", 3));
+            }
+            finally
+            {
+                clsConfig.CFLang = lang;
+            }
+        }
+
+        [Fact]
+        public void DecompressedFileReplacesTheOldOne()
+        {
+            string zip = Path.GetTempFileName(), target = Path.GetTempFileName();
+            File.WriteAllBytes(zip, clsUtil.CompressToZip(Encoding.ASCII.GetBytes("new")));
+            File.WriteAllText(target, "older and longer");
+            clsUtil.DeCompressZip(zip, target);
+            Assert.Equal("new", File.ReadAllText(target));
         }
 
         [Fact]
@@ -103,6 +128,7 @@ namespace ZENMETOR.Util.Tests
             {
                 clsConfig.init();
                 Assert.Equal("Help Desk", clsConfig.getmsg("6873"));
+                Assert.Equal("Save", clsConfig.getmsg(Caption.Save));
                 clsConfig.initLang("KOR", "KOR");
                 Assert.Equal("[KOR] Helpdesk", clsConfig.getmsg("6873"));
             }
@@ -141,6 +167,39 @@ namespace ZENMETOR.Util.Tests
             finally
             {
                 clsDBProcess.ChangeDB();
+            }
+        }
+
+        [Fact]
+        public void ChangeDbThatCannotLookUpTheLoginChangesNothing()
+        {
+            string dat = clsUtil.DatPath();
+            string before = File.ReadAllText(dat);
+            clsUtil.writeini(dat, "POPs", "userpassword", EncryptDecrypt.EncryptString("wrong", "<KEY_PASSWORD>"));
+            try
+            {
+                Assert.False(new DBManager().ChangeDB("POPs_TRAINING"));
+                Assert.NotEqual(ZENMETOR.Util.Security.IniDatabaseInfoProvider.TrainingDBKeyCode, clsDBProcess.CurrentDBSetup);
+            }
+            finally
+            {
+                File.WriteAllText(dat, before);
+            }
+        }
+
+        [Fact]
+        public void NoMasterPasswordWithoutTheSetting()
+        {
+            clsDBProcess.DBExec("UPDATE BAS_D SET FILED1 = '' WHERE BASH_CODE = 'CF' AND BASD_CODE = 133");
+            clsConfig.init();
+            try
+            {
+                Assert.Null(clsUtil.getMasterPassword());
+            }
+            finally
+            {
+                clsDBProcess.DBExec("UPDATE BAS_D SET FILED1 = 'M8888' WHERE BASH_CODE = 'CF' AND BASD_CODE = 133");
+                clsConfig.init();
             }
         }
 

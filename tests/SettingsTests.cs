@@ -1,3 +1,4 @@
+using System.Data.SqlClient;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -14,6 +15,25 @@ namespace ZENMETOR.Util.Tests
             Assert.NotEqual("POPS", stored);
             Assert.Equal("POPS", EncryptDecrypt.DecryptString(stored, "<KEY_PASSWORD>"));
             Assert.Equal(stored, EncryptDecrypt.EncryptString("POPS", "<KEY_PASSWORD>"));
+            Assert.Equal("", EncryptDecrypt.DecryptString("POPS", "<KEY_PASSWORD>"));
+        }
+
+        [Fact]
+        public void EncryptionSettingReachesTheConnectionString()
+        {
+            clsUtil.writeini("DB", "UseEnc", "1");
+            try
+            {
+                clsDBProcess.FlasAsNotInitallized();
+                clsDBProcess.init();
+                Assert.True(new SqlConnectionStringBuilder(clsDBProcess.GetConnectionString()).Encrypt);
+            }
+            finally
+            {
+                clsUtil.writeini("DB", "UseEnc", "0");
+                clsDBProcess.FlasAsNotInitallized();
+                clsDBProcess.init();
+            }
         }
 
         [Fact]
