@@ -60,7 +60,7 @@ namespace ZENMETOR.Util
 				while (true)
 				{
 					size += inc;
-					Font font = new Font(Font.Name, size, Font.Style);
+					using Font font = new Font(Font.Name, size, Font.Style);
 					sz = TextRenderer.MeasureText(Text, font);
 					if (sz.Height >= Height || sz.Width >= Width || Height == 0 || Width == 0)
 					{

@@ -31,6 +31,7 @@ namespace ZENMETOR.Util
 
         protected override void OnPaint(PaintEventArgs e)
         {
+            textBrush.Color = ForeColor;
             e.Graphics.DrawString(this.Text, Font, textBrush, CenterX + Margin.Left - Margin.Right, CenterY + Margin.Top - Margin.Bottom);
         }
 
@@ -133,6 +134,7 @@ namespace ZENMETOR.Util
         protected override void OnLostFocus(EventArgs e)
         {
             ResetListBox();
+            base.OnLostFocus(e);
         }
 
         private void this_KeyUp(object sender, KeyEventArgs e)
@@ -304,7 +306,7 @@ namespace ZENMETOR.Util
                             //width
                             var itemWidth = (int)g.MeasureString((string)_listBox.Items[i] + '_', _listBox.Font).Width;
 
-                            _listBox.Width = _listBox.Width < itemWidth ? itemWidth : this.Width;
+                            _listBox.Width = _listBox.Width < itemWidth ? itemWidth : _listBox.Width;
                         }
                     }
 

@@ -47,13 +47,14 @@ namespace ZENMETOR.Util
             // Index is -1 when there is no item to draw, and then only the background is painted.
             if (e.Index >= 0)
             {
-                StringFormat sf = new StringFormat();
+                using StringFormat sf = new StringFormat();
                 // The same value sets both axes. Near draws the text at the top-left of the row
                 // and Far at the bottom-right, and TextYOffset can shift it down.
                 sf.LineAlignment = this._textAlign;
                 sf.Alignment = this._textAlign;
 
-                Brush br = new SolidBrush(this.ForeColor);
+                using SolidBrush foreBrush = new SolidBrush(this.ForeColor);
+                Brush br = foreBrush;
 
                 // DrawBackground filled the row with the highlight color, so selected text
                 // switches to the matching system text brush.

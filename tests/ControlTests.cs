@@ -279,7 +279,7 @@ namespace ZENMETOR.Util.Tests
         [Fact]
         public void AutoCompleteSuggestsAsYouTypeAndAPickFillsTheBox()
         {
-            var box = new POSTextAutoComplete { Values = new[] { "Apple", "Banana", "Pineapple", "Grape" } };
+            var box = new POSTextAutoComplete { Width = 30, Values = new[] { "Apple", "Banana", "Pineapple", "Grape" } };
             Action<string> type = text =>
             {
                 box.Text = text;
@@ -291,6 +291,11 @@ namespace ZENMETOR.Util.Tests
                 ListBox list = box.Parent.Controls.OfType<ListBox>().Single();
                 Assert.True(list.Visible);
                 Assert.Equal(new[] { "Apple", "Pineapple", "Grape" }, list.Items.Cast<string>());
+                // The list keeps the width of its longest entry, not of the box.
+                using (Graphics g = list.CreateGraphics())
+                {
+                    Assert.True(list.Width >= g.MeasureString("Pineapple", list.Font).Width);
+                }
                 Ui.Invoke(box, "OnKeyDown", new KeyEventArgs(Keys.Down));
                 Ui.Invoke(box, "OnKeyDown", new KeyEventArgs(Keys.Down));
                 Ui.Invoke(box, "OnKeyDown", new KeyEventArgs(Keys.Return));
@@ -311,12 +316,14 @@ namespace ZENMETOR.Util.Tests
         [Fact]
         public void LabelComboDrawsItsTextFromTheCentre()
         {
-            var label = new POSLabelCombo { Size = new Size(200, 60), Text = "Table 7", ForeColor = Color.Black };
+            var label = new POSLabelCombo { Size = new Size(200, 60), Text = "Table 7", ForeColor = Color.Navy };
             Ui.Host(label, () =>
             {
                 Bitmap image = Draw(label);
                 Assert.Equal(0, Dark(image, new Rectangle(0, 0, 100, 60)) + Dark(image, new Rectangle(100, 0, 100, 30)));
                 Assert.True(Dark(image, new Rectangle(100, 30, 100, 30)) > 0);
+                // The text takes the ForeColor set after construction.
+                Assert.Contains(Enumerable.Range(100, 100).SelectMany(x => Enumerable.Range(30, 30).Select(y => image.GetPixel(x, y))), c => c.B > c.R + 60);
             });
         }
 
