@@ -299,6 +299,7 @@ namespace ZENMETOR.Util
 				}
 			}
 			#endregion
+			sf.Dispose();
 		}
 
 		private void DrawStroke(Graphics g)
@@ -332,6 +333,8 @@ namespace ZENMETOR.Util
 			{
 				components.Dispose();
 			}
+			if(disposing && menuImage != null)
+				menuImage.Dispose();
 			base.Dispose(disposing);
 		}
 

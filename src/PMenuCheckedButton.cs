@@ -71,8 +71,7 @@ namespace ZENMETOR.Util
 		}
 
 		/// <summary>
-		/// The old picture is not disposed here, so loading a new path keeps the old one until it
-		/// is collected.
+		/// The old picture is disposed before the new path is read, so its file is released.
 		/// </summary>
 		public string MenuImagePath
 		{
@@ -80,6 +79,8 @@ namespace ZENMETOR.Util
 			set
 			{
 				menuImagePath = value;
+				if(menuImage != null)
+					menuImage.Dispose();
 				if(File.Exists(value))
 				{
 					try
@@ -351,6 +352,7 @@ namespace ZENMETOR.Util
 				}
 			}
 			#endregion
+			sf.Dispose();
 		}
 
 		private void DrawStroke(Graphics g)
@@ -407,6 +409,8 @@ namespace ZENMETOR.Util
 			{
 				components.Dispose();
 			}
+			if(disposing && menuImage != null)
+				menuImage.Dispose();
 			base.Dispose(disposing);
 		}
 

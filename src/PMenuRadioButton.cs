@@ -48,7 +48,7 @@ namespace ZENMETOR.Util
         }
 
         /// <summary>
-        /// The old picture is not disposed when a new path is set; a missing or unreadable file
+        /// The old picture is disposed when a new path is set; a missing or unreadable file
         /// clears MenuImage.
         /// </summary>
         public string MenuImagePath
@@ -57,6 +57,8 @@ namespace ZENMETOR.Util
             set
             {
                 menuImagePath = value;
+                if (menuImage != null)
+                    menuImage.Dispose();
                 if (File.Exists(value))
                 {
                     try
@@ -291,6 +293,7 @@ namespace ZENMETOR.Util
                 }
             }
             #endregion
+            sf.Dispose();
         }
 
         private void DrawStroke(Graphics g)
@@ -324,6 +327,8 @@ namespace ZENMETOR.Util
             {
                 components.Dispose();
             }
+            if (disposing && menuImage != null)
+                menuImage.Dispose();
             base.Dispose(disposing);
         }
 

@@ -299,7 +299,9 @@ namespace ZENMETOR.Util
             // 83x23.
             Rectangle textRect = new Rectangle(8, 8, Width - 17, Height - 17);
 
-            g.DrawString(Text, Font, new SolidBrush(ForeColor), textRect, format);
+            using (SolidBrush textBrush = new SolidBrush(ForeColor))
+                g.DrawString(Text, Font, textBrush, textRect, format);
+            format.Dispose();
         }
 
         /// <summary>
@@ -403,6 +405,7 @@ namespace ZENMETOR.Util
 
             using (GraphicsPath path = RoundRect(baseRect, CornerRadius))
                 Region = new Region(path);
+            base.OnResize(e);
         }
 
         /// <summary>
@@ -435,7 +438,7 @@ namespace ZENMETOR.Util
         /// </summary>
         private void POSButton_MouseDown(object sender, MouseEventArgs e)
 		{
-            if (m_imglock == false) //m_imglock이 false 일때 이미지 변경
+            if (m_imglock == false && this.BackgroundImage != m_image) //m_imglock이 false 일때 이미지 변경
 			{
 				m_orgback = this.BackgroundImage;
 				this.BackgroundImage = m_image;

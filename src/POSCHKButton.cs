@@ -82,12 +82,15 @@ namespace ZENMETOR.Util
 			{
 				return m_unchkcolor;
 			}
-			// Setting the unchecked colour calls SetColor, which applies the checked colour and
-			// image.
+			// Setting the unchecked colour shows it at once while the button is unchecked; a
+			// checked button gets the checked colour and image again through SetColor.
 			set
 			{
 				m_unchkcolor = value;
-                this.SetColor();
+                if (M_checked)
+                    this.SetColor();
+                else
+                    this.BackColor = m_unchkcolor;
 			}
 		}
         [System.ComponentModel.Category("POSProperty")]

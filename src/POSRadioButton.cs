@@ -44,9 +44,9 @@ namespace ZENMETOR.Util
 			set
 			{
 				this.m_orgback = value;
-				// The unchecked image is shown through Image, while checking swaps
-				// BackgroundImage, so the two properties are separate layers.
-				this.Image = value;
+				// The unchecked image is the background that checking swaps for ChkImage, so only
+				// one of the two shows at a time.
+				this.BackgroundImage = value;
 			}
 		}
 		#endregion
@@ -57,9 +57,8 @@ namespace ZENMETOR.Util
 			if(this.Checked)
 			{
 				// The current background is saved before the checked image replaces it, and it is
-				// restored when the button is unchecked. This overwrites the value set through
-				// UnChkImage, so m_orgback holds the last background and not necessarily that
-				// image.
+				// restored when the button is unchecked. A BackgroundImage set after UnChkImage
+				// replaces it here.
 				this.m_orgback = this.BackgroundImage;
 				this.BackgroundImage = m_img;
 			}

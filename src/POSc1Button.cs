@@ -72,7 +72,7 @@ namespace ZENMETOR.Util
 		/// </summary>
 		private void POSButton_MouseDown(object sender, MouseEventArgs e)
 		{
-			if (m_imglock == false)
+			if (m_imglock == false && this.BackgroundImage != m_image)
 			{
 				m_orgback = this.BackgroundImage;
 				this.BackgroundImage = m_image;

@@ -99,6 +99,7 @@ namespace ZENMETOR.Util.Tests
             var button = new POSCHKButton { ColorChk = Color.Gold, ChkImage = on, ColorUnChk = Color.Silver, UnChkImage = off };
             Ui.Host(button, () =>
             {
+                Assert.Equal(Color.Silver, button.BackColor);
                 Ui.Click(button);
                 Assert.True(button.Checked);
                 Assert.Equal(Color.Gold, button.BackColor);
@@ -133,7 +134,7 @@ namespace ZENMETOR.Util.Tests
         {
             Bitmap on = Solid(Color.Red), off = Solid(Color.Blue);
             var first = new POSRadioButton { ChkImage = on, BackgroundImage = off };
-            var second = new POSRadioButton { ChkImage = on };
+            var second = new POSRadioButton { ChkImage = on, UnChkImage = off };
             Ui.Host(Holder(first, second), () =>
             {
                 Ui.Click(first);
@@ -142,6 +143,7 @@ namespace ZENMETOR.Util.Tests
                 Assert.False(first.Checked);
                 Assert.Same(off, first.BackgroundImage);
                 Assert.Same(on, second.BackgroundImage);
+                Assert.Null(second.Image);
             });
         }
 
