@@ -190,10 +190,11 @@ namespace ZENMETOR.Util
 			clsConfig.init();
 			G_MsgTitle = M_MsgTitle;
 			InitializeComponent();
-			DefaultQty = Default.ToString(StrFormat);
+			QtyType(Qty);
+			// A zero default stays "0", which Load shows as an empty box.
+			DefaultQty = Default == 0.0 ? "0" : Default.ToString(StrFormat);
 			MaxQty = Max;
 			lblTitle.Text = M_MsgTitle;
-			QtyType(Qty);
 			Focus();
 		}
 
@@ -205,11 +206,12 @@ namespace ZENMETOR.Util
 			clsConfig.init();
 			G_MsgTitle = M_MsgTitle;
 			InitializeComponent();
-			DefaultQty = Default.ToString(StrFormat);
+			QtyType(Qty);
+			// A zero default stays "0", which Load shows as an empty box.
+			DefaultQty = Default == 0.0 ? "0" : Default.ToString(StrFormat);
 			MaxQty = Max;
 			lblTitle.Text = M_MsgTitle;
 			lblMessage.Text = M_Msg;
-			QtyType(Qty);
 			Focus();
 		}
 

@@ -28,7 +28,7 @@ namespace ZENMETOR.Util
         {
             InitializeComponent();
             txtInput.MaxLength = maxlength;
-            txtInput.NoEnter = true;
+            txtInput.NoEnter = Noenter;
         }
 
         public F_INPUTTEXT(int maxlength, int minLength, bool required, bool canCancel = true)

@@ -77,7 +77,8 @@ namespace ZENMETOR.Util
 
         private void btnClose_Click(object sender, EventArgs e)
         {
-
+            f.FormClosed -= new FormClosedEventHandler(OpenedForm_Closed);
+            pbVirtualKeyboard1.StopHook(f);
             this.Close();
             this.Dispose();
         }

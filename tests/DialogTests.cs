@@ -171,12 +171,14 @@ namespace ZENMETOR.Util.Tests
             Assert.Equal("1234", pin.Result);
 
             var card = new F_BAS_QTY("Card", BASQTY.ETC);
+            Action<Form, string> swipe = (d, keys) => { foreach (char c in keys) Ui.Invoke(d, "OnKeyPress", new KeyPressEventArgs(c)); };
             Assert.Equal(DialogResult.Ignore, Ui.ShowDialog(card, d =>
             {
-                foreach (char c in ";4111111111111111=2703101?\r")
-                {
-                    Ui.Invoke(d, "OnKeyPress", new KeyPressEventArgs(c));
-                }
+                // After a misread the pad types digits again.
+                Assert.Equal(clsConfig.getmsg("1744"), AnswerMessage(() => swipe(d, ";12A4?\r")));
+                Pad(d, "4");
+                Assert.Equal("4", Entry(d));
+                swipe(d, ";4111111111111111=2703101?\r");
             }));
             Assert.Equal("4111111111111111", card.Result);
         }

@@ -29,6 +29,9 @@ namespace ZENMETOR.Util.Tests
                 card = new CardParser();
                 Assert.Equal(2, card.ParseTrack2(";5500000000000004=2703?"));
                 Assert.Equal("5500000000000004=2703", card.PAN);
+                card.Track2FS = "=";
+                card.ParseTrack2(";5500000000000004=2703?");
+                Assert.Equal("5500000000000004", card.PAN);
             }
             finally
             {
