@@ -81,6 +81,7 @@ namespace ZENMETOR.Util
             finally
             {
                 wt.FN_Close();
+                wt.Dispose();
             }
         }
         #endregion

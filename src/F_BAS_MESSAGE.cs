@@ -502,8 +502,9 @@ namespace ZENMETOR.Util
             if (G_Alert == true)
             {
                 this.lbMsg.ForeColor = Color.Red;
-                // The tick handler is added on every call. The constructors call this method once
-                // each.
+                // Removed first, so an F_BAS_MESSAGE_Init on a reused form does not add the tick
+                // handler twice; two toggles a tick would stop the blinking.
+                this.timer1.Tick -= new EventHandler(FN_blinkMessage);
                 this.timer1.Tick += new EventHandler(FN_blinkMessage);
                 this.timer1.Interval = 600;
                 this.timer1.Enabled = true;
@@ -638,7 +639,7 @@ namespace ZENMETOR.Util
 
             // The title is drawn in white with the bold Arial 12 field font, offset 50 px from the
             // left and 15 px from the top of the form.
-            g.DrawString(G_MsgTitle, font, new SolidBrush(Color.White),
+            g.DrawString(G_MsgTitle, font, Brushes.White,
                         new RectangleF(50, 15, pb.Width, pb.Height), drawFormat);
         }
 

@@ -19,6 +19,11 @@ public class F_BAS_WAIT_PROGRESS : Form
 
 	private ProgressBar progressBar1;
 
+	// Shared by every FN_Show, so showing a reused form again makes no new font.
+	private static readonly Font WaitFont = new Font("Tahoma", 27.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
+
+	private static readonly Font TitleFont = new Font("Tahoma", 14.75f, FontStyle.Bold);
+
 	public int UpdateProgressBar
 	{
 		set
@@ -59,7 +64,7 @@ public class F_BAS_WAIT_PROGRESS : Form
 	{
 		progressBar1.Value = 0;
 		lbTitle.Text = "PLEASE WAIT";
-		lbTitle.Font = new Font("Tahoma", 27.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		lbTitle.Font = WaitFont;
 		Show();
 		Activate();
 		// Pumps messages so the form paints before the caller starts blocking work.
@@ -70,7 +75,7 @@ public class F_BAS_WAIT_PROGRESS : Form
 	{
 		progressBar1.Value = 0;
 		lbTitle.Text = "PLEASE WAIT";
-		lbTitle.Font = new Font("Tahoma", 27.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		lbTitle.Font = WaitFont;
 		Show();
 		Activate();
 		Application.DoEvents();
@@ -94,7 +99,7 @@ public class F_BAS_WAIT_PROGRESS : Form
 	{
 		progressBar1.Value = 0;
 		lbTitle.Text = Title;
-		lbTitle.Font = new Font("Tahoma", 14.75f, FontStyle.Bold);
+		lbTitle.Font = TitleFont;
 		Show();
 		Activate();
 		Application.DoEvents();
@@ -112,9 +117,10 @@ public class F_BAS_WAIT_PROGRESS : Form
 
 	public void FN_Close()
 	{
-		// Hides the label that FN_Show(int) made visible.
+		// Hides the label that FN_Show(int) made visible. Hide, not Close: closing a modeless form
+		// disposes it, and the next FN_Show would throw.
 		lbTime.Visible = false;
-		Close();
+		Hide();
 	}
 
 	protected override void Dispose(bool disposing)

@@ -67,7 +67,9 @@ namespace ZENMETOR.Util
 
             // Refreshes the text box from the current selection once the grid is refilled.
             posGrid1_SelChange(null, null);
-            w.Close();
+            // Dispose, not Close: this dialog is usually modal by now, and Mono ignores Close on
+            // the form that the modal dialog disabled.
+            w.Dispose();
         }
 
         private List<string> SortIps(List<string> ipList, string myIp)
@@ -146,7 +148,9 @@ namespace ZENMETOR.Util
         {
             var allIPsBag = new ConcurrentBag<string>(allIPs);
             var successEchoIP = new ConcurrentBag<string>();
-            Parallel.ForEach(allIPsBag, async ip =>
+            // The blocking scan runs on a pool thread, so the dialog and the wait form stay
+            // responsive; FillIPsList resumes on the UI thread once it is done.
+            await Task.Run(() => Parallel.ForEach(allIPsBag, ip =>
             {
                 using (HttpClient client = new HttpClient())
                 {
@@ -170,7 +174,7 @@ namespace ZENMETOR.Util
                         return;
                     }
                 }
-            });
+            }));
 
             return successEchoIP.ToArray();
         }

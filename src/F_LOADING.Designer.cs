@@ -42,8 +42,20 @@ namespace ZENMETOR.Util
 
         public void SetValue(double value)
         {
+            // A worker thread's call waits while the UI thread sets the bar, so CurrentValue is
+            // up to date for the worker's next IncreaseValue.
+            if (InvokeRequired)
+            {
+                Invoke(new MethodInvoker(delegate ()
+                {
+                    this.SetValue(value);
+                }));
+                return;
+            }
             if (value < 0)
                 value = 0;
+            if (value > this.MaxValue)
+                value = this.MaxValue;
             this.CurrentValue = value;
             this.progressBar1.Value = (int)value;
             this.label2.Text = ((int)((value / this.MaxValue) * 100)).ToString() + "%";

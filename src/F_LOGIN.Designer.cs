@@ -897,6 +897,7 @@ namespace ZENMETOR.Util
                 if (waitDialog != null)
                 {
                     waitDialog.FN_Close();
+                    waitDialog.Dispose();
                 }
             }
         }

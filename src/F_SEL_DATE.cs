@@ -286,8 +286,9 @@ namespace ZENMETOR.Util
 		{
 			switch ((sender as C1.Win.C1Input.C1Button).Name)
 			{
-				// Every case undoes the extra month that ViewCalendar left in dt. Year up goes
-				// from 2024-04-01 to 2025-04-01 and then to 2025-03-01, the same month a year on.
+				// The year and month cases undo the extra month that ViewCalendar left in dt. Year up
+				// goes from 2024-04-01 to 2025-04-01 and then to 2025-03-01, the same month a year on.
+				// The day cases start from lb_date, the shown date itself.
 				case "btn_Y_up":	// 년도 오른쪽
 					this.dt = this.dt.AddYears(1);
 					this.dt = this.dt.AddMonths(-1);//12월부터 한달숙 되기 때문에 -1
@@ -304,11 +305,9 @@ namespace ZENMETOR.Util
 					break;
 				case "btn_D_up":	// 일 오른쪽
 					this.dt = DateTime.Parse(this.lb_date.Text).AddDays(1);
-					this.dt = this.dt.AddMonths(-1);
 					break;
 				case "btn_D_down":	// 일 왼쪽
-					this.dt = this.dt.AddDays(-1);
-					this.dt = this.dt.AddMonths(-1);
+					this.dt = DateTime.Parse(this.lb_date.Text).AddDays(-1);
 					break;
 			}
 			this.ViewCalendar()	;

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace ZENMETOR.Util
@@ -6,6 +7,12 @@ namespace ZENMETOR.Util
     public partial class F_SEL_TIME : POSForm
     {
         public DateTime g_dt;
+        // A culture with no AM/PM designators (ar-SA under Mono, for one) would leave the AM/PM button
+        // blank and lose PM in its 12-hour text, so that one shows and parses the invariant
+        // "AM"/"PM".
+        private readonly CultureInfo ampmCulture =
+            CultureInfo.CurrentCulture.DateTimeFormat.AMDesignator == "" || CultureInfo.CurrentCulture.DateTimeFormat.PMDesignator == ""
+                ? CultureInfo.InvariantCulture : CultureInfo.CurrentCulture;
 
         public F_SEL_TIME(DateTime dt)
         {
@@ -13,7 +20,7 @@ namespace ZENMETOR.Util
 
             // Round-trips through the default string form, which keeps whole seconds only, so
             // milliseconds are dropped.
-            this.g_dt = Convert.ToDateTime(dt.ToString());
+            this.g_dt = Convert.ToDateTime(dt.ToString(ampmCulture), ampmCulture);
 
             if (clsConfig.CFLang != "KOR")
             {
@@ -31,7 +38,7 @@ namespace ZENMETOR.Util
 
         private void FN_Time_Refesh()
         {
-            this.btnAPM.Text = g_dt.ToString("tt");
+            this.btnAPM.Text = g_dt.ToString("tt", ampmCulture);
             this.txtHour.Text = g_dt.ToString("hh");
             // Minutes are floored to the five-minute grid, e.g. 37 becomes 35 and 04 becomes 00.
             this.txtMin.Text = Convert.ToString((Convert.ToInt32(g_dt.ToString("mm")) / 5) * 5);
@@ -46,10 +53,10 @@ namespace ZENMETOR.Util
                 if (this.btnAPM.Text != "" && this.txtHour.Text != "" && this.txtMin.Text != "")
                 {
                     // Rebuilds the value from the date part plus designator, hour and minute, so
-                    // seconds always become zero. Parsing uses the current culture. On failure the
-                    // catch leaves g_dt unchanged.
+                    // seconds always become zero. Parsing uses the culture of the designator. On
+                    // failure the catch leaves g_dt unchanged.
                     this.g_dt = Convert.ToDateTime(
-                    this.g_dt.ToString("yyyy-MM-dd ") + this.btnAPM.Text + " " + this.txtHour.Text + ":" + this.txtMin.Text);
+                    this.g_dt.ToString("yyyy-MM-dd ", ampmCulture) + this.btnAPM.Text + " " + this.txtHour.Text + ":" + this.txtMin.Text, ampmCulture);
                 }
             }
             catch
@@ -108,9 +115,9 @@ namespace ZENMETOR.Util
             DateTime ttt = this.g_dt;
             // Flips the designator only while the button still matches g_dt. AddHours(12) always
             // yields the opposite designator.
-            if (btnAPM.Text == ttt.ToString("tt"))
+            if (btnAPM.Text == ttt.ToString("tt", ampmCulture))
             {
-                btnAPM.Text = ttt.AddHours(12).ToString("tt");
+                btnAPM.Text = ttt.AddHours(12).ToString("tt", ampmCulture);
             }
         }
 

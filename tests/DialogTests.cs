@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -87,7 +88,7 @@ namespace ZENMETOR.Util.Tests
         }
 
         [Fact]
-        public void WaitProgressMovesFromWorkerAndUiThreadThenCloses()
+        public void WaitProgressMovesFromWorkerAndUiThreadAndShowsAgainAfterClose()
         {
             var w = new F_BAS_WAIT_PROGRESS();
             w.FN_Show("Saving the order");
@@ -101,7 +102,11 @@ namespace ZENMETOR.Util.Tests
             Assert.Equal(70, bar.Value);
             Assert.Equal("Saving the order", Ui.Find<Label>(w, "lbTitle").Text);
             w.FN_Close();
-            Assert.True(w.IsDisposed);
+            Assert.False(w.Visible);
+            w.FN_Show();
+            Assert.Equal("True 0", w.Visible + " " + bar.Value);
+            w.FN_Close();
+            w.Dispose();
         }
 
         [Fact]
@@ -260,12 +265,18 @@ namespace ZENMETOR.Util.Tests
         }
 
         [Fact]
-        public void DateCalendarMovesByYearAndMonthAndReturnsTheClickedDay()
+        public void DateCalendarMovesByDayYearAndMonthAndReturnsTheClickedDay()
         {
             var f = new F_SEL_DATE(new DateTime(2024, 3, 15));
             Assert.Equal(DialogResult.OK, Ui.ShowDialog(f, d =>
             {
                 Assert.Equal("2024-03", Ui.Find<Label>(d, "lbYear").Text + "-" + Ui.Find<Label>(d, "lbMonth").Text);
+                Label shown = Ui.Find<Label>(d, "lb_date");
+                Ui.Invoke(d, "btn_Click", new C1.Win.C1Input.C1Button { Name = "btn_D_up" }, EventArgs.Empty);
+                Assert.Equal("2024-03-16", shown.Text);
+                Ui.Invoke(d, "btn_Click", new C1.Win.C1Input.C1Button { Name = "btn_D_down" }, EventArgs.Empty);
+                Ui.Invoke(d, "btn_Click", new C1.Win.C1Input.C1Button { Name = "btn_D_down" }, EventArgs.Empty);
+                Assert.Equal("2024-03-14", shown.Text);
                 Ui.Click(Ui.Find<Control>(d, "btn_Y_up"));
                 Ui.Click(Ui.Find<Control>(d, "btn_M_down"));
                 Assert.Equal("2025-02", Ui.Find<Label>(d, "lbYear").Text + "-" + Ui.Find<Label>(d, "lbMonth").Text);
@@ -304,6 +315,25 @@ namespace ZENMETOR.Util.Tests
                 Ui.Invoke(Ui.Find<Control>(d, "btnOK"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
             }));
             Assert.Equal(new DateTime(2024, 3, 15, 3, 5, 0), f.g_dt);
+
+            // Under Mono, ar-SA has no AM/PM designators.
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("ar-SA");
+            try
+            {
+                var ar = new F_SEL_TIME(new DateTime(2024, 3, 15, 14, 37, 0));
+                Assert.Equal(DialogResult.OK, Ui.ShowDialog(ar, d =>
+                {
+                    Assert.Equal("PM", Ui.Find<Control>(d, "btnAPM").Text);
+                    Press(d, "btn_H_up");
+                    Ui.Invoke(Ui.Find<Control>(d, "btnOK"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                }));
+                Assert.Equal(new DateTime(2024, 3, 15, 15, 35, 0), ar.g_dt);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]
@@ -357,6 +387,14 @@ namespace ZENMETOR.Util.Tests
                 f.SetValue(60);
                 f.SetTitle("Copying menus");
                 Assert.Equal("60 50% Copying menus", bar.Value + " " + percent.Text + " " + Ui.Find<Label>(d, "lblStepTitle").Text);
+                f.SetValue(130);
+                Assert.Equal("120 100%", bar.Value + " " + percent.Text);
+                int uiThread = Thread.CurrentThread.ManagedThreadId, changedOn = 0;
+                percent.TextChanged += (s, e) => changedOn = Thread.CurrentThread.ManagedThreadId;
+                var worker = new Thread(() => f.SetValue(90));
+                worker.Start();
+                Pump(() => !worker.IsAlive, 5000);
+                Assert.Equal("90 75% " + uiThread, bar.Value + " " + percent.Text + " " + changedOn);
                 Ui.Click(Ui.Find<Control>(d, "btnClose"));
             }));
         }
@@ -373,13 +411,20 @@ namespace ZENMETOR.Util.Tests
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
             });
+            bool autoInstall = WindowsFormsSynchronizationContext.AutoInstall;
+            SynchronizationContext context = SynchronizationContext.Current;
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            SynchronizationContext.SetSynchronizationContext(new ThisThreadContext());
             try
             {
                 service.StandardOutput.ReadLine();
                 var f = new F_ENV_SET_IP_SEARCH();
+                POSGrid grid = Ui.Find<POSGrid>(f, "posGrid1");
+                // The constructor returns while the scan runs; the grid fills once it is done.
+                Assert.Equal(1, grid.Rows.Count);
+                Pump(() => grid.Rows.Count > 1, 60000);
                 Assert.Equal(DialogResult.OK, Ui.ShowDialog(f, d =>
                 {
-                    POSGrid grid = Ui.Find<POSGrid>(d, "posGrid1");
                     Assert.Equal(new[] { "localhost", "127.0.0.9" }, Enumerable.Range(1, grid.Rows.Count - 1).Select(r => grid[r, 0] + ""));
                     grid.Select(2, 0);
                     Ui.Click(Ui.Find<Control>(d, "posButton2"));
@@ -388,6 +433,8 @@ namespace ZENMETOR.Util.Tests
             }
             finally
             {
+                WindowsFormsSynchronizationContext.AutoInstall = autoInstall;
+                SynchronizationContext.SetSynchronizationContext(context);
                 service.Kill();
                 service.WaitForExit();
             }
