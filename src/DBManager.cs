@@ -309,7 +309,7 @@ namespace ZENMETOR.Util
 		{
 			// Elements that are not strings are dropped silently; null or empty strings are kept,
 			// unlike in MakeQuery.
-			return clsDBProcess.DBExec(_iCollection.OfType<string>().Select(x => x).ToArray(), true, false) == 0;
+			return clsDBProcess.DBExec(_iCollection.OfType<string>().ToArray(), true, false) == 0;
 		}
 
 		public string MakeQuery(ICollection _iCollection)

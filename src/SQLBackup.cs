@@ -12,7 +12,7 @@ namespace ZENMETOR.Util
             string backupPath,
             string databaseName, bool useCustomBufferSize = true)
         {
-            int retryAttemps = 0;
+            int retryAttempts = 0;
             while (true)
             {
                 try
@@ -36,7 +36,7 @@ namespace ZENMETOR.Util
                 }
                 catch (SqlException ex)
                 {
-                    if(ex.Number == 701 && retryAttemps++ == 0)
+                    if(ex.Number == 701 && retryAttempts++ == 0)
                     {
                         clsUtil.writeerrlog(ex.ToString(), true);
                         useCustomBufferSize = false;
@@ -56,7 +56,7 @@ namespace ZENMETOR.Util
             string backupPath,
             string databaseName,bool useCustomBufferSize = true)
         {
-            int retryAttemps = 0;
+            int retryAttempts = 0;
             while (true)
             {
                 try
@@ -85,7 +85,7 @@ namespace ZENMETOR.Util
                 }
                 catch (SqlException ex)
                 {
-                    if (ex.Number == 701 && retryAttemps++ == 0)
+                    if (ex.Number == 701 && retryAttempts++ == 0)
                     {
                         clsUtil.writeerrlog(ex.ToString(), true);
                         useCustomBufferSize = false;

@@ -119,11 +119,11 @@ namespace ZENMETOR.Util
                 {
                     if (ex is SqlException)
                     {
-                        SqlException ex1 = ex as SqlException;
+                        SqlException sqlEx = ex as SqlException;
                         // Numbers 2, -1 and 1326 are the connection-level failures where the
                         // server could not be reached. Other SQL errors go straight to the message
                         // and return -1.
-                        if (ex1.Number == 2 || ex1.Number == -1 || ex1.Number == 1326)
+                        if (sqlEx.Number == 2 || sqlEx.Number == -1 || sqlEx.Number == 1326)
                         {
                             // The service is started only on the machine that hosts the database.
                             // Other machines return -2 at once.
@@ -212,8 +212,8 @@ namespace ZENMETOR.Util
             {
                 SqlTransaction trans = null;
                 SqlConnection ldbcon = new SqlConnection(strcon);
-                bool gotoOccurred = false;
-                int x = -1;
+                bool retrying = false;
+                int rowsAffected = -1;
                 int tranCountTry = 0;
                 int deadLockCount = 0;
                 const int DeadLockMax = 15;
@@ -225,7 +225,7 @@ namespace ZENMETOR.Util
                         // Begin and commit share tranCountTry: a failed begin returns false and
                         // the loop retries on the same connection, and the third failure in a row
                         // rethrows into the catch below. Any success resets the count to zero.
-                        if (!TryBeginTransaction(ref trans, ref tranCountTry, ldbcon)) { gotoOccurred = true; continue; }
+                        if (!TryBeginTransaction(ref trans, ref tranCountTry, ldbcon)) { retrying = true; continue; }
                         for (int i = 0; i < _strsql.Length; i++)
                         {
                             if (_strsql[i] != null)
@@ -237,18 +237,18 @@ namespace ZENMETOR.Util
                                     sqlcmd.Transaction = trans;
                                     sqlcmd.CommandText = _strsql[i];
                                     errCmd = _strsql[i];
-                                    // x holds only the row count of the last statement that ran,
+                                    // rowsAffected holds only the row count of the last statement that ran,
                                     // not a total.
-                                    x = sqlcmd.ExecuteNonQuery();
+                                    rowsAffected = sqlcmd.ExecuteNonQuery();
                                 }
                             }
                         }
-                        if (!TryCommitTransaction(ref trans, ref tranCountTry, ldbcon)) { gotoOccurred = true; continue; }
+                        if (!TryCommitTransaction(ref trans, ref tranCountTry, ldbcon)) { retrying = true; continue; }
                         deadLockCount = 0;
                         // With returnRowAffacted the caller gets the last statement's row count.
                         // Otherwise it always gets 0. Errors never come back as a return value,
                         // because they are thrown.
-                        return returnRowAffacted ? x : 0;
+                        return returnRowAffacted ? rowsAffected : 0;
                     }
                     catch (SqlException sqlEx)
                     {
@@ -267,7 +267,7 @@ namespace ZENMETOR.Util
                             // rollback.
                             if (sqlEx.Number == 1222 || (sqlEx.Number == 1205 && deadLockCount++ < DeadLockMax))
                             {
-                                gotoOccurred = true;
+                                retrying = true;
                                 continue;
                             }
                         }
@@ -282,11 +282,11 @@ namespace ZENMETOR.Util
                     }
                     finally
                     {
-                        // On a retry, gotoOccurred is set just before continue, so this finally
+                        // On a retry, retrying is set just before continue, so this finally
                         // block skips disposal and clears the flag. The connection, command and
                         // cursor then carry over into the next pass. Disposal and the cursor reset
                         // happen only when the method leaves for good, by return or throw.
-                        if (!gotoOccurred)
+                        if (!retrying)
                         {
                             sqlcmd?.Dispose();
                             ldbcon?.Dispose();
@@ -295,7 +295,7 @@ namespace ZENMETOR.Util
                         }
                         else
                         {
-                            gotoOccurred = false;
+                            retrying = false;
                         }
                     }
                 }
@@ -317,7 +317,7 @@ namespace ZENMETOR.Util
             {
                 SqlTransaction trans = null;
                 SqlConnection ldbcon = new SqlConnection(strcon);
-                bool gotoOccurred = false;
+                bool retrying = false;
                 int tranCountTry = 0;
                 int deadLockCount = 0;
                 const int DeadLockMax = 15;
@@ -326,7 +326,7 @@ namespace ZENMETOR.Util
                     try
                     {
                         if (ldbcon.State != ConnectionState.Open) { ldbcon.Open(); }
-                        if (!TryBeginTransaction(ref trans, ref tranCountTry, ldbcon)) { gotoOccurred = true; continue; }
+                        if (!TryBeginTransaction(ref trans, ref tranCountTry, ldbcon)) { retrying = true; continue; }
                         for (int i = 0; i < sqlal.Count; i++)
                         {
                             if (sqlal[i] != null)
@@ -345,7 +345,7 @@ namespace ZENMETOR.Util
                                 }
                             }
                         }
-                        if (!TryCommitTransaction(ref trans, ref tranCountTry, ldbcon)) { gotoOccurred = true; continue; }
+                        if (!TryCommitTransaction(ref trans, ref tranCountTry, ldbcon)) { retrying = true; continue; }
                         deadLockCount = 0;
                         return 0;
                     }
@@ -358,7 +358,7 @@ namespace ZENMETOR.Util
                             Thread.Sleep(100);
                             if (ex.Number == 1222 || (ex.Number == 1205 && deadLockCount++ < DeadLockMax))
                             {
-                                gotoOccurred = true;
+                                retrying = true;
                                 continue;
                             }
                         }
@@ -372,7 +372,7 @@ namespace ZENMETOR.Util
                     }
                     finally
                     {
-                        if (!gotoOccurred)
+                        if (!retrying)
                         {
                             sqlcmd?.Dispose();
                             ldbcon?.Dispose();
@@ -381,7 +381,7 @@ namespace ZENMETOR.Util
                         }
                         else
                         {
-                            gotoOccurred = false;
+                            retrying = false;
                         }
                     }
                 }
@@ -402,7 +402,7 @@ namespace ZENMETOR.Util
             SqlDataAdapter sqlda = null;
             SqlCommandBuilder sqlcmdbd = null;
             SqlConnection ldbcon = new SqlConnection(strcon);
-            bool gotoOccurred = false;
+            bool retrying = false;
             int deadLockCount = 0;
             const int DeadLockMax = 15;
             while (true)
@@ -433,7 +433,7 @@ namespace ZENMETOR.Util
                         Thread.Sleep(100);
                         if (sqlEx.Number == 1222 || (sqlEx.Number == 1205 && deadLockCount++ < DeadLockMax))
                         {
-                            gotoOccurred = true;
+                            retrying = true;
                             continue;
                         }
                     }
@@ -447,7 +447,7 @@ namespace ZENMETOR.Util
                 }
                 finally
                 {
-                    if (!gotoOccurred)
+                    if (!retrying)
                     {
                         ldbcon?.Dispose();
                         sqlda?.Dispose();
@@ -456,7 +456,7 @@ namespace ZENMETOR.Util
                     }
                     else
                     {
-                        gotoOccurred = false;
+                        retrying = false;
                     }
                 }
             }
@@ -475,9 +475,9 @@ namespace ZENMETOR.Util
             Cursor.Current = Cursors.WaitCursor;
             SqlCommand sqlcmd = new SqlCommand();
             sqlcmd.CommandTimeout = 300;
-            int x = 0;
+            int failedCount = 0;
             SqlConnection ldbcon = new SqlConnection(strcon);
-            bool gotoOccurred = false;
+            bool retrying = false;
             int deadLockCount = 0;
             const int DeadLockMax = 15;
             while (true)
@@ -496,18 +496,17 @@ namespace ZENMETOR.Util
                                     // #### Insert_or_update_Info_Zero_in_DB ####
                                     sqlcmd.Connection = ldbcon;
                                     sqlcmd.CommandText = (string)sqlal[i];
-                                    string errCmd = (string)sqlal[i];
                                     sqlcmd.ExecuteNonQuery();
                                 }
                                 catch
                                 {
-                                    x = x + 1;
+                                    failedCount = failedCount + 1;
                                 }
                             }
                         }
                     }
                     deadLockCount = 0;
-                    return x;
+                    return failedCount;
                 }
                 catch (SqlException sqlEx)
                 {
@@ -517,7 +516,7 @@ namespace ZENMETOR.Util
                         Thread.Sleep(100);
                         if (sqlEx.Number == 1222 || (sqlEx.Number == 1205 && deadLockCount++ < DeadLockMax))
                         {
-                            gotoOccurred = true;
+                            retrying = true;
                             continue;
                         }
                     }
@@ -525,11 +524,11 @@ namespace ZENMETOR.Util
                     deadLockCount = 0;
                     clsUtil.L4NLogger.AppendLog(" DB Error ", Log4NetLogger.LogType.Error, sqlEx);
                     if (Environment.UserInteractive) { MessageBox.Show(sqlEx.Message); }
-                    return x;
+                    return failedCount;
                 }
                 finally
                 {
-                    if (!gotoOccurred)
+                    if (!retrying)
                     {
                         ldbcon?.Dispose();
                         sqlcmd?.Dispose();
@@ -537,7 +536,7 @@ namespace ZENMETOR.Util
                     }
                     else
                     {
-                        gotoOccurred = false;
+                        retrying = false;
                     }
                 }
             }
@@ -556,7 +555,7 @@ namespace ZENMETOR.Util
             SqlCommand sqlcmd = new SqlCommand();
             sqlcmd.CommandTimeout = 300;
             SqlConnection ldbcon = new SqlConnection(strcon);
-            bool gotoOccurred = false;
+            bool retrying = false;
             int deadLockCount = 0;
             const int DeadLockMax = 15;
             while (true)
@@ -589,7 +588,7 @@ namespace ZENMETOR.Util
                         Thread.Sleep(100);
                         if (sqlEx.Number == 1222 || (sqlEx.Number == 1205 && deadLockCount++ < DeadLockMax))
                         {
-                            gotoOccurred = true;
+                            retrying = true;
                             continue;
                         }
                     }
@@ -601,7 +600,7 @@ namespace ZENMETOR.Util
                 }
                 finally
                 {
-                    if (!gotoOccurred)
+                    if (!retrying)
                     {
                         ldbcon?.Dispose();
                         sqlcmd?.Dispose();
@@ -609,7 +608,7 @@ namespace ZENMETOR.Util
                     }
                     else
                     {
-                        gotoOccurred = false;
+                        retrying = false;
                     }
                 }
             }
@@ -784,7 +783,7 @@ namespace ZENMETOR.Util
         {
             PreQuery(ref _strsql);
             string recordValue = string.Empty;
-            bool gotoOccurred = false;
+            bool retrying = false;
             SqlCommand sqlcmd = new SqlCommand();
             sqlcmd.CommandTimeout = 300;
             SqlConnection ldbcon = new SqlConnection(strcon);
@@ -812,7 +811,7 @@ namespace ZENMETOR.Util
                             Thread.Sleep(100);
                             if (sqlEx.Number == 1222 || (sqlEx.Number == 1205 && deadLockCount++ < DeadLockMax))
                             {
-                                gotoOccurred = true;
+                                retrying = true;
                                 continue;
                             }
                         }
@@ -827,14 +826,14 @@ namespace ZENMETOR.Util
                 }
                 finally
                 {
-                    if (!gotoOccurred)
+                    if (!retrying)
                     {
                         sqlcmd.Dispose();
                         ldbcon?.Dispose();
                     }
                     else
                     {
-                        gotoOccurred = false;
+                        retrying = false;
                     }
                 }
             }
@@ -851,7 +850,7 @@ namespace ZENMETOR.Util
         {
             PreQuery(ref _strsql);
             string recordValue = string.Empty;
-            bool gotoOccurred = false;
+            bool retrying = false;
             SqlCommand sqlcmd = new SqlCommand();
             sqlcmd.CommandTimeout = 300;
             SqlConnection ldbcon = new SqlConnection(strcon);
@@ -880,7 +879,7 @@ namespace ZENMETOR.Util
                             Thread.Sleep(100);
                             if (sqlEx.Number == 1222 || (sqlEx.Number == 1205 && deadLockCount++ < DeadLockMax))
                             {
-                                gotoOccurred = true;
+                                retrying = true;
                                 continue;
                             }
                         }
@@ -895,14 +894,14 @@ namespace ZENMETOR.Util
                 }
                 finally
                 {
-                    if (!gotoOccurred)
+                    if (!retrying)
                     {
                         sqlcmd.Dispose();
                         ldbcon?.Dispose();
                     }
                     else
                     {
-                        gotoOccurred = false;
+                        retrying = false;
                     }
                 }
             }
@@ -929,7 +928,7 @@ namespace ZENMETOR.Util
             sqlcmd.CommandTimeout = 300;
             SqlDataAdapter sqlda = new SqlDataAdapter();
             SqlConnection ldbcon = new SqlConnection(strcon);
-            bool gotoOccurred = false;
+            bool retrying = false;
             int deadLockCount = 0;
             const int DeadLockMax = 15;
             try
@@ -968,7 +967,7 @@ namespace ZENMETOR.Util
                             Thread.Sleep(100);
                             if (sqlEx.Number == 1222 || (sqlEx.Number == 1205 && deadLockCount++ < DeadLockMax))
                             {
-                                gotoOccurred = true;
+                                retrying = true;
                                 continue;
                             }
                         }
@@ -989,7 +988,7 @@ namespace ZENMETOR.Util
                 }
                 finally
                 {
-                    if (!gotoOccurred)
+                    if (!retrying)
                     {
                         sqlcmd.Dispose();
                         sqlda.Dispose();
@@ -997,7 +996,7 @@ namespace ZENMETOR.Util
                     }
                     else
                     {
-                        gotoOccurred = false;
+                        retrying = false;
                     }
                 }
             }
@@ -1012,7 +1011,7 @@ namespace ZENMETOR.Util
             sqlcmd.CommandTimeout = 300;
             SqlDataAdapter sqlda = new SqlDataAdapter();
             SqlConnection ldbcon = new SqlConnection(strcon);
-            bool gotoOccurred = false;
+            bool retrying = false;
             int deadLockCount = 0;
             const int DeadLockMax = 15;
             try
@@ -1056,7 +1055,7 @@ namespace ZENMETOR.Util
                             Thread.Sleep(100);
                             if (sqlEx.Number == 1222 || (sqlEx.Number == 1205 && deadLockCount++ < DeadLockMax))
                             {
-                                gotoOccurred = true;
+                                retrying = true;
                                 continue;
                             }
                         }
@@ -1071,7 +1070,7 @@ namespace ZENMETOR.Util
                 }
                 finally
                 {
-                    if (!gotoOccurred)
+                    if (!retrying)
                     {
                         sqlcmd.Dispose();
                         sqlda.Dispose();
@@ -1079,7 +1078,7 @@ namespace ZENMETOR.Util
                     }
                     else
                     {
-                        gotoOccurred = false;
+                        retrying = false;
                     }
                 }
             }
@@ -1106,7 +1105,7 @@ namespace ZENMETOR.Util
             sqlcmd.CommandTimeout = 300;
             SqlDataAdapter sqlda = new SqlDataAdapter();
             SqlConnection ldbcon = new SqlConnection(strcon);
-            bool gotoOccurred = false;
+            bool retrying = false;
             PreQuery(ref _strsql);
             int deadLockCount = 0;
             const int DeadLockMax = 15;
@@ -1136,7 +1135,7 @@ namespace ZENMETOR.Util
                             Thread.Sleep(100);
                             if (sqlEx.Number == 1222 || (sqlEx.Number == 1205 && deadLockCount++ < DeadLockMax))
                             {
-                                gotoOccurred = true;
+                                retrying = true;
                                 continue;
                             }
                         }
@@ -1151,7 +1150,7 @@ namespace ZENMETOR.Util
                 }
                 finally
                 {
-                    if (!gotoOccurred)
+                    if (!retrying)
                     {
                         sqlcmd.Dispose();
                         sqlda.Dispose();
@@ -1159,7 +1158,7 @@ namespace ZENMETOR.Util
                     }
                     else
                     {
-                        gotoOccurred = false;
+                        retrying = false;
                     }
 
                 }
@@ -1186,7 +1185,7 @@ namespace ZENMETOR.Util
             sqlcmd.CommandTimeout = 300;
             SqlDataAdapter sqlda = new SqlDataAdapter();
             SqlConnection ldbcon = new SqlConnection(strcon);
-            bool gotoOccurred = false;
+            bool retrying = false;
             PreQuery(ref _strsql);
             int deadLockCount = 0;
             const int DeadLockMax = 15;
@@ -1216,7 +1215,7 @@ namespace ZENMETOR.Util
                             Thread.Sleep(100);
                             if (sqlEx.Number == 1222 || (sqlEx.Number == 1205 && deadLockCount++ < DeadLockMax))
                             {
-                                gotoOccurred = true;
+                                retrying = true;
                                 continue;
                             }
                         }
@@ -1231,7 +1230,7 @@ namespace ZENMETOR.Util
                 }
                 finally
                 {
-                    if (!gotoOccurred)
+                    if (!retrying)
                     {
                         sqlcmd.Dispose();
                         sqlda.Dispose();
@@ -1239,10 +1238,8 @@ namespace ZENMETOR.Util
                     }
                     else
                     {
-                        gotoOccurred = false;
+                        retrying = false;
                     }
-                    // useLock is read here only to use the parameter. It has no effect.
-                    _ = useLock;
                 }
             }
         }
@@ -1265,7 +1262,7 @@ namespace ZENMETOR.Util
             SqlCommand sqlcmd = new SqlCommand();
             sqlcmd.CommandTimeout = 300;
             SqlConnection ldbcon = new SqlConnection(strcon);
-            bool gotoOccurred = false;
+            bool retrying = false;
             int deadLockCount = 0;
             const int DeadLockMax = 15;
             PreQuery(ref _strsql);
@@ -1303,7 +1300,7 @@ namespace ZENMETOR.Util
                             Thread.Sleep(100);
                             if (sqlEx.Number == 1222 || (sqlEx.Number == 1205 && deadLockCount++ < DeadLockMax))
                             {
-                                gotoOccurred = true;
+                                retrying = true;
                                 continue;
                             }
                         }
@@ -1318,14 +1315,14 @@ namespace ZENMETOR.Util
                 }
                 finally
                 {
-                    if (!gotoOccurred)
+                    if (!retrying)
                     {
                         sqlcmd.Dispose();
                         ldbcon?.Dispose();
                     }
                     else
                     {
-                        gotoOccurred = false;
+                        retrying = false;
                     }
                 }
             }
@@ -1565,7 +1562,7 @@ namespace ZENMETOR.Util
             SqlCommand sqlcmd = new SqlCommand();
             sqlcmd.CommandTimeout = 300;
             SqlConnection ldbcon = new SqlConnection(strcon);
-            bool gotoOccurred = false;
+            bool retrying = false;
             int deadLockCount = 0;
             const int DeadLockMax = 15;
             while (true)
@@ -1591,7 +1588,7 @@ namespace ZENMETOR.Util
                             Thread.Sleep(100);
                             if (sqlEx.Number == 1222 || (sqlEx.Number == 1205 && deadLockCount++ < DeadLockMax))
                             {
-                                gotoOccurred = true;
+                                retrying = true;
                                 continue;
                             }
                         }
@@ -1605,14 +1602,14 @@ namespace ZENMETOR.Util
                 }
                 finally
                 {
-                    if (!gotoOccurred)
+                    if (!retrying)
                     {
                         sqlcmd.Dispose();
                         ldbcon?.Dispose();
                     }
                     else
                     {
-                        gotoOccurred = false;
+                        retrying = false;
                     }
                 }
             }
@@ -1628,7 +1625,7 @@ namespace ZENMETOR.Util
         {
             SqlDataAdapter sqlda = null;
             SqlConnection ldbcon = new SqlConnection(strcon);
-            bool gotoOccurred = false;
+            bool retrying = false;
             int deadLockCount = 0;
             const int DeadLockMax = 15;
             try
@@ -1675,7 +1672,7 @@ namespace ZENMETOR.Util
                             Thread.Sleep(100);
                             if (sqlEx.Number == 1222 || (sqlEx.Number == 1205 && deadLockCount++ < DeadLockMax))
                             {
-                                gotoOccurred = true;
+                                retrying = true;
                                 continue;
                             }
                         }
@@ -1691,14 +1688,14 @@ namespace ZENMETOR.Util
                 }
                 finally
                 {
-                    if (!gotoOccurred)
+                    if (!retrying)
                     {
                         sqlda?.Dispose();
                         ldbcon?.Dispose();
                     }
                     else
                     {
-                        gotoOccurred = false;
+                        retrying = false;
                     }
                 }
             }
@@ -1707,10 +1704,10 @@ namespace ZENMETOR.Util
         //Use by Certify to Execute SQL Command in System DB 
         public static RemoteSQL ExecuteSqlCommand(string Command, bool isDataSet)
         {
-            RemoteSQL temp = new RemoteSQL();
+            RemoteSQL result = new RemoteSQL();
             SqlTransaction trans = null;
             SqlConnection ldbcon = new SqlConnection(strcon);
-            bool gotoOccurred = false;
+            bool retrying = false;
             int tranCountTry = 0;
             int deadLockCount = 0;
             const int DeadLockMax = 15;
@@ -1720,23 +1717,23 @@ namespace ZENMETOR.Util
                 try
                 {
                     if (ldbcon.State != ConnectionState.Open) { ldbcon.Open(); }
-                    if (!TryBeginTransaction(ref trans, ref tranCountTry, ldbcon)) { gotoOccurred = true; continue; }
+                    if (!TryBeginTransaction(ref trans, ref tranCountTry, ldbcon)) { retrying = true; continue; }
                     SqlCommand cmd = new SqlCommand() { Connection = ldbcon, CommandText = Command, Transaction = trans };
                     SqlDataAdapter da = new SqlDataAdapter(cmd);
                     if (!isDataSet)
                     {
-                        temp.dtResult = new DataTable();
-                        da.Fill(temp.dtResult);
+                        result.dtResult = new DataTable();
+                        da.Fill(result.dtResult);
                     }
                     else
                     {
-                        temp.DataSet = new DataSet();
-                        da.Fill(temp.DataSet);
+                        result.DataSet = new DataSet();
+                        da.Fill(result.DataSet);
                     }
-                    if (!TryCommitTransaction(ref trans, ref tranCountTry, ldbcon)) { gotoOccurred = true; continue; }
+                    if (!TryCommitTransaction(ref trans, ref tranCountTry, ldbcon)) { retrying = true; continue; }
                     // RowsEffected takes the adapter's UpdateBatchSize, not the number of rows
                     // returned.
-                    temp.RowsEffected = da.UpdateBatchSize;
+                    result.RowsEffected = da.UpdateBatchSize;
                     deadLockCount = 0;
                     da.Dispose();
                     break;
@@ -1753,7 +1750,7 @@ namespace ZENMETOR.Util
                             Thread.Sleep(100);
                             if (sqlEx.Number == 1222 || (sqlEx.Number == 1205 && deadLockCount++ < DeadLockMax))
                             {
-                                gotoOccurred = true;
+                                retrying = true;
                                 continue;
                             }
                         }
@@ -1761,23 +1758,23 @@ namespace ZENMETOR.Util
                     }
                     deadLockCount = 0;
                     try { trans?.Rollback(); } catch { }
-                    temp.Error = ex.Message.ToString();
+                    result.Error = ex.Message;
                     break;
                 }
                 finally
                 {
-                    if (!gotoOccurred)
+                    if (!retrying)
                     {
                         ldbcon?.Dispose();
                         trans?.Dispose();
                     }
                     else
                     {
-                        gotoOccurred = false;
+                        retrying = false;
                     }
                 }
             }
-            return temp;
+            return result;
         }
 
         /// <summary>
@@ -1788,7 +1785,7 @@ namespace ZENMETOR.Util
         {
             SqlDataAdapter sqlda = null;
             SqlConnection ldbcon = new SqlConnection(strcon);
-            bool gotoOccurred = false;
+            bool retrying = false;
             int deadLockCount = 0;
             const int DeadLockMax = 15;
             try
@@ -1832,7 +1829,7 @@ namespace ZENMETOR.Util
                             Thread.Sleep(100);
                             if (sqlEx.Number == 1222 || (sqlEx.Number == 1205 && deadLockCount++ < DeadLockMax))
                             {
-                                gotoOccurred = true;
+                                retrying = true;
                                 continue;
                             }
                         }
@@ -1847,14 +1844,14 @@ namespace ZENMETOR.Util
                 }
                 finally
                 {
-                    if (!gotoOccurred)
+                    if (!retrying)
                     {
                         sqlda?.Dispose();
                         ldbcon?.Dispose();
                     }
                     else
                     {
-                        gotoOccurred = false;
+                        retrying = false;
                     }
                 }
             }
@@ -1953,7 +1950,7 @@ namespace ZENMETOR.Util
             sqlcmd.CommandTimeout = 300;
 
             SqlConnection ldbcon = new SqlConnection(strcon);
-            bool gotoOccurred = false;
+            bool retrying = false;
             int deadLockCount = 0;
             const int DeadLockMax = 15;
             while (true)
@@ -1976,7 +1973,7 @@ namespace ZENMETOR.Util
                         Thread.Sleep(100);
                         if (sqlEx.Number == 1222 || (sqlEx.Number == 1205 && deadLockCount++ < DeadLockMax))
                         {
-                            gotoOccurred = true;
+                            retrying = true;
                             continue;
                         }
                     }
@@ -1992,7 +1989,7 @@ namespace ZENMETOR.Util
                 }
                 finally
                 {
-                    if (!gotoOccurred)
+                    if (!retrying)
                     {
                         sqlcmd?.Dispose();
                         ldbcon?.Dispose();
@@ -2000,7 +1997,7 @@ namespace ZENMETOR.Util
                     }
                     else
                     {
-                        gotoOccurred = false;
+                        retrying = false;
                     }
                 }
             }
@@ -2019,7 +2016,7 @@ namespace ZENMETOR.Util
             string errCmd = "";
             SqlTransaction trans = null;
             SqlConnection ldbcon = new SqlConnection(strcon);
-            bool gotoOccurred = false;
+            bool retrying = false;
             int tranCountTry = 0;
             int deadLockCount = 0;
             const int DeadLockMax = 15;
@@ -2028,7 +2025,7 @@ namespace ZENMETOR.Util
                 try
                 {
                     if (ldbcon.State != ConnectionState.Open) { ldbcon.Open(); }
-                    if (!TryBeginTransaction(ref trans, ref tranCountTry, ldbcon)) { gotoOccurred = true; continue; }
+                    if (!TryBeginTransaction(ref trans, ref tranCountTry, ldbcon)) { retrying = true; continue; }
                     sqlcmd.Connection = ldbcon;
                     sqlcmd.CommandTimeout = 300;
                     sqlcmd.Transaction = trans;
@@ -2038,7 +2035,7 @@ namespace ZENMETOR.Util
                     }
                     errCmd = sqlcmd.CommandText;
                     sqlcmd.ExecuteNonQuery();
-                    if (!TryCommitTransaction(ref trans, ref tranCountTry, ldbcon)) { gotoOccurred = true; continue; }
+                    if (!TryCommitTransaction(ref trans, ref tranCountTry, ldbcon)) { retrying = true; continue; }
                     deadLockCount = 0;
                     return 0;
                 }
@@ -2051,7 +2048,7 @@ namespace ZENMETOR.Util
                         Thread.Sleep(100);
                         if (sqlEx.Number == 1222 || (sqlEx.Number == 1205 && deadLockCount++ < DeadLockMax))
                         {
-                            gotoOccurred = true;
+                            retrying = true;
                             continue;
                         }
                     }
@@ -2070,7 +2067,7 @@ namespace ZENMETOR.Util
                 }
                 finally
                 {
-                    if (!gotoOccurred)
+                    if (!retrying)
                     {
                         ldbcon?.Dispose();
                         trans?.Dispose();
@@ -2078,7 +2075,7 @@ namespace ZENMETOR.Util
                     }
                     else
                     {
-                        gotoOccurred = false;
+                        retrying = false;
                     }
                 }
             }
@@ -2095,7 +2092,7 @@ namespace ZENMETOR.Util
             string errCmd = "";
             SqlTransaction trans = null;
             SqlConnection ldbcon = new SqlConnection(strcon);
-            bool gotoOccurred = false;
+            bool retrying = false;
             int tranCountTry = 0;
             int deadLockCount = 0;
             const int DeadLockMax = 15;
@@ -2104,7 +2101,7 @@ namespace ZENMETOR.Util
                 try
                 {
                     if (ldbcon.State != ConnectionState.Open) { ldbcon.Open(); }
-                    if (!TryBeginTransaction(ref trans, ref tranCountTry, ldbcon)) { gotoOccurred = true; continue; }
+                    if (!TryBeginTransaction(ref trans, ref tranCountTry, ldbcon)) { retrying = true; continue; }
                     sqlcmd.Connection = ldbcon;
                     sqlcmd.CommandTimeout = 300;
                     sqlcmd.Transaction = trans;
@@ -2113,10 +2110,10 @@ namespace ZENMETOR.Util
                         command.ExecuteNonQuery();
                     }
                     errCmd = sqlcmd.CommandText;
-                    var rowAffected = sqlcmd.ExecuteScalar();
-                    if (!TryCommitTransaction(ref trans, ref tranCountTry, ldbcon)) { gotoOccurred = true; continue; }
+                    var scalarResult = sqlcmd.ExecuteScalar();
+                    if (!TryCommitTransaction(ref trans, ref tranCountTry, ldbcon)) { retrying = true; continue; }
                     deadLockCount = 0;
-                    return Convert.ToString(rowAffected);
+                    return Convert.ToString(scalarResult);
                 }
                 catch (SqlException sqlEx)
                 {
@@ -2127,7 +2124,7 @@ namespace ZENMETOR.Util
                         Thread.Sleep(100);
                         if (sqlEx.Number == 1222 || (sqlEx.Number == 1205 && deadLockCount++ < DeadLockMax))
                         {
-                            gotoOccurred = true;
+                            retrying = true;
                             continue;
                         }
                     }
@@ -2146,7 +2143,7 @@ namespace ZENMETOR.Util
                 }
                 finally
                 {
-                    if (!gotoOccurred)
+                    if (!retrying)
                     {
                         ldbcon?.Dispose();
                         trans?.Dispose();
@@ -2154,7 +2151,7 @@ namespace ZENMETOR.Util
                     }
                     else
                     {
-                        gotoOccurred = false;
+                        retrying = false;
                     }
                 }
             }
@@ -2203,7 +2200,7 @@ namespace ZENMETOR.Util
             string errCmd = "";
             SqlTransaction trans = null;
             SqlConnection ldbcon = new SqlConnection(strcon);
-            bool gotoOccurred = false;
+            bool retrying = false;
             int tranCountTry = 0;
             int deadLockCount = 0;
             const int DeadLockMax = 15;
@@ -2215,7 +2212,7 @@ namespace ZENMETOR.Util
                 try
                 {
                     if (ldbcon.State != ConnectionState.Open) { ldbcon.Open(); }
-                    if (!TryBeginTransaction(ref trans, ref tranCountTry, ldbcon)) { gotoOccurred = true; continue; }
+                    if (!TryBeginTransaction(ref trans, ref tranCountTry, ldbcon)) { retrying = true; continue; }
                     foreach (var sqlcommand in cmdlist)
                     {
                         if (sqlcommand.CommandText.Length > 0)
@@ -2227,7 +2224,7 @@ namespace ZENMETOR.Util
                             sqlcommand.ExecuteNonQuery();
                         }
                     }
-                    if (!TryCommitTransaction(ref trans, ref tranCountTry, ldbcon)) { gotoOccurred = true; continue; }
+                    if (!TryCommitTransaction(ref trans, ref tranCountTry, ldbcon)) { retrying = true; continue; }
                     deadLockCount = 0;
                     return 0;
                 }
@@ -2240,7 +2237,7 @@ namespace ZENMETOR.Util
                         Thread.Sleep(100);
                         if (sqlEx.Number == 1222 || (sqlEx.Number == 1205 && deadLockCount++ < DeadLockMax))
                         {
-                            gotoOccurred = true;
+                            retrying = true;
                             continue;
                         }
                     }
@@ -2255,7 +2252,7 @@ namespace ZENMETOR.Util
                 }
                 finally
                 {
-                    if (!gotoOccurred)
+                    if (!retrying)
                     {
                         ldbcon?.Dispose();
                         trans?.Dispose();
@@ -2263,7 +2260,7 @@ namespace ZENMETOR.Util
                     }
                     else
                     {
-                        gotoOccurred = false;
+                        retrying = false;
                     }
                 }
 
@@ -2306,10 +2303,6 @@ namespace ZENMETOR.Util
         /// </summary>
         public static void ChangeTimeout(int timeout)
         {
-            var dpIP = clsDBProcess.dpIP;
-            var dbName = clsDBProcess.dbName;
-            var username = clsDBProcess.username;
-            var password = clsDBProcess.password;
             SetConnectionString(dpIP, dbName, username, password, timeout);
         }
         #endregion Used for Unit test 
