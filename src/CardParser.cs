@@ -358,7 +358,7 @@ namespace ZENMETOR.Util
                         if (_ExpDate != instr[2].Substring(0, 4))
                         {
                             _ExpDate = instr[2].Substring(0, 4);
-                            _ExpDate = _ExpDate.Substring(2, 2) + _ExpDate.Substring(0, 2); ;
+                            _ExpDate = _ExpDate.Substring(2, 2) + _ExpDate.Substring(0, 2);
                         }
                         if (instr[2].Length >= 7)
                         {
@@ -408,7 +408,7 @@ namespace ZENMETOR.Util
                         {
                             // Track 2 always overwrites the card number, unlike track 1, which
                             // only takes a longer one.
-                            _PAN = ins[0].Substring(0).Trim();
+                            _PAN = ins[0].Trim();
                         }
                         if (ins.Length > 1 && ins[1].Length > 3)
                         {
@@ -416,7 +416,7 @@ namespace ZENMETOR.Util
                             {
                                 _ExpDate = ins[1].Substring(0, 4);
                                 // Same YYMM to MMYY swap as track 1, e.g. "2703" becomes "0327".
-                                _ExpDate = _ExpDate.Substring(2, 2) + _ExpDate.Substring(0, 2); ;
+                                _ExpDate = _ExpDate.Substring(2, 2) + _ExpDate.Substring(0, 2);
                             }
                             if (ins[1].Length >= 7)
                             {
@@ -581,23 +581,22 @@ namespace ZENMETOR.Util
                 {
                     int intIdx = clsUtil.str2int32(dt.Rows[0][strField]?.ToString());
 
-                    string[] track1SS = dt.Rows[0]["STR1"]?.ToString().Split('|');
+                    string[] track2SS = dt.Rows[0]["STR1"]?.ToString().Split('|');
                     string[] track2ES = dt.Rows[0]["STR2"]?.ToString().Split('|');
                     string[] track2FS = dt.Rows[0]["STR3"]?.ToString().Split('|');
                     // A list shorter than the index leaves that sentinel unset, so its property
                     // default applies.
-                    if (track1SS.Length >= intIdx)
+                    if (track2SS.Length >= intIdx)
                     {
-                        // The STR1 entry goes to the track 2 start sentinel.
-                        _track2SS = track1SS[intIdx - 1].ToString();
+                        _track2SS = track2SS[intIdx - 1];
                     }
                     if (track2ES.Length >= intIdx)
                     {
-                        _track2ES = track2ES[intIdx - 1].ToString();
+                        _track2ES = track2ES[intIdx - 1];
                     }
                     if (track2FS.Length >= intIdx)
                     {
-                        _track2FS = track2FS[intIdx - 1].ToString();
+                        _track2FS = track2FS[intIdx - 1];
                     }
                 }
                 

@@ -297,8 +297,8 @@ namespace ZENMETOR.Util
                 for (int i = 0; i < drs.Length; i++) // 순회 하면서 넣기
                 {
                     string[] keyvals = new string[2]; // 키값쌍 한줄
-                    keyvals[0] = drs[i].ItemArray[0].ToString() + drs[i].ItemArray[1].ToString(); //Key값, 기초코드와 항목코드가 됨
-                    keyvals[1] = drs[i].ItemArray[2].ToString();// Value값, 명칭이 됨
+                    keyvals[0] = drs[i][0].ToString() + drs[i][1].ToString(); //Key값, 기초코드와 항목코드가 됨
+                    keyvals[1] = drs[i][2].ToString();// Value값, 명칭이 됨
                     res.Add(keyvals); // 리턴값에 추가
                 }
                 return res; // 결과 리턴
@@ -424,7 +424,7 @@ namespace ZENMETOR.Util
                         rows = M_da.Tables[0].Select("BASH_CODE = '" + _bashcode + "' and BASD_CODE = '" + _basdcode + "'");
                     }
 
-                    return rows.Length == 0 ? "" : (string)rows[0].ItemArray[rows[0].Table.Columns.IndexOf("NAME")];
+                    return rows.Length == 0 ? "" : (string)rows[0]["NAME"];
                 }
                 return "";
             }
@@ -477,16 +477,15 @@ namespace ZENMETOR.Util
                     switch (_code)
                     {
                         case "202":
-                            strformat = (string)drs[0].ItemArray[drs[0].Table.Columns.IndexOf("FILED1")] + " " + codeval(clsConfig.codevals("CF118", 5));
+                            strformat = (string)drs[0]["FILED1"] + " " + codeval(clsConfig.codevals("CF118", 5));
                             break;
                         default:
-                            strformat = (string)drs[0].ItemArray[drs[0].Table.Columns.IndexOf("FILED1")];
+                            strformat = (string)drs[0]["FILED1"];
                             break;
                     }
-                    ;
-                    length = Convert.ToInt32(drs[0].ItemArray[drs[0].Table.Columns.IndexOf("FILED2")]);
-                    flen = Convert.ToInt32(drs[0].ItemArray[drs[0].Table.Columns.IndexOf("FILED3")]);
-                    strtype = (string)drs[0].ItemArray[drs[0].Table.Columns.IndexOf("FILED4")];
+                    length = Convert.ToInt32(drs[0]["FILED2"]);
+                    flen = Convert.ToInt32(drs[0]["FILED3"]);
+                    strtype = (string)drs[0]["FILED4"];
                     return 0;
                 }
                 catch
@@ -523,10 +522,10 @@ namespace ZENMETOR.Util
                         strformat = "#,##0";
                     else
                     {
-                        strformat = (string)drs[0].ItemArray[drs[0].Table.Columns.IndexOf("FILED2")] + " " + drs[0].ItemArray[drs[0].Table.Columns.IndexOf("NAME")]?.ToString();
+                        strformat = (string)drs[0]["FILED2"] + " " + drs[0]["NAME"]?.ToString();
                         length = 10;
-                        flen = Convert.ToInt32(drs[0].ItemArray[drs[0].Table.Columns.IndexOf("FILED3")]);
-                        strtype = (string)drs[0].ItemArray[drs[0].Table.Columns.IndexOf("FILED4")];
+                        flen = Convert.ToInt32(drs[0]["FILED3"]);
+                        strtype = (string)drs[0]["FILED4"];
                     }
                     return 0;
                 }
@@ -575,14 +574,14 @@ namespace ZENMETOR.Util
                 {
                     if (_code == "101")
                     {	//ea (수량)
-                        strformat = (string)drs[0].ItemArray[drs[0].Table.Columns.IndexOf("FILED2")];
+                        strformat = (string)drs[0]["FILED2"];
                     }
                     else
                     {
-                        strformat = (string)drs[0].ItemArray[drs[0].Table.Columns.IndexOf("FILED2")];
+                        strformat = (string)drs[0]["FILED2"];
                         length = 10;
-                        flen = Convert.ToInt32(drs[0].ItemArray[drs[0].Table.Columns.IndexOf("FILED3")]);
-                        strtype = (string)drs[0].ItemArray[drs[0].Table.Columns.IndexOf("FILED4")];
+                        flen = Convert.ToInt32(drs[0]["FILED3"]);
+                        strtype = (string)drs[0]["FILED4"];
                     }
 
                     return 0;
@@ -621,10 +620,10 @@ namespace ZENMETOR.Util
                 }
                 try
                 {
-                    strformat = (string)drs[0].ItemArray[drs[0].Table.Columns.IndexOf("FILED1")];
-                    length = Convert.ToInt32(drs[0].ItemArray[drs[0].Table.Columns.IndexOf("FILED2")]);
-                    flen = Convert.ToInt32(drs[0].ItemArray[drs[0].Table.Columns.IndexOf("FILED3")]);
-                    strtype = (string)drs[0].ItemArray[drs[0].Table.Columns.IndexOf("FILED4")];
+                    strformat = (string)drs[0]["FILED1"];
+                    length = Convert.ToInt32(drs[0]["FILED2"]);
+                    flen = Convert.ToInt32(drs[0]["FILED3"]);
+                    strtype = (string)drs[0]["FILED4"];
                     return 0;
                 }
                 catch
@@ -646,10 +645,10 @@ namespace ZENMETOR.Util
             lock (lock_obj)
             {
                 string strtype = "";   // 포멧 타입
-                int lenght = -1;       // 전체 문자열을 리턴하는 길들
+                int length = -1;       // 전체 문자열을 리턴하는 길들
                 int decimals = -1;        // 소숫점 자리수
 
-                return getformat(_code, ref strformat, ref lenght, ref decimals, ref strtype);
+                return getformat(_code, ref strformat, ref length, ref decimals, ref strtype);
             }
         }
 
@@ -658,10 +657,10 @@ namespace ZENMETOR.Util
             lock (lock_obj)
             {
                 string strtype = "";   // 포멧 타입
-                int lenght = -1;       // 전체 문자열을 리턴하는 길들
+                int length = -1;       // 전체 문자열을 리턴하는 길들
                 int decimals = -1;        // 소숫점 자리수
 
-                return getunitformat(_code, ref strformat, ref lenght, ref decimals, ref strtype);
+                return getunitformat(_code, ref strformat, ref length, ref decimals, ref strtype);
             }
         }
 
@@ -670,11 +669,11 @@ namespace ZENMETOR.Util
             lock (lock_obj)
             {
                 string strtype = "";   // 포멧 타입
-                int lenght = -1;       // 전체 문자열을 리턴하는 길들
+                int length = -1;       // 전체 문자열을 리턴하는 길들
                 int decimals = -1;        // 소숫점 자리수
                 string strformat = "";
 
-                getformat(_name, ref strformat, ref lenght, ref decimals, ref strtype);
+                getformat(_name, ref strformat, ref length, ref decimals, ref strtype);
 
 
                 return (double)Math.Round((decimal)_orgvalue, decimals + 1);
@@ -686,11 +685,11 @@ namespace ZENMETOR.Util
             lock (lock_obj)
             {
                 string strtype = "";   // 포멧 타입
-                int lenght = -1;       // 전체 문자열을 리턴하는 길들
+                int length = -1;       // 전체 문자열을 리턴하는 길들
                 int decimals = 0;         // 소숫점 자리수
                 string strformat = "";
 
-                getformat(_name, ref strformat, ref lenght, ref decimals, ref strtype);
+                getformat(_name, ref strformat, ref length, ref decimals, ref strtype);
 
 
                 return (double)Math.Round((decimal)_orgvalue, decimals, MidpointRounding.AwayFromZero);
