@@ -22,10 +22,7 @@ using System.Text;
 using System.ServiceProcess;
 using System.Security.Principal;
 using System.Security.Permissions;
-using Crc32;
 using System.Linq;
-using Models;
-using Models.CSharp;
 
 namespace ZENMETOR.Util
 {
@@ -614,7 +611,7 @@ namespace ZENMETOR.Util
                     pp = new Ping();
 
                     pr = pp.Send(destip);
-                    if (pr.Status.ToString() == "Success")
+                    if (pr.Status == IPStatus.Success)
                     {
                         pp.Dispose();
                         return true;
@@ -630,7 +627,7 @@ namespace ZENMETOR.Util
                     pp = new Ping();
 
                     pr = pp.Send(readini("NET", "PINGIP") == string.Empty ? "168.126.63.1" : readini("NET", "PINGIP"));
-                    if (pr.Status.ToString() == "Success")
+                    if (pr.Status == IPStatus.Success)
                     {
                         pp.Dispose();
                         return true;
@@ -681,7 +678,7 @@ namespace ZENMETOR.Util
             }
             catch (Exception ex)
             {
-                using (var msgBox = new F_BAS_MESSAGE("Error", ex.Message.ToString()))
+                using (var msgBox = new F_BAS_MESSAGE("Error", ex.Message))
                 {
                     msgBox.ShowDialog();
                 }
@@ -1227,8 +1224,8 @@ namespace ZENMETOR.Util
         {
             try
             {
-                DateTime datersult = DateTime.Parse(strDate);
-                return datersult.ToString("yyyyMMdd");
+                DateTime dateResult = DateTime.Parse(strDate);
+                return dateResult.ToString("yyyyMMdd");
             }
             catch
             {
@@ -1457,7 +1454,7 @@ namespace ZENMETOR.Util
 
                 string data = sr.ReadToEnd();
 
-                data = data.Replace("[Arriv_la]", Arriv_la).Replace("[Arriv_lo]", Arriv_lo).Replace("[Dept_la]", Dept_la).Replace("[Dept_lo]", Dept_lo).Replace("[country]", string.Empty).Replace("[city]", string.Empty).ToString();
+                data = data.Replace("[Arriv_la]", Arriv_la).Replace("[Arriv_lo]", Arriv_lo).Replace("[Dept_la]", Dept_la).Replace("[Dept_lo]", Dept_lo).Replace("[country]", string.Empty).Replace("[city]", string.Empty);
 
                 sr.Close();
 
