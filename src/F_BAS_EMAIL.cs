@@ -75,11 +75,11 @@ namespace ZENMETOR.Util
             this.txtInput.Focus();
         }
 
-        private void F_BAS_MESSAGE_KeyDown(object sender, KeyEventArgs e)
+        private void F_BAS_EMAIL_KeyDown(object sender, KeyEventArgs e)
         {
-            // Key value 13 is Enter and 27 is Escape. These fire on the form only if key events
+            // Enter and Escape fire on the form only if key events
             // reach it before the focused text box consumes them.
-            if (e.KeyValue.ToString() == "13")
+            if (e.KeyCode == Keys.Enter)
             {
                 ValidateEntry();
                 // On failed validation the key is left unhandled and the dialog stays open.
@@ -90,7 +90,7 @@ namespace ZENMETOR.Util
                     this.DialogResult = DialogResult.OK;
                 }
             }
-            else if (e.KeyValue.ToString() == "27")
+            else if (e.KeyCode == Keys.Escape)
             {
                 e.Handled = true;
                 this.DialogResult = DialogResult.Cancel;
@@ -123,7 +123,7 @@ namespace ZENMETOR.Util
             switch (TextType)
             {
                 case "Email":
-                    result = ReturnEmail();
+                    result = IsValidEmail();
                     break;
                 case "Text":
                     result = true;
@@ -140,7 +140,7 @@ namespace ZENMETOR.Util
             this.DialogResult = DialogResult.Cancel;
         }
 
-        private bool ReturnEmail()
+        private bool IsValidEmail()
         {
             bool returnValue;
 
@@ -500,7 +500,7 @@ namespace ZENMETOR.Util
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Load += new System.EventHandler(this.F_BAS_EMAIL_Load);
             this.Shown += new System.EventHandler(this.F_BAS_EMAIL_Shown);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.F_BAS_MESSAGE_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.F_BAS_EMAIL_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             this.pnlCenter.ResumeLayout(false);
             this.pnlCenter.PerformLayout();

@@ -441,7 +441,7 @@ namespace ZENMETOR.Util
             this.fontsize = 14f;
             FN_MsgBoxBtn();
             // Only the value 1 shows the close button; 0, 2, -1 and every other value hide it.
-            this.btnClose.Visible = ShowCloseButton == 1 ? true : false;
+            this.btnClose.Visible = ShowCloseButton == 1;
             FN_Custum_Msg(Yes_Msg, No_Msg, Cancel_Msg);
         }
 
@@ -481,9 +481,9 @@ namespace ZENMETOR.Util
             // to right-to-left. G_Msg must not be null here, because Regex.IsMatch throws on null.
             // The parameterless constructor leaves it null unless an F_BAS_MESSAGE_Init overload
             // runs before the form loads.
-            var korean = new Regex(@"[\u0600-\u06FF]|[\u0750-\u077F]|[\uFB50-\uFC3F]|[\uFE70-\uFEFC]");
+            var arabic = new Regex(@"[\u0600-\u06FF]|[\u0750-\u077F]|[\uFB50-\uFC3F]|[\uFE70-\uFEFC]");
 
-            if (korean.IsMatch(G_Msg))
+            if (arabic.IsMatch(G_Msg))
             {
                 this.lbMsg.RightToLeft = RightToLeft.Yes;
             }
@@ -692,13 +692,13 @@ namespace ZENMETOR.Util
                 e.Handled = true;
             }
 
-            // Key value 13 is Enter and gives OK; 27 is Escape and gives Cancel. Setting
+            // Enter gives OK and Escape gives Cancel. Setting
             // DialogResult closes a modal form. Both leave _buttonClicked at -1.
-            if (e.KeyValue.ToString() == "13")
+            if (e.KeyCode == Keys.Return)
             {
                 this.DialogResult = DialogResult.OK;
             }
-            else if (e.KeyValue.ToString() == "27")
+            else if (e.KeyCode == Keys.Escape)
             {
                 this.DialogResult = DialogResult.Cancel;
             }

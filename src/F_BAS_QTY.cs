@@ -251,7 +251,7 @@ namespace ZENMETOR.Util
 			// PASSWORD cleanly.
 			txtQty.PasswordChar = '\0';
 			txtQty.Cursor = System.Windows.Forms.Cursors.No;
-			bool flag = false;
+			bool shrinkFont = false;
 			switch (Qty)
 			{
 			case BASQTY.PASSWORD:
@@ -266,11 +266,11 @@ namespace ZENMETOR.Util
 				G_MaxLen = 4;
 				break;
 			case BASQTY.WEIGHT:
-				flag = true;
+				shrinkFont = true;
 				clsConfig.getformat(bpos: false, "107", out StrFormat, out G_MaxLen, out G_Flen, out G_UpType);
 				break;
 			case BASQTY.PRICE:
-				flag = true;
+				shrinkFont = true;
 				clsConfig.getformat(bpos: false, "101", out StrFormat, out G_MaxLen, out G_Flen, out G_UpType);
 				break;
 			case BASQTY.ETC:
@@ -289,7 +289,7 @@ namespace ZENMETOR.Util
 				G_UpType = null;
 				break;
 			case BASQTY.Percentage:
-				flag = true;
+				shrinkFont = true;
 				StrFormat = "#.00";
 				G_MaxLen = 6;
 				G_Flen = 2;
@@ -303,9 +303,9 @@ namespace ZENMETOR.Util
 			G_basqty = Qty;
 			// Long fields with decimals shrink the font so the value fits. With G_MaxLen 9 and a
 			// 28pt font, that is floor(28 / 1.5) = 18pt.
-			if (G_MaxLen > 6 && flag)
+			if (G_MaxLen > 6 && shrinkFont)
 			{
-				int emSize = (int)Math.Floor(txtQty.Font.Size / (float)((float)G_MaxLen / 6f));
+				int emSize = (int)Math.Floor(txtQty.Font.Size / (G_MaxLen / 6f));
 				txtQty.Font = new Font(new FontFamily("Arial"), emSize);
 			}
 		}
@@ -511,7 +511,7 @@ namespace ZENMETOR.Util
 			// Once the Track2 start sentinel arrives, every key goes into G_Text until the end
 			// sentinel is present and Enter is pressed. This way swiped card data never reaches
 			// the textbox.
-			if ((e.KeyChar.ToString() == m_cp.Track2SS || G_Text.IndexOf(m_cp.Track2SS) > -1) ? true : false)
+			if (e.KeyChar.ToString() == m_cp.Track2SS || G_Text.IndexOf(m_cp.Track2SS) > -1)
 			{
 				Focus();
 				G_Text += e.KeyChar.ToString();

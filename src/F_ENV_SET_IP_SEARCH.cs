@@ -110,8 +110,8 @@ namespace ZENMETOR.Util
                     try
                     {
                         Ping p = new Ping();
-                        var replay = p.Send(ip);
-                        if (replay.Status == IPStatus.Success)
+                        var reply = p.Send(ip);
+                        if (reply.Status == IPStatus.Success)
                         {
                             successEchoIP.Add(ip);
                         }                        

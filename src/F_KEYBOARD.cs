@@ -12,11 +12,11 @@ namespace ZENMETOR.Util
         {
             InitializeComponent();
             // The keyboard closes and disposes itself when the form it was opened for closes.
-            f.FormClosed += new FormClosedEventHandler(OpenedForm_Closed);
+            openedForm.FormClosed += new FormClosedEventHandler(OpenedForm_Closed);
 
 			// The keys type into the focused control of the form the keyboard serves, not into
 			// the keyboard window itself.
-			pbVirtualKeyboard1.StartHook(f);
+			pbVirtualKeyboard1.StartHook(openedForm);
 		}
 
         protected override CreateParams CreateParams
@@ -35,16 +35,16 @@ namespace ZENMETOR.Util
 
         private void OpenedForm_Closed(object sender, FormClosedEventArgs e)
         {
-			pbVirtualKeyboard1.StopHook(f);
+			pbVirtualKeyboard1.StopHook(openedForm);
 			this.Close();
             this.Dispose();
         }
 
         /// <summary>
-        /// This initializer runs before the constructor body, so f is the most recently opened form
+        /// This initializer runs before the constructor body, so openedForm is the most recently opened form
         /// other than this keyboard; Last throws if no other form is open.
         /// </summary>
-        Form f = Application.OpenForms.Cast<Form>().Where(p => p.Name != "F_KEYBOARD").Last();
+        Form openedForm = Application.OpenForms.Cast<Form>().Where(p => p.Name != "F_KEYBOARD").Last();
 
 
 
@@ -77,8 +77,8 @@ namespace ZENMETOR.Util
 
         private void btnClose_Click(object sender, EventArgs e)
         {
-            f.FormClosed -= new FormClosedEventHandler(OpenedForm_Closed);
-            pbVirtualKeyboard1.StopHook(f);
+            openedForm.FormClosed -= new FormClosedEventHandler(OpenedForm_Closed);
+            pbVirtualKeyboard1.StopHook(openedForm);
             this.Close();
             this.Dispose();
         }
@@ -98,7 +98,7 @@ namespace ZENMETOR.Util
 
         private void F_KEYBOARD_MouseMove(object sender, MouseEventArgs e)
         {
-            if (e.Button.ToString() == "Left") Set_Location(e.X - moveStartX, e.Y - moveStartY);
+            if (e.Button == MouseButtons.Left) Set_Location(e.X - moveStartX, e.Y - moveStartY);
         }
     }
 }

@@ -83,7 +83,7 @@ namespace ZENMETOR.Util
             this.SetValue(value);
         }
 
-        private void F_BAS_EMAIL_Shown(object sender, EventArgs e)
+        private void F_LOADING_Shown(object sender, EventArgs e)
         {
 
         }
@@ -365,7 +365,7 @@ namespace ZENMETOR.Util
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.TopMost = true;
-            this.Shown += new System.EventHandler(this.F_BAS_EMAIL_Shown);
+            this.Shown += new System.EventHandler(this.F_LOADING_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             this.pnlCenter.ResumeLayout(false);
             this.pnlCenter.PerformLayout();

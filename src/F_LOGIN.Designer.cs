@@ -95,7 +95,7 @@ namespace ZENMETOR.Util
 
         private void txtPW_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 this.txtPW.Text = txtPW.Text.Replace("\r", string.Empty);
                 //txtPW에 입력된 \r제거
@@ -146,7 +146,7 @@ namespace ZENMETOR.Util
             showCusor(3);
             string empno = clsUtil.GetEmployeeCodeByPassword(txtPW.Text, clsUtil.getposid(), true, true);
 
-            if (empno != null && !string.IsNullOrEmpty(empno))
+            if (!string.IsNullOrEmpty(empno))
             {
 
 
@@ -750,8 +750,8 @@ namespace ZENMETOR.Util
                 {
                     pctLogo.Image = Image.FromFile(FilePath);
                     pctLogo.Location = new Point(LogoLocationX, LogoLocationY);
-                    pctLogo.Width = Convert.ToInt32(LogoWidth);
-                    pctLogo.Height = Convert.ToInt32(LogoHeight);
+                    pctLogo.Width = LogoWidth;
+                    pctLogo.Height = LogoHeight;
                     pctLogo.SendToBack();
                 }
             }
@@ -979,8 +979,7 @@ namespace ZENMETOR.Util
                 }
                 else if (commandName.Equals("login:get_version"))
                 {
-                    string version = FileVersionInfo.GetVersionInfo(Assembly.GetEntryAssembly().Location).ProductVersion.Replace(".","");
-                    return version;
+                    return FileVersionInfo.GetVersionInfo(Assembly.GetEntryAssembly().Location).ProductVersion.Replace(".","");
                 }
                 else
                 {

@@ -33,10 +33,10 @@ namespace ZENMETOR.Util
 
         private void F_SEL_TIME_Load(object sender, EventArgs e)
         {
-            this.FN_Time_Refesh();
+            this.FN_Time_Refresh();
         }
 
-        private void FN_Time_Refesh()
+        private void FN_Time_Refresh()
         {
             this.btnAPM.Text = g_dt.ToString("tt", ampmCulture);
             this.txtHour.Text = g_dt.ToString("hh");
@@ -112,12 +112,11 @@ namespace ZENMETOR.Util
 
         private void AmPm()
         {
-            DateTime ttt = this.g_dt;
             // Flips the designator only while the button still matches g_dt. AddHours(12) always
             // yields the opposite designator.
-            if (btnAPM.Text == ttt.ToString("tt", ampmCulture))
+            if (btnAPM.Text == this.g_dt.ToString("tt", ampmCulture))
             {
-                btnAPM.Text = ttt.AddHours(12).ToString("tt", ampmCulture);
+                btnAPM.Text = this.g_dt.AddHours(12).ToString("tt", ampmCulture);
             }
         }
 
