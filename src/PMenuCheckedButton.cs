@@ -35,7 +35,7 @@ namespace ZENMETOR.Util
 
 		private bool isChecked = false;
 
-		private bool isRevertChecedkColor = false;
+		private bool isRevertCheckedColor = false;
 
 		private IContainer components;
 
@@ -219,10 +219,10 @@ namespace ZENMETOR.Util
 		/// </summary>
 		public bool RevertCheckedColor
 		{
-			get { return isRevertChecedkColor; }
+			get { return isRevertCheckedColor; }
 			set
 			{
-				this.isRevertChecedkColor = value;
+				this.isRevertCheckedColor = value;
 				this.Invalidate();
 			}
 		}
@@ -375,7 +375,7 @@ namespace ZENMETOR.Util
 
 			if(this.Checked)
 			{
-				if(isRevertChecedkColor)
+				if(isRevertCheckedColor)
 					strokeC = GetComplementaryColor(strokeC);
 				// The pen uses Inset alignment so a wider checked stroke grows into the button
 				// rather than past its edges.

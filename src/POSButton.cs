@@ -145,12 +145,12 @@ namespace ZENMETOR.Util
         /// </summary>
         GraphicsPath RoundRect(Rectangle baseRect, int cornerRadius)
         {
-            int radius = cornerRadius * 2;
+            int diameter = cornerRadius * 2;
             GraphicsPath path = new GraphicsPath();
-            Rectangle arc = new Rectangle(baseRect.Left, baseRect.Top, radius, radius);
-            Rectangle arc2 = new Rectangle(baseRect.Right - radius, baseRect.Top, radius, radius);
-            Rectangle arc3 = new Rectangle(baseRect.Left, baseRect.Bottom - radius, radius, radius);
-            Rectangle arc4 = new Rectangle(baseRect.Right - radius, baseRect.Bottom - radius, radius, radius);
+            Rectangle arc = new Rectangle(baseRect.Left, baseRect.Top, diameter, diameter);
+            Rectangle arc2 = new Rectangle(baseRect.Right - diameter, baseRect.Top, diameter, diameter);
+            Rectangle arc3 = new Rectangle(baseRect.Left, baseRect.Bottom - diameter, diameter, diameter);
+            Rectangle arc4 = new Rectangle(baseRect.Right - diameter, baseRect.Bottom - diameter, diameter, diameter);
 
             path.AddArc(arc, 180, 90);
             path.AddArc(arc2, 270, 90);
@@ -278,7 +278,7 @@ namespace ZENMETOR.Util
                         g.DrawImage(BackgroundImage, ClientRectangle);
                     g.ResetClip();
 
-                    if (!(BackgroundImage != null))
+                    if (BackgroundImage == null)
                     {
                         using (LinearGradientBrush lgb = new LinearGradientBrush(ClientRectangle, Color.FromKnownColor(KnownColor.White), BackColor, LinearGradientMode.Vertical))
                             g.FillPath(lgb, buttonPath);

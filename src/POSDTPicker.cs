@@ -14,8 +14,7 @@ namespace ZENMETOR.Util
             InitializeComponent();
             this.SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
             this.UpdateStyles();
-            DateTime dt = DateTime.Now;
-            this.Value = dt;
+            this.Value = DateTime.Now;
         }
 
         protected override void Dispose(bool disposing)

@@ -91,7 +91,7 @@ namespace ZENMETOR.Util
                 // below is guarded on that.
                 int idxHIDE = this.Cols.IndexOf("HIDE");
 
-                bool _istrue = false;
+                bool _isHidden = false;
 
                 //이전 줄
                 CellRange rowToRestore = this.GetCellRange(oldRange.r1, this.Cols.Fixed, oldRange.r2,
@@ -107,11 +107,11 @@ namespace ZENMETOR.Util
                     {
                         // The hidden flag may be stored as "1" or as a boolean; the
                         // null-conditional calls make an empty cell count as not hidden.
-                        _istrue = (this[oldRange.r1, idxHIDE]?.ToString() == "1"
+                        _isHidden = (this[oldRange.r1, idxHIDE]?.ToString() == "1"
                             || this[oldRange.r1, idxHIDE]?.ToString()?.ToLower() == "true");
                     }
 
-                    if (idxHIDE >= 0 && _istrue)
+                    if (idxHIDE >= 0 && _isHidden)
                     {
                         // A hidden row keeps HideStyle when focus leaves it, so the strikeout
                         // survives moving the selection.
@@ -133,18 +133,18 @@ namespace ZENMETOR.Util
                 CellRange newcurrentRow = this.GetCellRange(oldRange.r1, this.Cols.Fixed, oldRange.r2,
                 this.Cols.Count - 1);
 
-                _istrue = false;
+                _isHidden = false;
                 if (!oldRange.Equals(null))
                 {
                     //Hide컬럼일때
                     if (idxHIDE >= 0)
                     {
-                        _istrue = this[oldRange.r1, idxHIDE] != null
+                        _isHidden = this[oldRange.r1, idxHIDE] != null
                             && (this[oldRange.r1, idxHIDE].ToString() == "1"
                              || this[oldRange.r1, idxHIDE].ToString().ToLower() == "true");
                     }
 
-                    if (_istrue)
+                    if (_isHidden)
                     {
                         newcurrentRow.Style = _hideStyleFocus;
                         oldRange.Style = _hideStyleFocusCell;
@@ -281,8 +281,7 @@ namespace ZENMETOR.Util
                 // Each item must be a string[]; any other element type throws an
                 // InvalidCastException here.
                 string[] tmpdt = (string[])al[i];
-                object[] _alist = tmpdt as object[];
-                this.AddItem(_alist);
+                this.AddItem(tmpdt);
 
                 if (this.ChangedRowCount != null)
                 {
@@ -409,10 +408,7 @@ namespace ZENMETOR.Util
 
         public DataSet getDataSet()
         {
-            if (m_ds != null)
-                return m_ds;
-
-            return null;
+            return m_ds;
         }
 
         public void ApplyStyles()
@@ -584,7 +580,6 @@ namespace ZENMETOR.Util
             Cursor.Show();
             Cursor.Current = Cursors.WaitCursor;
 
-            ArrayList arr = new System.Collections.ArrayList();
 
             clsDBProcess.DBSelect(QueryStr, dt);
 
@@ -599,8 +594,7 @@ namespace ZENMETOR.Util
            
             for (int i = 0; i < dt.Rows.Count; i++)
             {
-                object[] _alist = dt.Rows[i].ItemArray;
-                this.AddItem(_alist);
+                this.AddItem(dt.Rows[i].ItemArray);
                 if (this.ChangedRowCount != null)
                 {
                     OnChangedRowCount(this, this.Rows.Count);
@@ -646,8 +640,7 @@ namespace ZENMETOR.Util
                     tmpdt[this.Cols.IndexOf("NO")] = (i + 1).ToString();
                 }
 
-                object[] _alist = tmpdt as object[];
-                this.AddItem(_alist);
+                this.AddItem(tmpdt);
                 if (this.ChangedRowCount != null)
                 {
                     OnChangedRowCount(this, this.Rows.Count);
@@ -700,8 +693,7 @@ namespace ZENMETOR.Util
                     tmpdt[this.Cols.IndexOf("NO")] = (i + 1).ToString();
                 }
 
-                object[] _alist = tmpdt as object[];
-                this.AddItem(_alist);
+                this.AddItem(tmpdt);
                 if (this.ChangedRowCount != null)
                 {
                     OnChangedRowCount(this, this.Rows.Count);
@@ -801,7 +793,7 @@ namespace ZENMETOR.Util
             FillGrid(tmpAL);
         }
 
-        private System.Drawing.Color ColorFromHex(string hexcolorcode, bool diableTransparentColor)
+        private System.Drawing.Color ColorFromHex(string hexcolorcode, bool disableTransparentColor)
         {
             System.Drawing.Color rtnColor = Color.White;
 
@@ -817,7 +809,7 @@ namespace ZENMETOR.Util
                     int alpha = 0xff;
                     // Alpha is read from the two leading digits of an 8-digit code, and only when
                     // transparency is allowed.
-                    if (!diableTransparentColor && hexcolorcode.Length >= 8)
+                    if (!disableTransparentColor && hexcolorcode.Length >= 8)
                         alpha = int.Parse(hexcolorcode.Substring(hexcolorcode.Length - 8, 2), System.Globalization.NumberStyles.HexNumber);
                     rtnColor = System.Drawing.Color.FromArgb(alpha, rtnColor);
                 }
@@ -934,7 +926,7 @@ namespace ZENMETOR.Util
                 // Before formatting, a column's Format holds a marker such as "QTY" or "AMT",
                 // which is turned into the .NET format that matches the configured pattern; any
                 // other pattern leaves the marker in place.
-                string strcName = this.Cols[i].Format.ToString().ToUpper();
+                string strcName = this.Cols[i].Format.ToUpper();
 
                 switch (strcName)
                 {

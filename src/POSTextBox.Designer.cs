@@ -26,7 +26,7 @@ namespace ZENMETOR.Util
             this.Click += new System.EventHandler(this.POSTextBox_Click);
             this.Leave += new System.EventHandler(this.TextBox_Leave);
             this.Enter += new System.EventHandler(this.TextBox_Enter);
-            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.MaskEdit_KeyPress);
+            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.POSTextBox_KeyPress);
             this.ResumeLayout(false);
         }
 

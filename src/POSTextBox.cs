@@ -93,10 +93,8 @@ namespace ZENMETOR.Util
             }
         }
         
-        private void MaskEdit_KeyPress(object sender, KeyPressEventArgs e)
+        private void POSTextBox_KeyPress(object sender, KeyPressEventArgs e)
         {
-            POSTextBox posTextBox = (POSTextBox)sender;
-
             // Character 13 is carriage return; marking it handled stops Enter from reaching the
             // box when NoEnter is set.
             if (this.m_noenter && e.KeyChar == 13)

@@ -70,7 +70,7 @@ namespace ZENMETOR.Util
 		/// <summary>
 		/// These handlers swap in CImage while pressed when IMGLOCK is off.
 		/// </summary>
-		private void POSButton_MouseDown(object sender, MouseEventArgs e)
+		private void POSc1Button_MouseDown(object sender, MouseEventArgs e)
 		{
 			if (m_imglock == false && this.BackgroundImage != m_image)
 			{
@@ -79,7 +79,7 @@ namespace ZENMETOR.Util
 			}
 		}
 
-		private void POSButton_MouseUp(object sender, MouseEventArgs e)
+		private void POSc1Button_MouseUp(object sender, MouseEventArgs e)
 		{
 			if (m_imglock == false)
 			{
@@ -105,8 +105,8 @@ namespace ZENMETOR.Util
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.POSButton_MouseDown);
-            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.POSButton_MouseUp);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.POSc1Button_MouseDown);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.POSc1Button_MouseUp);
         }
         #endregion
     }

@@ -11,7 +11,7 @@ namespace ZENMETOR.Util
         private Point m_MouseStart = Point.Empty;
         private Point m_ControlStart = Point.Empty;
         private bool m_SizeDownFlag;
-        private bool m_SizeMoveFalg;
+        private bool m_SizeMoveFlag;
         private Size m_Size = Size.Empty;
         private int m_ChairCnt;
 
@@ -56,8 +56,8 @@ namespace ZENMETOR.Util
             set
             {
                 // The control takes the bitmap's exact size, replacing any grid-snapped size.
-                Bitmap image = (Bitmap)value;
-                this.BackgroundImage = (Image)image;
+                Bitmap image = value;
+                this.BackgroundImage = image;
                 this.Size = image.Size;
             }
         }
@@ -78,7 +78,7 @@ namespace ZENMETOR.Util
         {
             // The resize/move choice is made from the cursor zone last seen on hover, not from
             // this click's position.
-            if (m_SizeMoveFalg == true)
+            if (m_SizeMoveFlag == true)
             {
                 m_SizeDownFlag = true;
             }
@@ -155,12 +155,12 @@ namespace ZENMETOR.Util
                 Point mouseLoc = e.Location;
                 if (mouseLoc.X > lbl_Size.Width - 10 && mouseLoc.Y > lbl_Size.Height - 10)
                 {
-                    m_SizeMoveFalg = true;
+                    m_SizeMoveFlag = true;
                     this.lbl_Size.Cursor = Cursors.SizeNWSE;
                 }
                 else
                 {
-                    m_SizeMoveFalg = false;
+                    m_SizeMoveFlag = false;
                     this.lbl_Size.Cursor = Cursors.Arrow;
                 }
             }
