@@ -178,8 +178,8 @@ namespace SqlServerStandIn
                           : s != null && decimal.TryParse(s, NumberStyles.Float, Inv, out mm) ? mm : throw Failed(v, c);
                 if (c.Ty == Ty.Decimal) return decimal.Round(m, c.Scale, MidpointRounding.AwayFromZero);
                 if (c.Ty == Ty.Bit) return m != 0;
-                long max = c.Ty == Ty.Int ? int.MaxValue : c.Ty == Ty.SmallInt ? short.MaxValue : c.Ty == Ty.TinyInt ? 255 : long.MaxValue;
-                long min = c.Ty == Ty.Int ? int.MinValue : c.Ty == Ty.SmallInt ? short.MinValue : c.Ty == Ty.TinyInt ? 0 : long.MinValue;
+                long max = c.Ty == Ty.Int ? int.MaxValue : c.Ty == Ty.SmallInt ? short.MaxValue : c.Ty == Ty.TinyInt ? byte.MaxValue : long.MaxValue;
+                long min = c.Ty == Ty.Int ? int.MinValue : c.Ty == Ty.SmallInt ? short.MinValue : c.Ty == Ty.TinyInt ? byte.MinValue : long.MinValue;
                 m = decimal.Truncate(m);
                 if (m > max || m < min) throw new OverflowException();
                 return (long)m;
@@ -295,7 +295,7 @@ namespace SqlServerStandIn
         }
 
         /// <summary>Runs a function body; SQL Server errors travel through SQLite as "[number] text".</summary>
-        public static object G(Func<object> f)
+        public static object Guard(Func<object> f)
         {
             try
             {
@@ -311,10 +311,10 @@ namespace SqlServerStandIn
         {
             c.CreateCollation("NOCASE", (a, b) => string.Compare(a.TrimEnd(' '), b.TrimEnd(' '), StringComparison.OrdinalIgnoreCase));
             c.CreateFunction("tsql_getdate", () => Canon(DateTime.Now));
-            c.CreateFunction<string, object, object, object>("tsql_dateadd", (part, n, d) => G(() => DateAdd(part, n, d)));
+            c.CreateFunction<string, object, object, object>("tsql_dateadd", (part, n, d) => Guard(() => DateAdd(part, n, d)));
             c.CreateFunction<object, object>("tsql_len", v => v == null ? null : (object)(long)Text(v).TrimEnd(' ').Length);
             c.CreateFunction<object, object, object>("tsql_add", Add);
-            c.CreateFunction<object, object>("tsql_dt", v => G(() => v == null ? null : Canon(ParseDt(v))));
+            c.CreateFunction<object, object>("tsql_dt", v => Guard(() => v == null ? null : Canon(ParseDt(v))));
         }
 
         public static object Read(sqlite3_stmt st, int i)
@@ -434,7 +434,7 @@ namespace SqlServerStandIn
             try
             {
                 var stmts = new Parser(sql, declared, Db).Batch();
-                if (stmts.Count > 1 && stmts.Any(s => s.Kind == K.Function)) throw new SqlError(111, "'CREATE FUNCTION' must be the first statement in a query batch.");
+                if (stmts.Count > 1 && stmts.Any(s => s.Kind == StmtKind.Function)) throw new SqlError(111, "'CREATE FUNCTION' must be the first statement in a query batch.");
                 foreach (var s in stmts) Run(s, ref err);
             }
             catch (SqlError e)
@@ -453,7 +453,7 @@ namespace SqlServerStandIn
 
         /// <summary>tsql_udf(name, args...): runs the body of the function that CREATE FUNCTION stored in
         /// tsql_modules, with the arguments as its parameters; the value of its RETURN.</summary>
-        public static object Udf(SqliteConnection conn, string db, object[] a) => Native.G(() =>
+        public static object Udf(SqliteConnection conn, string db, object[] a) => Native.Guard(() =>
         {
             string name = (string)a[0];
             var def = Native.Scalar(conn.Handle, "SELECT definition FROM tsql_modules WHERE name = ?1", name) as string
@@ -473,38 +473,38 @@ namespace SqlServerStandIn
             if (returned != null) return;
             switch (s.Kind)
             {
-                case K.Block:
+                case StmtKind.Block:
                     foreach (var b in s.Body) Run(b, ref err);
                     return;
-                case K.If:
+                case StmtKind.If:
                     var cond = Query(s.Sql, null, false);
                     if (Convert.ToInt64(cond.Rows[0][0]) == 1) Run(s.Body[0], ref err);
                     else if (s.Body.Count > 1) Run(s.Body[1], ref err);
                     return;
-                case K.Declare:
+                case StmtKind.Declare:
                     for (int i = 0; i < s.Vars.Count; i++) vars[s.Vars[i]] = new Var { Type = s.Types[i] };
                     return;
-                case K.Set:
+                case StmtKind.Set:
                     if (s.Name == "NOCOUNT") NoCount = s.Value == "ON";
                     if (s.Name == "FMTONLY") FmtOnly = s.Value == "ON";
                     if (s.Name == "NO_BROWSETABLE") Browse = s.Value == "ON";
                     return;
-                case K.Use:
+                case StmtKind.Use:
                     if (Loading) return;
                     string old = Db;
                     Open(s.Name);
                     sink.Database(Db, old);
                     return;
-                case K.Return:
+                case StmtKind.Return:
                     returned = Query(s.Sql, null, false).Rows[0];
                     return;
-                case K.Backup:
+                case StmtKind.Backup:
                     Backup(s.Name, s.Value);
                     return;
-                case K.Restore:
+                case StmtKind.Restore:
                     Restore(s.Name, s.Value);
                     return;
-                case K.Noop:
+                case StmtKind.Noop:
                     if (srv.Resolve(s.Name) == null) throw new SqlError(5011, "User does not have permission to alter database '" + s.Name + "', the database does not exist, or the database is not in a state that allows access checks.");
                     return;
             }
@@ -512,12 +512,12 @@ namespace SqlServerStandIn
             {
                 switch (s.Kind)
                 {
-                    case K.Query:
+                    case StmtKind.Query:
                         var r = Query(s.Sql, s.Hints, true);
                         sink.Result(r, FmtOnly, Browse);
                         sink.Done((ushort)(NoCount ? 0 : 0x10), s.CurCmd, r.Rows.Count);
                         break;
-                    case K.Assign:
+                    case StmtKind.Assign:
                         var a = Query(s.Sql, null, false);
                         if (a.Rows.Count == 0) break;
                         var last = a.Rows[a.Rows.Count - 1];
@@ -527,18 +527,18 @@ namespace SqlServerStandIn
                             v.Val = Types.To(last[i], v.Type);
                         }
                         break;
-                    case K.Dml:
+                    case StmtKind.Dml:
                         if (FmtOnly) break;
                         long n = Run(s.Sql);
                         sink.Done((ushort)(NoCount ? 0 : 0x10), s.CurCmd, n);
                         break;
-                    case K.Ddl:
+                    case StmtKind.Ddl:
                         if (FmtOnly) break;
                         Run(s.Sql);
                         foreach (var x in s.Extra) Run(x);
                         sink.Done(0, 0, 0);
                         break;
-                    case K.Function:
+                    case StmtKind.Function:
                         if (FmtOnly) break;
                         Native.Scalar(Conn.Handle, "INSERT INTO tsql_modules VALUES (?1, ?2)", s.Name, batch);
                         sink.Done(0, 0, 0);

@@ -21,21 +21,21 @@ namespace SqlServerStandIn
         }
     }
 
-    enum T { Ident, QIdent, Str, NStr, Num, Hex, Var, Op, End }
+    enum TokKind { Ident, QIdent, Str, NStr, Num, Hex, Var, Op, End }
 
     sealed class Tok
     {
-        public T Kind;
+        public TokKind Kind;
         public string Text;
         public string Up;
     }
 
-    enum K { Query, Dml, Ddl, Assign, Set, Declare, If, Block, Use, Backup, Restore, Noop, Function, Return }
+    enum StmtKind { Query, Dml, Ddl, Assign, Set, Declare, If, Block, Use, Backup, Restore, Noop, Function, Return }
 
     /// <summary>One parsed statement; SQL-bearing kinds hold their SQLite text.</summary>
     sealed class Stmt
     {
-        public K Kind;
+        public StmtKind Kind;
         public string Sql;
         public List<string> Extra = new List<string>();
         public ushort CurCmd;
@@ -71,18 +71,18 @@ namespace SqlServerStandIn
                 else if (c == '\'' || ((c == 'N' || c == 'n') && n == '\''))
                 {
                     i += c == '\'' ? 1 : 2;
-                    l.Add(new Tok { Kind = c == '\'' ? T.Str : T.NStr, Text = Quoted(s, ref i, '\''), Up = "'" });
+                    l.Add(new Tok { Kind = c == '\'' ? TokKind.Str : TokKind.NStr, Text = Quoted(s, ref i, '\''), Up = "'" });
                 }
                 else if (c == '[' || c == '"')
                 {
                     i++;
-                    l.Add(new Tok { Kind = T.QIdent, Text = Quoted(s, ref i, c == '[' ? ']' : '"'), Up = "" });
+                    l.Add(new Tok { Kind = TokKind.QIdent, Text = Quoted(s, ref i, c == '[' ? ']' : '"'), Up = "" });
                 }
                 else if (c == '0' && (n == 'x' || n == 'X'))
                 {
                     int st = i += 2;
                     while (i < s.Length && Uri.IsHexDigit(s[i])) i++;
-                    l.Add(new Tok { Kind = T.Hex, Text = s.Substring(st, i - st), Up = "0X" });
+                    l.Add(new Tok { Kind = TokKind.Hex, Text = s.Substring(st, i - st), Up = "0X" });
                 }
                 else if (char.IsDigit(c) || (c == '.' && char.IsDigit(n)))
                 {
@@ -95,25 +95,25 @@ namespace SqlServerStandIn
                         if (i < s.Length && (s[i] == '+' || s[i] == '-')) i++;
                         while (i < s.Length && char.IsDigit(s[i])) i++;
                     }
-                    l.Add(new Tok { Kind = T.Num, Text = s.Substring(st, i - st), Up = "" });
+                    l.Add(new Tok { Kind = TokKind.Num, Text = s.Substring(st, i - st), Up = "" });
                 }
                 else if (c == '@' || char.IsLetter(c) || c == '_' || c == '#')
                 {
                     int st = i++;
                     while (i < s.Length && (char.IsLetterOrDigit(s[i]) || s[i] == '_' || s[i] == '@' || s[i] == '#' || s[i] == '$')) i++;
                     string w = s.Substring(st, i - st);
-                    l.Add(new Tok { Kind = c == '@' ? T.Var : T.Ident, Text = w, Up = w.ToUpperInvariant() });
+                    l.Add(new Tok { Kind = c == '@' ? TokKind.Var : TokKind.Ident, Text = w, Up = w.ToUpperInvariant() });
                 }
                 else
                 {
                     string two = i + 1 < s.Length ? s.Substring(i, 2) : "";
                     string op = two == "<>" || two == "!=" || two == "<=" || two == ">=" ? two : c.ToString();
                     if ("(),.;=<>+-*/%".IndexOf(op[0]) < 0 || op == "!") throw new SqlError(102, "Incorrect syntax near '" + c + "'.");
-                    l.Add(new Tok { Kind = T.Op, Text = op, Up = op });
+                    l.Add(new Tok { Kind = TokKind.Op, Text = op, Up = op });
                     i += op.Length;
                 }
             }
-            l.Add(new Tok { Kind = T.End, Text = "", Up = "" });
+            l.Add(new Tok { Kind = TokKind.End, Text = "", Up = "" });
             return l;
         }
 
@@ -186,7 +186,7 @@ namespace SqlServerStandIn
             if (string.IsNullOrWhiteSpace(decl)) return d;
             var ps = new Parser(decl, d, "");
             ps.Params(new Stmt());
-            if (ps.t[ps.p].Kind != T.End) throw ps.Syntax();
+            if (ps.t[ps.p].Kind != TokKind.End) throw ps.Syntax();
             return d;
         }
 
@@ -195,7 +195,7 @@ namespace SqlServerStandIn
         {
             do
             {
-                if (t[p].Kind != T.Var) throw Syntax();
+                if (t[p].Kind != TokKind.Var) throw Syntax();
                 string v = t[p++].Text.ToLowerInvariant();
                 st.Vars.Add(v);
                 st.Types.Add(vars[v] = TypeName());
@@ -209,7 +209,7 @@ namespace SqlServerStandIn
             while (true)
             {
                 while (Accept(";")) { }
-                if (t[p].Kind == T.End) return list;
+                if (t[p].Kind == TokKind.End) return list;
                 list.Add(Statement());
             }
         }
@@ -218,7 +218,7 @@ namespace SqlServerStandIn
 
         bool Is(string s) => IsAt(p, s);
 
-        bool IsAt(int k, string s) => (t[k].Kind == T.Ident || t[k].Kind == T.Op) && t[k].Up == s;
+        bool IsAt(int k, string s) => (t[k].Kind == TokKind.Ident || t[k].Kind == TokKind.Op) && t[k].Up == s;
 
         bool Accept(string s)
         {
@@ -234,14 +234,14 @@ namespace SqlServerStandIn
 
         SqlError Syntax()
         {
-            var k = t[p].Kind == T.End && p > 0 ? t[p - 1] : t[p];
-            if (k.Kind == T.Ident && Reserved.Contains(k.Up)) return new SqlError(156, "Incorrect syntax near the keyword '" + k.Text + "'.");
+            var k = t[p].Kind == TokKind.End && p > 0 ? t[p - 1] : t[p];
+            if (k.Kind == TokKind.Ident && Reserved.Contains(k.Up)) return new SqlError(156, "Incorrect syntax near the keyword '" + k.Text + "'.");
             return new SqlError(102, "Incorrect syntax near '" + k.Text + "'.");
         }
 
         static string Q(string name) => "\"" + name.Replace("\"", "\"\"") + "\"";
 
-        bool IsName(int k) => t[k].Kind == T.QIdent || (t[k].Kind == T.Ident && !Reserved.Contains(t[k].Up));
+        bool IsName(int k) => t[k].Kind == TokKind.QIdent || (t[k].Kind == TokKind.Ident && !Reserved.Contains(t[k].Up));
 
         string Name()
         {
@@ -260,14 +260,14 @@ namespace SqlServerStandIn
         /// <summary>A type name with its arguments, lower case: "decimal(5)", "varchar(max)".</summary>
         string TypeName()
         {
-            if (t[p].Kind != T.Ident && t[p].Kind != T.QIdent) throw Syntax();
+            if (t[p].Kind != TokKind.Ident && t[p].Kind != TokKind.QIdent) throw Syntax();
             var sb = new StringBuilder(t[p++].Text.ToLowerInvariant());
             if (Accept("("))
             {
                 sb.Append('(');
                 do
                 {
-                    if (t[p].Kind != T.Num && !Is("MAX")) throw Syntax();
+                    if (t[p].Kind != TokKind.Num && !Is("MAX")) throw Syntax();
                     sb.Append(t[p++].Text.ToLowerInvariant());
                     if (Is(",")) sb.Append(',');
                 } while (Accept(","));
@@ -313,13 +313,13 @@ namespace SqlServerStandIn
 
         Stmt Statement()
         {
-            if (t[p].Kind != T.Ident) throw Syntax();
+            if (t[p].Kind != TokKind.Ident) throw Syntax();
             switch (t[p].Up)
             {
                 case "SELECT":
-                    var q = new Stmt { Kind = K.Query, CurCmd = 0xC1 };
+                    var q = new Stmt { Kind = StmtKind.Query, CurCmd = 0xC1 };
                     q.Sql = Select(q);
-                    if (q.Vars.Count > 0) q.Kind = K.Assign;
+                    if (q.Vars.Count > 0) q.Kind = StmtKind.Assign;
                     return q;
                 case "INSERT": return Insert();
                 case "UPDATE": return Update();
@@ -330,14 +330,14 @@ namespace SqlServerStandIn
                 case "BEGIN": return Block();
                 case "USE":
                     p++;
-                    return new Stmt { Kind = K.Use, Name = Name() };
+                    return new Stmt { Kind = StmtKind.Use, Name = Name() };
                 case "BACKUP": return Backup(false);
                 case "RESTORE": return Backup(true);
                 case "ALTER": return AlterDatabase();
                 case "CREATE": return IsAt(p + 1, "FUNCTION") ? CreateFunction() : CreateTable();
                 case "RETURN":
                     p++;
-                    return new Stmt { Kind = K.Return, Sql = "SELECT " + Expr().S };
+                    return new Stmt { Kind = StmtKind.Return, Sql = "SELECT " + Expr().S };
             }
             throw Syntax();
         }
@@ -359,7 +359,7 @@ namespace SqlServerStandIn
                     sb.Append('*');
                     continue;
                 }
-                if (t[p].Kind == T.Var && IsAt(p + 1, "="))
+                if (t[p].Kind == TokKind.Var && IsAt(p + 1, "="))
                 {
                     if (top == null) throw Syntax();
                     string v = t[p].Text.ToLowerInvariant();
@@ -477,7 +477,7 @@ namespace SqlServerStandIn
             {
                 throw Syntax();
             }
-            return new Stmt { Kind = K.Dml, CurCmd = 0xC3, Sql = sb.ToString() };
+            return new Stmt { Kind = StmtKind.Dml, CurCmd = 0xC3, Sql = sb.ToString() };
         }
 
         Stmt Update()
@@ -494,7 +494,7 @@ namespace SqlServerStandIn
                 if (Is(",")) sb.Append(", ");
             } while (Accept(","));
             if (Accept("WHERE")) sb.Append(" WHERE ").Append(Expr().S);
-            return new Stmt { Kind = K.Dml, CurCmd = 0xC5, Sql = sb.ToString() };
+            return new Stmt { Kind = StmtKind.Dml, CurCmd = 0xC5, Sql = sb.ToString() };
         }
 
         Stmt Delete()
@@ -503,22 +503,22 @@ namespace SqlServerStandIn
             Accept("FROM");
             var sb = new StringBuilder("DELETE FROM ").Append(ObjectName());
             if (Accept("WHERE")) sb.Append(" WHERE ").Append(Expr().S);
-            return new Stmt { Kind = K.Dml, CurCmd = 0xC4, Sql = sb.ToString() };
+            return new Stmt { Kind = StmtKind.Dml, CurCmd = 0xC4, Sql = sb.ToString() };
         }
 
         Stmt Set()
         {
             p++;
-            if (t[p].Kind == T.Var)
+            if (t[p].Kind == TokKind.Var)
             {
                 string v = t[p].Text.ToLowerInvariant();
                 VarRef(t[p++], out _);
                 Expect("=");
-                var st = new Stmt { Kind = K.Assign, Sql = "SELECT " + Expr().S };
+                var st = new Stmt { Kind = StmtKind.Assign, Sql = "SELECT " + Expr().S };
                 st.Vars.Add(v);
                 return st;
             }
-            if (t[p].Kind != T.Ident) throw Syntax();
+            if (t[p].Kind != TokKind.Ident) throw Syntax();
             var opt = t[p++];
             if (opt.Up == "TRANSACTION")
             {
@@ -530,12 +530,12 @@ namespace SqlServerStandIn
                 }
                 else if (Accept("REPEATABLE")) Expect("READ");
                 else if (!Accept("SNAPSHOT") && !Accept("SERIALIZABLE")) throw Syntax();
-                return new Stmt { Kind = K.Set, Name = opt.Up };
+                return new Stmt { Kind = StmtKind.Set, Name = opt.Up };
             }
             if (SetOnOff.Contains(opt.Up))
             {
                 if (!Is("ON") && !Is("OFF")) throw Syntax();
-                return new Stmt { Kind = K.Set, Name = opt.Up, Value = t[p++].Up };
+                return new Stmt { Kind = StmtKind.Set, Name = opt.Up, Value = t[p++].Up };
             }
             throw new SqlError(195, "'" + opt.Text + "' is not a recognized SET option.");
         }
@@ -543,10 +543,10 @@ namespace SqlServerStandIn
         Stmt Declare()
         {
             p++;
-            var st = new Stmt { Kind = K.Declare };
+            var st = new Stmt { Kind = StmtKind.Declare };
             do
             {
-                if (t[p].Kind != T.Var || t[p].Text.StartsWith("@@")) throw Syntax();
+                if (t[p].Kind != TokKind.Var || t[p].Text.StartsWith("@@")) throw Syntax();
                 string v = t[p++].Text.ToLowerInvariant();
                 Accept("AS");
                 string ty = TypeName();
@@ -562,7 +562,7 @@ namespace SqlServerStandIn
         Stmt If()
         {
             p++;
-            var st = new Stmt { Kind = K.If, Sql = "SELECT CASE WHEN " + Expr().S + " THEN 1 ELSE 0 END" };
+            var st = new Stmt { Kind = StmtKind.If, Sql = "SELECT CASE WHEN " + Expr().S + " THEN 1 ELSE 0 END" };
             st.Body.Add(Statement());
             if (Accept("ELSE")) st.Body.Add(Statement());
             return st;
@@ -572,12 +572,12 @@ namespace SqlServerStandIn
         {
             p++;
             if (Is("TRAN") || Is("TRANSACTION")) throw Syntax();
-            var st = new Stmt { Kind = K.Block };
+            var st = new Stmt { Kind = StmtKind.Block };
             while (true)
             {
                 while (Accept(";")) { }
                 if (Accept("END")) return st;
-                if (t[p].Kind == T.End) throw Syntax();
+                if (t[p].Kind == TokKind.End) throw Syntax();
                 st.Body.Add(Statement());
             }
         }
@@ -590,22 +590,22 @@ namespace SqlServerStandIn
             Expect(restore ? "FROM" : "TO");
             Expect("DISK");
             Expect("=");
-            if (t[p].Kind != T.Str && t[p].Kind != T.NStr) throw Syntax();
+            if (t[p].Kind != TokKind.Str && t[p].Kind != TokKind.NStr) throw Syntax();
             string path = t[p++].Text;
             if (Accept("WITH"))
             {
                 do
                 {
-                    if (t[p].Kind != T.Ident) throw Syntax();
+                    if (t[p].Kind != TokKind.Ident) throw Syntax();
                     p++;
                     if (Accept("="))
                     {
-                        if (t[p].Kind == T.End || t[p].Kind == T.Op) throw Syntax();
+                        if (t[p].Kind == TokKind.End || t[p].Kind == TokKind.Op) throw Syntax();
                         p++;
                     }
                 } while (Accept(","));
             }
-            return new Stmt { Kind = restore ? K.Restore : K.Backup, Name = name, Value = path };
+            return new Stmt { Kind = restore ? StmtKind.Restore : StmtKind.Backup, Name = name, Value = path };
         }
 
         Stmt AlterDatabase()
@@ -620,7 +620,7 @@ namespace SqlServerStandIn
                 Expect("ROLLBACK");
                 Expect("IMMEDIATE");
             }
-            return new Stmt { Kind = K.Noop, Name = name };
+            return new Stmt { Kind = StmtKind.Noop, Name = name };
         }
 
         /// <summary>CREATE FUNCTION name (@params) RETURNS type AS BEGIN ... END: Name, parameters in
@@ -628,7 +628,7 @@ namespace SqlServerStandIn
         Stmt CreateFunction()
         {
             p += 2;
-            var st = new Stmt { Kind = K.Function, Name = ColName() };
+            var st = new Stmt { Kind = StmtKind.Function, Name = ColName() };
             Expect("(");
             if (!Is(")")) Params(st);
             Expect(")");
@@ -651,13 +651,13 @@ namespace SqlServerStandIn
             Expect("(");
             var cols = new List<KeyValuePair<string, StringBuilder>>();
             var cons = new List<string>();
-            var keys = new List<string>();
+            var notNull = new List<string>();
             var dts = new List<string>();
             do
             {
                 if (Is("CONSTRAINT") || Is("PRIMARY"))
                 {
-                    cons.Add(TableConstraint(keys));
+                    cons.Add(TableConstraint(notNull));
                     continue;
                 }
                 string c = Name();
@@ -673,14 +673,14 @@ namespace SqlServerStandIn
                     if (Accept("NOT"))
                     {
                         Expect("NULL");
-                        keys.Add(c);
+                        notNull.Add(c);
                     }
                     else if (Accept("PRIMARY"))
                     {
                         Expect("KEY");
                         if (!Accept("CLUSTERED")) Accept("NONCLUSTERED");
                         sb.Append(" PRIMARY KEY");
-                        keys.Add(c);
+                        notNull.Add(c);
                     }
                     else if (Accept("CONSTRAINT")) Name();
                     else if (!Accept("NULL")) break;
@@ -691,9 +691,9 @@ namespace SqlServerStandIn
             if (Accept("ON")) Name();
             foreach (var col in cols)
             {
-                if (keys.Contains(col.Key, StringComparer.OrdinalIgnoreCase)) col.Value.Append(" NOT NULL");
+                if (notNull.Contains(col.Key, StringComparer.OrdinalIgnoreCase)) col.Value.Append(" NOT NULL");
             }
-            var st = new Stmt { Kind = K.Ddl };
+            var st = new Stmt { Kind = StmtKind.Ddl };
             st.Sql = "CREATE TABLE " + tb + " (" + string.Join(", ", cols.Select(c => c.Value.ToString()).Concat(cons)) + ")";
             if (dts.Count > 0)
             {
@@ -705,7 +705,7 @@ namespace SqlServerStandIn
             return st;
         }
 
-        string TableConstraint(List<string> keys)
+        string TableConstraint(List<string> notNull)
         {
             string name = Accept("CONSTRAINT") ? Name() : null;
             Expect("PRIMARY");
@@ -716,7 +716,7 @@ namespace SqlServerStandIn
             do
             {
                 string c = Name();
-                keys.Add(c);
+                notNull.Add(c);
                 cs.Add(Q(c));
                 if (!Accept("ASC")) Accept("DESC");
             } while (Accept(","));
@@ -761,7 +761,7 @@ namespace SqlServerStandIn
             while (true)
             {
                 var k = t[p];
-                if (k.Kind == T.Op && (k.Text == "=" || k.Text == "<>" || k.Text == "!=" || k.Text == "<" || k.Text == ">" || k.Text == "<=" || k.Text == ">="))
+                if (k.Kind == TokKind.Op && (k.Text == "=" || k.Text == "<>" || k.Text == "!=" || k.Text == "<" || k.Text == ">" || k.Text == "<=" || k.Text == ">="))
                 {
                     p++;
                     l = B("(" + l.S + " " + k.Text + " " + Add().S + ")");
@@ -794,7 +794,7 @@ namespace SqlServerStandIn
         Ex Add()
         {
             var l = Mul();
-            while (t[p].Kind == T.Op && (t[p].Text == "+" || t[p].Text == "-"))
+            while (t[p].Kind == TokKind.Op && (t[p].Text == "+" || t[p].Text == "-"))
             {
                 string op = t[p++].Text;
                 var r = Mul();
@@ -811,7 +811,7 @@ namespace SqlServerStandIn
         Ex Mul()
         {
             var l = Unary();
-            while (t[p].Kind == T.Op && (t[p].Text == "*" || t[p].Text == "/" || t[p].Text == "%"))
+            while (t[p].Kind == TokKind.Op && (t[p].Text == "*" || t[p].Text == "/" || t[p].Text == "%"))
             {
                 string op = t[p++].Text;
                 var r = Unary();
@@ -835,21 +835,21 @@ namespace SqlServerStandIn
             var k = t[p];
             switch (k.Kind)
             {
-                case T.Str:
-                case T.NStr:
+                case TokKind.Str:
+                case TokKind.NStr:
                     p++;
-                    return new Ex { S = "'" + k.Text.Replace("'", "''") + "'", H = k.Kind == T.NStr ? "nvarchar" : "varchar" };
-                case T.Num:
+                    return new Ex { S = "'" + k.Text.Replace("'", "''") + "'", H = k.Kind == TokKind.NStr ? "nvarchar" : "varchar" };
+                case TokKind.Num:
                     p++;
                     return new Ex { S = k.Text, H = NumType(k.Text) };
-                case T.Hex:
+                case TokKind.Hex:
                     p++;
                     return new Ex { S = "X'" + (k.Text.Length % 2 == 1 ? "0" : "") + k.Text + "'", H = "varbinary" };
-                case T.Var:
+                case TokKind.Var:
                     p++;
                     string s = VarRef(k, out string ty);
                     return new Ex { S = s, H = ty };
-                case T.Op:
+                case TokKind.Op:
                     if (k.Text != "(") break;
                     p++;
                     if (Is("SELECT"))
@@ -861,21 +861,21 @@ namespace SqlServerStandIn
                     var e = Expr();
                     Expect(")");
                     return new Ex { S = "(" + e.S + ")", H = e.H, Col = e.Col };
-                case T.Ident:
-                case T.QIdent:
-                    if (k.Kind == T.Ident)
+                case TokKind.Ident:
+                case TokKind.QIdent:
+                    if (k.Kind == TokKind.Ident)
                     {
                         if (Accept("NULL")) return new Ex { S = "NULL" };
                         if (Is("CASE")) return Case();
                         if (Reserved.Contains(k.Up) && !((k.Up == "CONVERT" || k.Up == "RIGHT") && IsAt(p + 1, "("))) break;
                     }
                     var parts = new List<string> { t[p++].Text };
-                    while (Is(".") && (t[p + 1].Kind == T.Ident || t[p + 1].Kind == T.QIdent))
+                    while (Is(".") && (t[p + 1].Kind == TokKind.Ident || t[p + 1].Kind == TokKind.QIdent))
                     {
                         p++;
                         parts.Add(t[p++].Text);
                     }
-                    if (Is("(") && k.Kind == T.Ident) return Call(parts);
+                    if (Is("(") && k.Kind == TokKind.Ident) return Call(parts);
                     if (parts.Count > 2) parts.RemoveRange(0, parts.Count - 2);
                     return new Ex { S = string.Join(".", parts.Select(Q)), Col = true };
             }
