@@ -30,7 +30,7 @@ namespace ZENMETOR.Util
         {
             // Remembers the selection mode so it can be restored after the modal help dialog
             // closes.
-            C1.Win.C1FlexGrid.SelectionModeEnum g_nFlag = objGrid.SelectionMode;
+            C1.Win.C1FlexGrid.SelectionModeEnum selectionMode = objGrid.SelectionMode;
 
             // Moves the current cell to the cell under the mouse before the dialog opens, so the
             // dialog sees that cell.
@@ -45,7 +45,7 @@ namespace ZENMETOR.Util
                 objF_HELP_GRID.ShowDialog();
             }
 
-            objGrid.SelectionMode = g_nFlag;
+            objGrid.SelectionMode = selectionMode;
         }
 
         /// <summary>

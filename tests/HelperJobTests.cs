@@ -71,7 +71,7 @@ namespace ZENMETOR.Util.Tests
             Assert.Equal(1234, clsUtil.str2int32("1,234 kg"));
             Assert.Equal(0, clsUtil.str2int32("none"));
             Assert.Equal(2.35, clsUtil.clsRound(2.345));
-            Assert.Equal(2.34, clsUtil.clsRound((object)"2.344"));
+            Assert.Equal(2.34, clsUtil.clsRound("2.344"));
             Assert.Equal(12.5, clsUtil.HalfRoundProcess(12.34, 1));
             Assert.Equal(13.0, clsUtil.HalfRoundProcess(12.76, 1));
             Assert.Equal(-12.0, clsUtil.HalfRoundProcess(-12.11, 1));
