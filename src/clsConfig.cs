@@ -716,7 +716,7 @@ namespace ZENMETOR.Util
                 lock (lock_obj)
                 {
                     //POS 설정값에 저장된 보고서 출력사용언어값(USER LANG) USER LANG이 영문이 아닌 경우 POS 명령에서 언어 다른 language가 출력되는 문제 수정 임포트/익스포트
-                    string financiallang = string.IsNullOrWhiteSpace(clsUtil.readini("LOCALE", "LANG")) ? _strlanguage : clsUtil.readini("LOCALE", "LANG");
+                    string financiallang = MessageLanguage();
 
                     string strres = "";
 
@@ -753,6 +753,16 @@ namespace ZENMETOR.Util
             }
         }
 
+        /// <summary>
+        /// The language column of the messages: [LOCALE] LANG from the ini, read once, or the loaded
+        /// language when it is blank.
+        /// </summary>
+        private static string MessageLanguage()
+        {
+            string lang = clsUtil.readini("LOCALE", "LANG");
+            return string.IsNullOrWhiteSpace(lang) ? _strlanguage : lang;
+        }
+
         public static string getmsg(Enum enumValue)
         {
             try
@@ -760,7 +770,7 @@ namespace ZENMETOR.Util
                 lock (lock_obj)
                 {
                     //POS 설정값에 저장된 보고서 출력사용언어값(USER LANG) USER LANG이 영문이 아닌 경우 POS 명령에서 언어 다른 language가 출력되는 문제 수정 임포트/익스포트
-                    string financiallang = string.IsNullOrWhiteSpace(clsUtil.readini("LOCALE", "LANG")) ? _strlanguage : clsUtil.readini("LOCALE", "LANG");
+                    string financiallang = MessageLanguage();
 
                     string strres = "";
                     var langID = Models.CSharp.EnumExtensions.GetAttribute<Models.CSharp.LanguageAttribute>(enumValue)?.LanguageID;
